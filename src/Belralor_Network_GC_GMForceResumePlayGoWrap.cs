@@ -1,0 +1,56 @@
+public class Belralor_Network_GC_GMForceResumePlayGoWrap {
+    public static void Register(LuaInterface.LuaState L) {
+        L.BeginClass(typeof(Belralor.Network.GC_GMForceResumePlayGo), typeof(Belralor.Network.MessageBase));
+        L.RegFunction("New", _CreateBelralor_Network_GC_GMForceResumePlayGo);
+        L.RegFunction("__tostring", LuaInterface.ToLua.op_ToString);
+        L.RegVar("iRoomID", get_iRoomID, set_iRoomID);
+        L.EndClass();
+    }
+
+    [LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+    static int _CreateBelralor_Network_GC_GMForceResumePlayGo(System.IntPtr L) {
+        try {
+            int count = LuaInterface.LuaDLL.lua_gettop(L);
+
+            if (count == 0) {
+                Belralor.Network.GC_GMForceResumePlayGo obj = new Belralor.Network.GC_GMForceResumePlayGo();
+                LuaInterface.ToLua.PushObject(L, obj);
+                return 1;
+            }
+            return LuaInterface.LuaDLL.luaL_throw(L, "invalid arguments to ctor method: Belralor.Network.GC_GMForceResumePlayGo.New");
+        }
+        catch(System.Exception e) {
+            return LuaInterface.LuaDLL.toluaL_exception(L, e);
+        }
+    }
+
+    [LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+    static int get_iRoomID(System.IntPtr L) {
+        object o = null;
+        try {
+            o = LuaInterface.ToLua.ToObject(L, 1);
+            Belralor.Network.GC_GMForceResumePlayGo obj = (Belralor.Network.GC_GMForceResumePlayGo)o;
+            int ret = obj.iRoomID;
+            LuaInterface.LuaDLL.lua_pushinteger(L, ret);
+            return 1;
+        }
+        catch(System.Exception e) {
+            return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index iRoomID on a nil value" : e.Message);
+        }
+    }
+
+    [LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+    static int set_iRoomID(System.IntPtr L) {
+        object o = null;
+        try {
+            o = LuaInterface.ToLua.ToObject(L, 1);
+            Belralor.Network.GC_GMForceResumePlayGo obj = (Belralor.Network.GC_GMForceResumePlayGo)o;
+            int arg0 = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+            obj.iRoomID = arg0;
+            return 0;
+        }
+        catch(System.Exception e) {
+            return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index iRoomID on a nil value" : e.Message);
+        }
+    }
+}

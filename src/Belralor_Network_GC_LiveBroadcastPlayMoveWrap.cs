@@ -1,0 +1,232 @@
+using System;
+using LuaInterface;
+
+public class Belralor_Network_GC_LiveBroadcastPlayMoveWrap
+{
+	public static void Register(LuaInterface.LuaState L)
+	{
+		L.BeginClass(typeof(Belralor.Network.GC_LiveBroadcastPlayMove), typeof(Belralor.Network.MessageBase));
+		L.RegFunction("New", new LuaInterface.LuaCSFunction(_CreateBelralor_Network_GC_LiveBroadcastPlayMove));
+		L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(LuaInterface.ToLua.op_ToString));
+		L.RegVar("iRoomID", new LuaInterface.LuaCSFunction(get_iRoomID), new LuaInterface.LuaCSFunction(set_iRoomID));
+		L.RegVar("iPlayerID", new LuaInterface.LuaCSFunction(get_iPlayerID), new LuaInterface.LuaCSFunction(set_iPlayerID));
+		L.RegVar("cIsBlack", new LuaInterface.LuaCSFunction(get_cIsBlack), new LuaInterface.LuaCSFunction(set_cIsBlack));
+		L.RegVar("row", new LuaInterface.LuaCSFunction(get_row), new LuaInterface.LuaCSFunction(set_row));
+		L.RegVar("col", new LuaInterface.LuaCSFunction(get_col), new LuaInterface.LuaCSFunction(set_col));
+		L.EndClass();
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int _CreateBelralor_Network_GC_LiveBroadcastPlayMove(System.IntPtr L)
+	{
+		try
+		{
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+
+			if (count == 0)
+			{
+				Belralor.Network.GC_LiveBroadcastPlayMove obj = new Belralor.Network.GC_LiveBroadcastPlayMove();
+				LuaInterface.ToLua.PushObject(L, obj);
+				return 1;
+			}
+			else
+			{
+				return LuaInterface.LuaDLL.luaL_throw(L, "invalid arguments to ctor method: Belralor.Network.GC_LiveBroadcastPlayMove.New");
+			}
+		}
+		catch (Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int get_iRoomID(System.IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = LuaInterface.ToLua.ToObject(L, 1);
+			Belralor.Network.GC_LiveBroadcastPlayMove obj = (Belralor.Network.GC_LiveBroadcastPlayMove)o;
+			System.Int32 ret = obj.iRoomID;
+			LuaInterface.LuaDLL.lua_pushinteger(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index iRoomID on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int get_iPlayerID(System.IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = LuaInterface.ToLua.ToObject(L, 1);
+			Belralor.Network.GC_LiveBroadcastPlayMove obj = (Belralor.Network.GC_LiveBroadcastPlayMove)o;
+			System.UInt64 ret = obj.iPlayerID;
+			LuaInterface.LuaDLL.tolua_pushuint64(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index iPlayerID on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int get_cIsBlack(System.IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = LuaInterface.ToLua.ToObject(L, 1);
+			Belralor.Network.GC_LiveBroadcastPlayMove obj = (Belralor.Network.GC_LiveBroadcastPlayMove)o;
+			System.Boolean ret = obj.cIsBlack;
+			LuaInterface.LuaDLL.lua_pushboolean(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index cIsBlack on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int get_row(System.IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = LuaInterface.ToLua.ToObject(L, 1);
+			Belralor.Network.GC_LiveBroadcastPlayMove obj = (Belralor.Network.GC_LiveBroadcastPlayMove)o;
+			System.Byte ret = obj.row;
+			LuaInterface.LuaDLL.lua_pushnumber(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index row on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int get_col(System.IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = LuaInterface.ToLua.ToObject(L, 1);
+			Belralor.Network.GC_LiveBroadcastPlayMove obj = (Belralor.Network.GC_LiveBroadcastPlayMove)o;
+			System.Byte ret = obj.col;
+			LuaInterface.LuaDLL.lua_pushnumber(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index col on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int set_iRoomID(System.IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = LuaInterface.ToLua.ToObject(L, 1);
+			Belralor.Network.GC_LiveBroadcastPlayMove obj = (Belralor.Network.GC_LiveBroadcastPlayMove)o;
+			System.Int32 arg0 = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			obj.iRoomID = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index iRoomID on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int set_iPlayerID(System.IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = LuaInterface.ToLua.ToObject(L, 1);
+			Belralor.Network.GC_LiveBroadcastPlayMove obj = (Belralor.Network.GC_LiveBroadcastPlayMove)o;
+			System.UInt64 arg0 = LuaInterface.LuaDLL.tolua_checkuint64(L, 2);
+			obj.iPlayerID = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index iPlayerID on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int set_cIsBlack(System.IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = LuaInterface.ToLua.ToObject(L, 1);
+			Belralor.Network.GC_LiveBroadcastPlayMove obj = (Belralor.Network.GC_LiveBroadcastPlayMove)o;
+			System.Boolean arg0 = LuaInterface.LuaDLL.luaL_checkboolean(L, 2);
+			obj.cIsBlack = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index cIsBlack on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int set_row(System.IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = LuaInterface.ToLua.ToObject(L, 1);
+			Belralor.Network.GC_LiveBroadcastPlayMove obj = (Belralor.Network.GC_LiveBroadcastPlayMove)o;
+			System.Byte arg0 = (byte)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			obj.row = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index row on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int set_col(System.IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = LuaInterface.ToLua.ToObject(L, 1);
+			Belralor.Network.GC_LiveBroadcastPlayMove obj = (Belralor.Network.GC_LiveBroadcastPlayMove)o;
+			System.Byte arg0 = (byte)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			obj.col = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index col on a nil value" : e.Message);
+		}
+	}
+}

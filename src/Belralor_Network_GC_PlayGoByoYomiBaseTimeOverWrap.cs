@@ -1,0 +1,112 @@
+public class Belralor_Network_GC_PlayGoByoYomiBaseTimeOverWrap
+{
+	public static void Register(LuaInterface.LuaState L)
+	{
+		L.BeginClass(typeof(Belralor.Network.GC_PlayGoByoYomiBaseTimeOver), typeof(Belralor.Network.MessageBase), null);
+		L.RegFunction("New", _CreateBelralor_Network_GC_PlayGoByoYomiBaseTimeOver);
+		L.RegFunction("__tostring", LuaInterface.ToLua.op_ToString);
+		L.RegVar("iRoomID", get_iRoomID, set_iRoomID);
+		L.RegVar("cIsBlack", get_cIsBlack, set_cIsBlack);
+		L.EndClass();
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int _CreateBelralor_Network_GC_PlayGoByoYomiBaseTimeOver(System.IntPtr L)
+	{
+		try
+		{
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+
+			if (count == 0)
+			{
+				Belralor.Network.GC_PlayGoByoYomiBaseTimeOver obj = new Belralor.Network.GC_PlayGoByoYomiBaseTimeOver();
+				LuaInterface.ToLua.PushObject(L, obj);
+				return 1;
+			}
+			else
+			{
+				return LuaInterface.LuaDLL.luaL_throw(L, "invalid arguments to ctor method: Belralor.Network.GC_PlayGoByoYomiBaseTimeOver.New");
+			}
+		}
+		catch (System.Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int get_iRoomID(System.IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = LuaInterface.ToLua.ToObject(L, 1);
+			Belralor.Network.GC_PlayGoByoYomiBaseTimeOver obj = (Belralor.Network.GC_PlayGoByoYomiBaseTimeOver)o;
+			int ret = obj.iRoomID;
+			LuaInterface.LuaDLL.lua_pushinteger(L, ret);
+			return 1;
+		}
+		catch (System.Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index iRoomID on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int get_cIsBlack(System.IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = LuaInterface.ToLua.ToObject(L, 1);
+			Belralor.Network.GC_PlayGoByoYomiBaseTimeOver obj = (Belralor.Network.GC_PlayGoByoYomiBaseTimeOver)o;
+			bool ret = obj.cIsBlack;
+			LuaInterface.LuaDLL.lua_pushboolean(L, ret);
+			return 1;
+		}
+		catch (System.Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index cIsBlack on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int set_iRoomID(System.IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = LuaInterface.ToLua.ToObject(L, 1);
+			Belralor.Network.GC_PlayGoByoYomiBaseTimeOver obj = (Belralor.Network.GC_PlayGoByoYomiBaseTimeOver)o;
+			int arg0 = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			obj.iRoomID = arg0;
+			return 0;
+		}
+		catch (System.Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index iRoomID on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int set_cIsBlack(System.IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = LuaInterface.ToLua.ToObject(L, 1);
+			Belralor.Network.GC_PlayGoByoYomiBaseTimeOver obj = (Belralor.Network.GC_PlayGoByoYomiBaseTimeOver)o;
+			bool arg0 = LuaInterface.LuaDLL.luaL_checkboolean(L, 2);
+			obj.cIsBlack = arg0;
+			return 0;
+		}
+		catch (System.Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index cIsBlack on a nil value" : e.Message);
+		}
+	}
+}

@@ -1,0 +1,112 @@
+using System;
+using LuaInterface;
+
+public class Belralor_Network_msg_LiveBroadcastUndoMove_GCWrap
+{
+	public static void Register(LuaState L)
+    {
+		L.BeginClass(typeof(Belralor.Network.msg_LiveBroadcastUndoMove_GC), typeof(Belralor.Network.MessageBase));
+		L.RegFunction("New", _CreateBelralor_Network_msg_LiveBroadcastUndoMove_GC);
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.RegVar("iRoomID", get_iRoomID, set_iRoomID);
+		L.RegVar("iStep", get_iStep, set_iStep);
+		L.EndClass();
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int _CreateBelralor_Network_msg_LiveBroadcastUndoMove_GC(IntPtr L)
+	{
+        try {
+			int count = LuaDLL.lua_gettop(L);
+
+			if (count == 0)
+			{
+				Belralor.Network.msg_LiveBroadcastUndoMove_GC obj = new Belralor.Network.msg_LiveBroadcastUndoMove_GC();
+				ToLua.PushObject(L, obj);
+				return 1;
+			}
+		
+			return LuaDLL.luaL_throw(L, "invalid arguments to ctor method: Belralor.Network.msg_LiveBroadcastUndoMove_GC.New");
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int get_iRoomID(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			Belralor.Network.msg_LiveBroadcastUndoMove_GC obj = (Belralor.Network.msg_LiveBroadcastUndoMove_GC)o;
+			int ret = obj.iRoomID;
+			LuaDLL.lua_pushinteger(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index iRoomID on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int get_iStep(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			Belralor.Network.msg_LiveBroadcastUndoMove_GC obj = (Belralor.Network.msg_LiveBroadcastUndoMove_GC)o;
+			short ret = obj.iStep;
+			LuaDLL.lua_pushnumber(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index iStep on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_iRoomID(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			Belralor.Network.msg_LiveBroadcastUndoMove_GC obj = (Belralor.Network.msg_LiveBroadcastUndoMove_GC)o;
+			int arg0 = (int)LuaDLL.luaL_checknumber(L, 2);
+			obj.iRoomID = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index iRoomID on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_iStep(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			Belralor.Network.msg_LiveBroadcastUndoMove_GC obj = (Belralor.Network.msg_LiveBroadcastUndoMove_GC)o;
+			short arg0 = (short)LuaDLL.luaL_checknumber(L, 2);
+			obj.iStep = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index iStep on a nil value" : e.Message);
+		}
+	}
+}

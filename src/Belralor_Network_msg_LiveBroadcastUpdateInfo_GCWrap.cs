@@ -1,0 +1,93 @@
+using System; using System.Collections.Generic; using LuaInterface; public class Belralor_Network_msg_LiveBroadcastUpdateInfo_GCWrap {
+	public static void Register(LuaState L) {
+		L.BeginClass(typeof(Belralor.Network.msg_LiveBroadcastUpdateInfo_GC), typeof(Belralor.Network.MessageBase), null);
+		L.RegFunction("New", _CreateBelralor_Network_msg_LiveBroadcastUpdateInfo_GC);
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.RegVar("iRoomID", get_iRoomID, set_iRoomID);
+		L.RegVar("liveInfo", get_liveInfo, set_liveInfo);
+		L.EndClass();
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int _CreateBelralor_Network_msg_LiveBroadcastUpdateInfo_GC(IntPtr L) {
+		try {
+			int count = LuaDLL.lua_gettop(L);
+
+			if (count == 0) {
+				Belralor.Network.msg_LiveBroadcastUpdateInfo_GC obj = new Belralor.Network.msg_LiveBroadcastUpdateInfo_GC();
+				ToLua.PushObject(L, obj);
+				return 1;
+			}
+			else {
+				return LuaDLL.luaL_throw(L, "invalid arguments to ctor method: Belralor.Network.msg_LiveBroadcastUpdateInfo_GC.New");
+			}
+		}
+		catch(Exception e) {
+			return LuaDLL.toluaL_exception(L, e, null);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int get_iRoomID(IntPtr L) {
+		object o = null;
+
+		try {
+			o = ToLua.ToObject(L, 1);
+			Belralor.Network.msg_LiveBroadcastUpdateInfo_GC obj = (Belralor.Network.msg_LiveBroadcastUpdateInfo_GC)o;
+			int ret = obj.iRoomID;
+			LuaDLL.lua_pushinteger(L, ret);
+			return 1;
+		}
+		catch(Exception e) {
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index iRoomID on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int get_liveInfo(IntPtr L) {
+		object o = null;
+
+		try {
+			o = ToLua.ToObject(L, 1);
+			Belralor.Network.msg_LiveBroadcastUpdateInfo_GC obj = (Belralor.Network.msg_LiveBroadcastUpdateInfo_GC)o;
+			Belralor.Network.SLiveBroadcastInfo ret = obj.liveInfo;
+			ToLua.PushObject(L, ret);
+			return 1;
+		}
+		catch(Exception e) {
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index liveInfo on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_iRoomID(IntPtr L) {
+		object o = null;
+
+		try {
+			o = ToLua.ToObject(L, 1);
+			Belralor.Network.msg_LiveBroadcastUpdateInfo_GC obj = (Belralor.Network.msg_LiveBroadcastUpdateInfo_GC)o;
+			int arg0 = (int)LuaDLL.luaL_checknumber(L, 2);
+			obj.iRoomID = arg0;
+			return 0;
+		}
+		catch(Exception e) {
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index iRoomID on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_liveInfo(IntPtr L) {
+		object o = null;
+
+		try {
+			o = ToLua.ToObject(L, 1);
+			Belralor.Network.msg_LiveBroadcastUpdateInfo_GC obj = (Belralor.Network.msg_LiveBroadcastUpdateInfo_GC)o;
+			Belralor.Network.SLiveBroadcastInfo arg0 = (Belralor.Network.SLiveBroadcastInfo)ToLua.CheckObject(L, 2, typeof(Belralor.Network.SLiveBroadcastInfo));
+			obj.liveInfo = arg0;
+			return 0;
+		}
+		catch(Exception e) {
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index liveInfo on a nil value" : e.Message);
+		}
+	}
+}

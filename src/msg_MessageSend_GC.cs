@@ -1,0 +1,27 @@
+using Belralor.Network;
+
+public class msg_MessageSend_GC : MessageBase
+{
+
+    public msg_MessageSend_GC() : base( EMsgDirection.GAMESERVER_CLIENT, EMsgType.Message, 1 ) { }
+
+    //消息ID
+    [MessageFiled( 0 )]
+    public ulong iMessageID;
+
+    //发送者名字
+    [MessageFiled( 1, 19 )]
+    public string szSender;
+
+    //发送时间
+    [MessageFiled( 2 )]
+    public SysTimeData stSendTime;
+
+    //消息标题
+    [MessageFiled( 3, 50 )]
+    public string szTitle;
+
+    //消息正文
+    [MessageFiled( 4, 500 )]
+    public string szContent;
+}
