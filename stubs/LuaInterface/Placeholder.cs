@@ -1,0 +1,1 @@
+namespace LuaInterface { internal class Placeholder { } }

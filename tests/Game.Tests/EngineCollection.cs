@@ -1,0 +1,7 @@
+using Xunit;
+
+// The engine stand-in, the singletons and the network are process-wide: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+[CollectionDefinition("Engine")]
+public class EngineCollection { }
