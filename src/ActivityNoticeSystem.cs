@@ -24,7 +24,7 @@ public class ActivityNoticeSystem : BelralorSingleton<ActivityNoticeSystem>
 
     public override void Initialize()
     {
-       
+        UIManager.Instance.StartCoroutine(GetActivityNotice());
     }
     public override void Uninitialize()
     {

@@ -20,6 +20,8 @@ using Utility;
 public class LobbySystem
 {
     public static readonly LobbySystem Instance = new LobbySystem();
+    // 房间类型 (RoomInfoBase.RoomType)
+    public const byte EROOM_MATCH_ASSISTANT = 1, EROOM_MATCH_MASTER = 2, EROOM_REPORT_GM = 4, EROOM_DIANPING = 5, EROOM_MATCH_MAX = 8, EROOM_REPORT_GM_KEY = 11;
     /// <summary>
     /// Every known room keyed by RoomID, including modes that land in no list; Dictionary.Add
     /// throws if the server repeats a RoomID.

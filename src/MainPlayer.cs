@@ -146,11 +146,11 @@ public class MainPlayer
 		else
 		{
 			//情分使用，金额不足扣除归0。
-			long tempdelte = (long)_msg.DeltaMoney;
+			long tempdelte = -(long)_msg.DeltaMoney;
 			// Floors the balance at zero instead of letting it go below. For example, Money 100
 			// with tempdelte -150 sums to -50, so Money becomes 0.
 			if((long)this.PlayerInfo.Money + tempdelte > 0)
-				this.PlayerInfo.Money += Convert.ToUInt64(tempdelte);
+				this.PlayerInfo.Money -= _msg.DeltaMoney;
 			else
 				this.PlayerInfo.Money = 0;
 		}

@@ -23,5 +23,14 @@ namespace Belralor.Network
         MSG_MC = 13,
         MSG_CM = 14,
         MSG_MAX = 255,
+        CG = MSG_CG,
+        EMsgDirection_CG = MSG_CG,
+        EMsgDirection_CtoG = MSG_CG,
+        CLIENT_GAMESERVER = MSG_CG,
+        GC = MSG_GC,
+        EMsgDirection_GC = MSG_GC,
+        EMsgDirection_GtoC = MSG_GC,
+        GAMESERVER_CLIENT = MSG_GC,
+        Internal = MSG_MAX,
     }
 }

@@ -776,6 +776,10 @@ namespace Belralor.Network
             MsgType = (byte)_type;
             MsgId = _msg_id;
         }
+
+        public MessageBase(EMsgDirection _dir, EMsgType _type, short _msg_id) : this(_dir, _type, (ushort)_msg_id)
+        {
+        }
     }
 
     /// <summary>

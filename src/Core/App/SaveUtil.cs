@@ -22,7 +22,7 @@ namespace Core.App
         /// Init and Save.
         /// </summary>
         [SerializeField]
-        private List<KeyValuePair<string, object>> dataList = new List<KeyValuePair<string, object>>();
+        private List<SaveData> dataList = new List<SaveData>();
         Dictionary<string, object> dataMap = new Dictionary<string, object>();
 
         /// <summary>

@@ -301,6 +301,7 @@ namespace FrameworkRes.ResUpdate
                 {
                     Debug.LogError(wepReq.error);
                 }
+                UpdateTips.Instance.Initialize();
                 ChangeState(UpdateStateEnum.Failed);
                 JsonTemp = string.Empty;
             }

@@ -81,7 +81,7 @@ namespace Weiqi.UI
             m_edit_input.onEndEdit.RemoveAllListeners();
             m_drop_tips_select.onValueChanged.RemoveAllListeners();
 
-            Belralor.SignalSystem.RegisterSignal(SignalId.Chat_ReceiveChat, _receiveRoomChat);
+            Belralor.SignalSystem.UnregisterSignal(SignalId.Chat_ReceiveChat, _receiveRoomChat);
         }
 
         /// <summary>

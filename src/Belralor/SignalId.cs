@@ -1,0 +1,45 @@
+/*
+ * The signals passed through SignalSystem, in the order of their Lua binding.
+ */
+namespace Belralor
+{
+    public enum SignalId
+    {
+        NetworkState_EnterConnected,
+        Update_StateChange,
+        Update_ProgresssChange,
+        SDK_IniFailed,
+        Login_ForceLogin,
+        Login_Success,
+        Login_Logout,
+        Login_MessageSuccess,
+        RoomStateChange,
+        RoomAdd,
+        RoomDel,
+        RoomUpdate,
+        LivingRoomUpdate,
+        LiveLazi,
+        GameFinish,
+        LeaveRoom,
+        Impawn37Stat,
+        Chat_ReceiveChat,
+        Item_Update,
+        Money_Update,
+        Bet_Money_Update,
+        Gold_Update,
+        Liveness_Update,
+        ShoppingCar_Update,
+        BuyFail_Update,
+        Shop_Update,
+        PlayerState_Update,
+        ItemCount_Update,
+        EMail_Update,
+        Bet_Update,
+        Close_Bet,
+        Impawn_Update,
+        Pay_Update,
+        Btn_Return,
+        FristExtract,
+        Test,
+    }
+}

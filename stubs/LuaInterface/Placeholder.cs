@@ -1,1 +1,0 @@
-namespace LuaInterface { internal class Placeholder { } }

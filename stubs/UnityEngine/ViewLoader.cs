@@ -1,0 +1,211 @@
+// Stand-in for the Unity engine: builds a prefab from a view file, the plainest form of a Unity prefab:
+// {"component": "Namespace.Type", "values": {"m_field": <json>}, "children": [{"name": "x", "components": [...], "children": [...]}]}
+// The root object carries the component; every field of a project component typed as a Unity component,
+// GameObject or art (public or [SerializeField]) gets a child object named after the field carrying that
+// component (arrays and lists get the count given in "values", or 0; element i is named "field[i]").
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using Newtonsoft.Json.Linq;
+
+namespace UnityEngine
+{
+    internal static class ViewLoader
+    {
+        private const int MaxDepth = 5;
+        private static readonly Assembly s_Engine = typeof(Object).Assembly;
+        private static readonly Dictionary<string, Type> s_Types = new Dictionary<string, Type>();
+
+        /// <summary>Builds the prefab (not in the scene until instantiated).</summary>
+        internal static GameObject Build(string name, string json)
+        {
+            bool old = Engine.BuildingPrefab;
+            Engine.BuildingPrefab = true;
+            try
+            {
+                var spec = JObject.Parse(json);
+                var go = new GameObject(name);
+                string typeName = (string)spec["component"];
+                if (!string.IsNullOrEmpty(typeName))
+                {
+                    Type t = FindType(typeName);
+                    if (t == null) Debug.LogError("View " + name + ": no component type " + typeName);
+                    else Fill(go.AddComponent(t), spec["values"] as JObject, 0);
+                }
+                AddChildren(go, spec["children"] as JArray, 0);
+                if (spec["active"] != null && spec["active"].Type == JTokenType.Boolean) go.SetActive((bool)spec["active"]);
+                return go;
+            }
+            finally
+            {
+                Engine.BuildingPrefab = old;
+            }
+        }
+
+        internal static Type FindType(string fullName)
+        {
+            lock (s_Types)
+            {
+                Type t;
+                if (s_Types.TryGetValue(fullName, out t)) return t;
+                foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+                {
+                    t = asm.GetType(fullName, false);
+                    if (t != null) break;
+                }
+                s_Types[fullName] = t;
+                return t;
+            }
+        }
+
+        private static void AddChildren(GameObject parent, JArray children, int depth)
+        {
+            if (children == null) return;
+            foreach (var token in children)
+            {
+                var spec = token as JObject;
+                if (spec == null) continue;
+                string name = (string)spec["name"] ?? "GameObject";
+                Transform existing = parent.transform.Find(name);
+                GameObject go = existing != null ? existing.gameObject : NewChild(parent, name);
+                if (spec["components"] is JArray comps)
+                    foreach (var c in comps)
+                    {
+                        Type t = FindType((string)c);
+                        if (t == null) { Debug.LogError("View child " + name + ": no component type " + c); continue; }
+                        var existingComp = go.GetComponent(t);
+                        var comp = existingComp != null && !(existingComp is Transform) ? existingComp : go.AddComponent(t);
+                        if (depth < MaxDepth) Fill(comp, spec["values"] as JObject, depth + 1);
+                    }
+                if (spec["text"] != null) SetText(go, (string)spec["text"]);
+                if (spec["active"] != null && spec["active"].Type == JTokenType.Boolean) go.SetActive((bool)spec["active"]);
+                AddChildren(go, spec["children"] as JArray, depth + 1);
+            }
+        }
+
+        private static GameObject NewChild(GameObject parent, string name)
+        {
+            var go = new GameObject(name);
+            go.transform.SetParent(parent.transform, false);
+            return go;
+        }
+
+        /// <summary>Sets "values" and fills the widget fields of a project component.</summary>
+        private static void Fill(Component comp, JObject values, int depth)
+        {
+            if (comp.GetType().Assembly == s_Engine)
+            {
+                if (values != null)
+                    foreach (var p in values.Properties())
+                        SetEngineValue(comp, p.Name, p.Value);
+                return;
+            }
+            for (Type t = comp.GetType(); t != null && t.Assembly != s_Engine; t = t.BaseType)
+            {
+                foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsDefined(typeof(NonSerializedAttribute), false) || f.IsInitOnly || f.IsLiteral) continue;
+                    bool serialized = f.IsPublic || f.GetCustomAttribute<SerializeField>() != null;
+                    JToken value = values != null ? values[f.Name] : null;
+                    if (!serialized && value == null) continue;
+                    try
+                    {
+                        FillField(comp, f, value, depth);
+                    }
+                    catch (Exception e)
+                    {
+                        Debug.LogError("View field " + comp.GetType().Name + "." + f.Name + ": " + e.Message);
+                    }
+                }
+            }
+        }
+
+        private static void FillField(Component comp, FieldInfo f, JToken value, int depth)
+        {
+            Type ft = f.FieldType;
+            Type elem = ft.IsArray ? ft.GetElementType()
+                : (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null);
+            if (elem != null && IsObjectType(elem) && (value == null || value.Type == JTokenType.Integer))
+            {
+                int count = value == null ? 0 : (int)value;
+                var items = new List<object>();
+                for (int i = 0; i < count; i++) items.Add(MakeForField(comp, elem, f.Name + "[" + i + "]", depth));
+                if (ft.IsArray)
+                {
+                    var arr = Array.CreateInstance(elem, count);
+                    for (int i = 0; i < count; i++) arr.SetValue(items[i], i);
+                    f.SetValue(comp, arr);
+                }
+                else
+                {
+                    var list = (IList)Activator.CreateInstance(ft);
+                    foreach (var it in items) list.Add(it);
+                    f.SetValue(comp, list);
+                }
+                return;
+            }
+            if (IsObjectType(ft))
+            {
+                if (value != null && value.Type == JTokenType.Null) return;
+                object made = MakeForField(comp, ft, f.Name, depth);
+                f.SetValue(comp, made);
+                if (made is Component c && value != null)
+                {
+                    if (value.Type == JTokenType.String) SetText(c.gameObject, (string)value);
+                    else if (value is JObject o) Fill(c, o, depth + 1);
+                }
+                return;
+            }
+            if (value != null) f.SetValue(comp, value.ToObject(ft, JsonUtility.Serializer));
+        }
+
+        private static bool IsObjectType(Type t)
+        {
+            return typeof(Component).IsAssignableFrom(t) || t == typeof(GameObject) || Resources.Placeholder(t, "") != null;
+        }
+
+        /// <summary>A child named after the field carrying the component (or the child itself, or an art placeholder).</summary>
+        private static object MakeForField(Component owner, Type type, string name, int depth)
+        {
+            Object art = Resources.Placeholder(type, name);
+            if (art != null) return art;
+            if (depth >= MaxDepth) return null;
+            Transform existing = owner.transform.Find(name);
+            GameObject go = existing != null ? existing.gameObject : NewChild(owner.gameObject, name);
+            if (type == typeof(GameObject)) return go;
+            if (typeof(Transform).IsAssignableFrom(type)) return go.transform;
+            Type concrete = Concrete(type);
+            if (concrete == null) return null;
+            var comp = go.GetComponent(concrete) ?? go.AddComponent(concrete);
+            Fill(comp, null, depth + 1);
+            return comp;
+        }
+
+        private static Type Concrete(Type t)
+        {
+            if (!t.IsAbstract) return t;
+            if (t == typeof(UI.Graphic) || t == typeof(UI.MaskableGraphic)) return typeof(UI.Image);
+            if (t == typeof(UI.Selectable)) return typeof(UI.Button);
+            if (t == typeof(Component) || t == typeof(Behaviour) || t == typeof(MonoBehaviour)) return null;
+            return null;
+        }
+
+        private static void SetText(GameObject go, string text)
+        {
+            var input = go.GetComponent<UI.InputField>();
+            if (input != null) { input.text = text; return; }
+            var label = go.GetComponent<UI.Text>();
+            if (label != null) label.text = text;
+        }
+
+        /// <summary>"values" on an engine widget set its public properties (e.g. Text "text", Toggle "isOn").</summary>
+        private static void SetEngineValue(Component comp, string name, JToken value)
+        {
+            var p = comp.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.Public);
+            if (p != null && p.CanWrite) { p.SetValue(comp, value.ToObject(p.PropertyType, JsonUtility.Serializer)); return; }
+            var f = comp.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public);
+            if (f != null) f.SetValue(comp, value.ToObject(f.FieldType, JsonUtility.Serializer));
+        }
+    }
+}

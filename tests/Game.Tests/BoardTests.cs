@@ -1,0 +1,660 @@
+// Jobs of the game room (enter/leave, challenge and terms, the game with its board, counting, adjourn,
+// reconnect, live broadcast, review board, bets), each run through RoomSystem, the chess room's
+// Chessboard and NetManager against the stand-in game server on a free port of 127.0.0.1. The second
+// player is a plain TCP peer speaking the game's wire format.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using Belralor;
+using Belralor.Network;
+using GameServer;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+[Collection("Engine")]
+public class BoardTests : IDisposable
+{
+    private readonly Server m_server;
+    private readonly List<Peer> m_peers = new List<Peer>();
+
+    public BoardTests()
+    {
+        Engine.Reset();
+        Engine.Start();
+        m_server = new Server(0);
+        Lobby.Register(m_server);
+        SystemsHandlers.Register(m_server);
+        RoomHandlers.Register(m_server);
+        m_server.Start();
+        AppConst.curSeverIp = "127.0.0.1";
+        AppConst.curSeverPort = m_server.Port;
+        NetManager.Instance.Initialize();
+        foreach (Action init in Systems(true))
+            init();
+    }
+
+    public void Dispose()
+    {
+        foreach (Action uninit in Systems(false))
+            uninit();
+        foreach (Peer peer in m_peers)
+            peer.Dispose();
+        NetManager.Instance.RequestDisConnect();
+        m_server.Stop();
+        Engine.Reset();
+    }
+
+    private static IEnumerable<Action> Systems(bool _init)
+    {
+        yield return _init ? LoginSystem.Instance.Initialize : LoginSystem.Instance.Uninitialize;
+        yield return _init ? RoomSystem.Instance.Initialize : RoomSystem.Instance.Uninitialize;
+        yield return _init ? LobbySystem.Instance.Initialize : LobbySystem.Instance.Uninitialize;
+        yield return _init ? ChatSystem.Instance.Initialize : ChatSystem.Instance.Uninitialize;
+        yield return _init ? PlayerOnlineSystem.Instance.Initialize : PlayerOnlineSystem.Instance.Uninitialize;
+        yield return _init ? UI_BetSystem.Instance.Initialize : UI_BetSystem.Instance.Uninitialize;
+        yield return _init ? MainPlayer.Instance.Initialize : MainPlayer.Instance.Uninitialize;
+    }
+
+    #region helpers
+
+    /// <summary>
+    /// Hands the client the packets that arrived, a frame at a time, until the condition holds (at most 5 s).
+    /// </summary>
+    private static bool Pump(Func<bool> _cond)
+    {
+        Stopwatch watch = Stopwatch.StartNew();
+        while (watch.Elapsed.TotalSeconds < 5)
+        {
+            NetManager.Instance.DispatchPackets();
+            Engine.Tick(0.02f);
+            if (_cond())
+                return true;
+            Thread.Sleep(2);
+        }
+        return false;
+    }
+
+    private static void LogIn(string _account)
+    {
+        bool done = false;
+        SignalCallback callback = (id, parameters) => done = true;
+        SignalSystem.RegisterSignal(SignalId.Login_Success, callback);
+        LoginSystem.Instance.CurAccount = _account;
+        LoginSystem.Instance.CurPassword = "pw";
+        LoginSystem.Instance.LoginGame();
+        Assert.True(Pump(() => done));
+        SignalSystem.UnregisterSignal(SignalId.Login_Success, callback);
+    }
+
+    private Peer NewPeer(string _account)
+    {
+        Peer peer = new Peer(m_server.Port, _account);
+        m_peers.Add(peer);
+        return peer;
+    }
+
+    private GameServer.Player ServerPlayer(string _account)
+    {
+        lock (m_server.Sync)
+            return m_server.FindPlayer(_account);
+    }
+
+    /// <summary>
+    /// Logs in "black" here and "white" as the peer, and has the server start their game in the two-seat room.
+    /// </summary>
+    private Peer StartGame(int _baseTime = 600)
+    {
+        LogIn("black");
+        Peer white = NewPeer("white");
+        TimeSetting time = new TimeSetting();
+        time.iBaseTime = _baseTime;
+        time.iByoYomiSecond = 30;
+        time.cByoYomiTimes = 3;
+        BaseSetting setting = new BaseSetting();
+        setting.cCanUndo = true;
+        setting.fKomi = 7;
+        lock (m_server.Sync)
+            RoomHandlers.Begin(m_server, m_server.GetRoom(Server.FirstRoomId), m_server.FindPlayer("black"), m_server.FindPlayer("white"), time, setting);
+        Assert.True(Pump(() => RoomSystem.Instance.chessRoom != null && RoomSystem.Instance.CurRoomData.CurRoomState == EPlayGoState.PLAYGO_STATE_PLAYING
+            && RoomSystem.Instance.chessRoom.curType == ChessType.Match));
+        white.Wait<GC_PlayGoBegin>();
+        return white;
+    }
+
+    private static T Field<T>(object _owner, string _name)
+    {
+        return (T)_owner.GetType().GetField(_name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(_owner);
+    }
+
+    private static Chessboard MainBoard
+    {
+        get { return Field<Chessboard>(RoomSystem.Instance.chessRoom, "m_mainChessboard"); }
+    }
+
+    /// <summary>
+    /// This client's move as GoMoveMod makes it: on the board first, then to the server.
+    /// </summary>
+    private static void Play(int _col, int _row)
+    {
+        Chessboard board = MainBoard;
+        Assert.True(board.AddPiece(_col, _row, board.CurPieceType));
+        RoomSystem.Instance.SendPlayGoPlayMove(_col, _row);
+        int step = RoomSystem.Instance.CurRoomData.CurStep;
+        Assert.True(Pump(() => board.CurGoStep == step + 1 && RoomSystem.Instance.CurRoomData.CurPlayerType != board.LastGoPieceType));
+    }
+
+    private static void PeerPlay(Peer _peer, int _col, int _row, bool _black = false)
+    {
+        int step = RoomSystem.Instance.CurRoomData.CurStep;
+        CG_PlayGoPlayMove move = new CG_PlayGoPlayMove();
+        move.iRoomID = RoomSystem.Instance.CurRoomID;
+        move.col = (byte)_col;
+        move.row = (byte)_row;
+        move.cIsBlack = _black;
+        _peer.Send(move);
+        Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.CurStep == step + 1));
+    }
+
+    private static void Click(Component _owner, string _button)
+    {
+        Field<Button>(_owner, _button).onClick.Invoke();
+    }
+
+    /// <summary>
+    /// Presses a button of the open ui_msgboxEx.
+    /// </summary>
+    private static void PressMsgBox(int _index)
+    {
+        GameObject box = GameObject.Find("ui_msgboxEx");
+        Assert.True(box != null && box.activeInHierarchy, "no message box");
+        Field<Button[]>(box.GetComponent<UI_MsgBoxEx>(), "btns")[_index].onClick.Invoke();
+    }
+
+    private static void Tick(float _seconds)
+    {
+        ((Action<float>)typeof(GameApp).GetField("eventUpdate", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))(_seconds);
+    }
+
+    private static bool Fired(SignalId _id, Action _action, Func<SignalParameters, bool> _check = null)
+    {
+        bool fired = false;
+        SignalCallback callback = (id, parameters) => fired = fired || _check == null || _check(parameters);
+        SignalSystem.RegisterSignal(_id, callback);
+        _action();
+        bool result = Pump(() => fired);
+        SignalSystem.UnregisterSignal(_id, callback);
+        return result;
+    }
+
+    #endregion
+
+    [Fact]
+    public void J10_MoveCapturesTriesAndRefusesAnOccupiedPoint()
+    {
+        Peer white = StartGame();
+        Chessboard board = MainBoard;
+        GameObject holder = new GameObject("GoMoveMod");
+        holder.SetActive(false);
+        GoMoveMod mod = holder.AddComponent<GoMoveMod>();
+        foreach (string name in new[] { "_upButton", "_rightButton", "_downButton", "_leftButton", "_goButton" })
+            typeof(GoMoveMod).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mod, new GameObject(name).AddComponent<Button>());
+        typeof(GoMoveMod).GetField("_chessboard", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mod, board);
+        holder.SetActive(true);
+
+        // The first arrow shows the try stone at the centre; it then walks to 0,1.
+        Click(mod, "_upButton");
+        Assert.True(board.IsShowTryPiece);
+        Assert.Equal(new[] { 9, 9 }, new[] { board.TryCol, board.TryRow });
+        for (int i = 0; i < 12; i++)
+            Click(mod, "_leftButton");
+        for (int i = 0; i < 8; i++)
+            Click(mod, "_upButton");
+        Assert.Equal(new[] { 0, 1 }, new[] { board.TryCol, board.TryRow });
+        Click(mod, "_goButton");
+        Assert.False(board.IsShowTryPiece);
+        white.Wait<GC_PlayGoPlayMove>(m => m.cIsBlack && m.col == 0 && m.row == 1);
+        Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.CurPlayerType == PieceType.White));
+
+        PeerPlay(white, 0, 0);
+        Assert.NotNull(board.transform.Find("White 0,0"));
+
+        // Black 1,0 takes the white stone in the corner.
+        Click(mod, "_rightButton");
+        Click(mod, "_rightButton");
+        Click(mod, "_upButton");
+        Click(mod, "_goButton");
+        Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.CurStep == 3 && RoomSystem.Instance.CurRoomData.CurPlayerType == PieceType.White));
+        Assert.Equal(1, RoomSystem.Instance.CurRoomData.BlackEatCount);
+        Assert.Null(board.transform.Find("White 0,0"));
+        Assert.NotNull(board.transform.Find("Black 1,0"));
+
+        // An occupied point is refused and nothing is sent.
+        PeerPlay(white, 5, 5);
+        Click(mod, "_leftButton");
+        Click(mod, "_downButton");
+        Click(mod, "_goButton");
+        Assert.Equal(new[] { 0, 1 }, new[] { board.TryCol, board.TryRow });
+        Assert.True(board.IsShowTryPiece);
+        Assert.Equal(4, RoomSystem.Instance.CurRoomData.CurStep);
+        lock (m_server.Sync)
+            Assert.Equal(4, RoomHandlers.GameOf(m_server.GetRoom(Server.FirstRoomId)).Colors.Count);
+    }
+
+    [Fact]
+    public void J18_ReviewBoardStepsBackAndForwardAndTriesAVariation()
+    {
+        Peer white = StartGame();
+        Play(3, 3);
+        PeerPlay(white, 15, 15);
+        Play(3, 15);
+        PeerPlay(white, 15, 3);
+        UI_ChessRoom room = RoomSystem.Instance.chessRoom;
+        Chessboard rs = Field<Chessboard>(room, "m_rsChessboard");
+        StepCtrMod step = Field<StepCtrMod>(room, "m_StepCtrMod");
+        typeof(StepCtrMod).GetField("_chessboard", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(step, rs);
+
+        Click(room, "m_ResearchBtn");
+        Assert.Equal(4, rs.AllGoCount);
+        Assert.Equal(5, rs.CurGoStep);
+        Click(step, "_backBtn2");
+        Assert.Equal(3, rs.CurGoStep);
+        Click(step, "_backBtn3");
+        Assert.Equal(1, rs.CurGoStep);
+        Click(step, "_forwardBtn1");
+        Assert.Equal(2, rs.CurGoStep);
+        Field<InputField>(step, "_inputField").text = "3";
+        Click(step, "_confirmBtn");
+        Assert.Equal(4, rs.CurGoStep);
+
+        // A try move is played on top and taken off again; the record goes on as before.
+        Click(step, "_tryPlayBtn");
+        Assert.Equal(ChessType.TryResearch, rs.ChessboardType);
+        Assert.False(rs.AddPiece(3, 3, rs.CurPieceType));
+        Assert.True(rs.AddPiece(10, 10, rs.CurPieceType));
+        Assert.Equal(1, rs.AllTryGoCount);
+        Click(step, "_closeTryPlayBtn");
+        Assert.Equal(0, rs.AllTryGoCount);
+        Click(step, "_forwardBtn3");
+        Assert.Equal(5, rs.CurGoStep);
+        Assert.Equal(PieceType.White, rs.LastGoPieceType);
+
+        // The game's own record is untouched by the review.
+        Assert.Equal(4, RoomSystem.Instance.CurRoomData.CurStep);
+        Assert.Equal(5, MainBoard.CurGoStep);
+    }
+
+    [Fact]
+    public void J7_EnterAndLeaveARoom()
+    {
+        LogIn("walker");
+        RoomSystem.Instance.SendEnterRoom(Server.FirstRoomId);
+        Assert.True(Pump(() => RoomSystem.Instance.chessRoom != null && RoomSystem.Instance.CurRoomID == Server.FirstRoomId));
+        lock (m_server.Sync)
+            Assert.Contains(m_server.FindPlayer("walker"), m_server.GetRoom(Server.FirstRoomId).Members);
+
+        Assert.True(Fired(SignalId.LeaveRoom, RoomSystem.Instance.SendLeaveRoom));
+        Assert.Null(RoomSystem.Instance.chessRoom);
+        Assert.Equal(-1, RoomSystem.Instance.CurRoomID);
+        lock (m_server.Sync)
+            Assert.Empty(m_server.GetRoom(Server.FirstRoomId).Members);
+    }
+
+    [Fact]
+    public void J8_J9_ChallengeTermsAndTheGameBeginsWithClocks()
+    {
+        LogIn("host");
+        Peer guest = NewPeer("guest");
+        RoomSystem.Instance.SendEnterRoom(Server.FirstRoomId);
+        Assert.True(Pump(() => RoomSystem.Instance.chessRoom != null));
+
+        RoomSystem.Instance.SendPlayGoReq(guest.Id);
+        GC_PlayGoRequest ask = guest.Wait<GC_PlayGoRequest>();
+        Assert.Equal(Server.FirstRoomId, ask.iRoomID);
+        CG_PlayGoResponse yes = new CG_PlayGoResponse();
+        yes.iRequestorID = ask.iRequestorID;
+        yes.iAcceptorID = guest.Id;
+        yes.cResult = (byte)EPlayGoRespone.PLAYGO_RESPONE_AGREE;
+        guest.Send(yes);
+        Assert.True(Pump(() => RoomSystem.Instance.iAcceptorID == guest.Id));
+
+        // Terms: the host asks for black, the guest asks for a longer game and takes white.
+        PlayGoTreatInfo treat = new PlayGoTreatInfo();
+        treat.timeSetting = new TimeSetting();
+        treat.timeSetting.iBaseTime = 60;
+        treat.timeSetting.iByoYomiSecond = 30;
+        treat.timeSetting.cByoYomiTimes = 3;
+        treat.baseSetting = new BaseSetting();
+        treat.baseSetting.cWhiteOrBlack = 2;
+        RoomSystem.Instance.SendPlayGoTreat(treat);
+        GC_PlayGoTreat offer = guest.Wait<GC_PlayGoTreat>();
+        Assert.Equal(60, offer.treat.timeSetting.iBaseTime);
+        offer.treat.timeSetting.iBaseTime = 120;
+        offer.treat.baseSetting.cWhiteOrBlack = 1;
+        CG_PlayGoTreatUpdate counter = new CG_PlayGoTreatUpdate();
+        counter.iPlayerID = guest.Id;
+        counter.treat = offer.treat;
+        guest.Send(counter);
+        Assert.True(Pump(() => GameObject.Find("ui_discuss") != null && GameObject.Find("ui_discuss").activeInHierarchy));
+
+        RoomSystem.Instance.SendPlayGoTreatResponse(EPlayGoRespone.PLAYGO_RESPONE_AGREE);
+        Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.CurRoomState == EPlayGoState.PLAYGO_STATE_PLAYING
+            && RoomSystem.Instance.chessRoom.curType == ChessType.Match));
+        guest.Wait<GC_PlayGoBegin>();
+        ChessRoomData data = RoomSystem.Instance.CurRoomData;
+        Assert.Equal(PieceType.Black, data.MyColor);
+        Assert.Equal(120f, data.BlackRemainTime);
+
+        // Black's clock runs; when base time and then a byo-yomi period run out the server is told.
+        Tick(20f);
+        Assert.Equal(100f, data.BlackRemainTime, 1);
+        Assert.Equal(120f, data.WhiteRemainTime);
+        Tick(100f);
+        Assert.True(guest.Wait<GC_PlayGoByoYomiBaseTimeOver>().cIsBlack);
+        Tick(30f);
+        Assert.Equal(2, guest.Wait<GC_PlayGoByoYomiOnceOver>().blackbyoyomitimes);
+        Assert.True(Pump(() => data.BlackByoYomiTimes == 2 && data.BlackByoYomiTime == 30f));
+    }
+
+    [Fact]
+    public void J11_PassThenResignOnLeaving()
+    {
+        Peer white = StartGame();
+        UI_ChessRoom room = RoomSystem.Instance.chessRoom;
+        Click(Field<MatchCtrMod>(room, "m_matchCtrMod"), "_pass");
+        Assert.False(white.Wait<GC_PlayGoPass>().cIsBlack == false);
+        Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.CurPlayerType == PieceType.White));
+        Assert.True(RoomSystem.Instance.CurRoomData.ChessManual.ChessGo.Peek().IsPass);
+
+        // Leaving a running game asks first; agreeing resigns and leaves.
+        PlayGoResult result = null;
+        room.closeRoom();
+        Assert.True(Fired(SignalId.GameFinish, () => PressMsgBox(0), p => (result = (PlayGoResult)p[0]) != null));
+        Assert.Equal((byte)EWinType.WIN_RESIGN, result.cWinType);
+        Assert.Equal((byte)EWinner.WINNER_WHITE, result.cWinner);
+        Assert.Equal((byte)EWinner.WINNER_WHITE, white.Wait<GC_PlayGoOver>().result.cWinner);
+        Assert.True(Pump(() => RoomSystem.Instance.chessRoom == null));
+    }
+
+    [Fact]
+    public void J12_UndoAgreedTakesBothMovesBack()
+    {
+        Peer white = StartGame();
+        Play(3, 3);
+        PeerPlay(white, 15, 15);
+        Click(Field<MatchCtrMod>(RoomSystem.Instance.chessRoom, "m_matchCtrMod"), "_undo");
+        GC_PlayGoUndoMoveRequest ask = white.Wait<GC_PlayGoUndoMoveRequest>();
+        Assert.True(ask.cIsBlack);
+        CG_PlayGoUndoMoveResponse yes = new CG_PlayGoUndoMoveResponse();
+        yes.iRoomID = ask.iRoomID;
+        yes.iRequestID = ask.iRequestID;
+        yes.cAgree = (byte)EPlayGoRespone.PLAYGO_RESPONE_AGREE;
+        white.Send(yes);
+        Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.CurStep == 0));
+        Assert.Equal(PieceType.Black, RoomSystem.Instance.CurRoomData.CurPlayerType);
+        Assert.Null(MainBoard.transform.Find("Black 3,3"));
+        Assert.False(MainBoard.HaveGoPiece(PieceType.Black));
+    }
+
+    [Fact]
+    public void J13_JigoAgreedEndsInADraw()
+    {
+        Peer white = StartGame();
+        RoomSystem.Instance.SendPlayGoJigoRequest();
+        GC_PlayGoJigoRequest ask = white.Wait<GC_PlayGoJigoRequest>();
+        CG_PlayGoJigoResponse yes = new CG_PlayGoJigoResponse();
+        yes.iRoomID = ask.iRoomID;
+        yes.iRequestID = ask.iRequestID;
+        yes.cAgree = (byte)EPlayGoRespone.PLAYGO_RESPONE_AGREE;
+        Assert.True(Fired(SignalId.GameFinish, () => white.Send(yes)));
+        Assert.Equal((byte)EWinType.WIN_TYPE_DRAW, RoomSystem.Instance.CurRoomData.CurRoomResult.cWinType);
+        Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.CurRoomState == EPlayGoState.PLAYGO_STATE_OVER));
+    }
+
+    [Fact]
+    public void J14_CountMarkDeadStonesAndAcceptTheResult()
+    {
+        Peer white = StartGame();
+        Play(3, 3);
+        PeerPlay(white, 15, 15);
+        UI_ChessRoom room = RoomSystem.Instance.chessRoom;
+        MatchCtrMod ctr = Field<MatchCtrMod>(room, "m_matchCtrMod");
+        Click(ctr, "_confirmWiner");
+        GC_PlayGoCountMoku ask = white.Wait<GC_PlayGoCountMoku>();
+        CG_PlayGoCountMokuResponse yes = new CG_PlayGoCountMokuResponse();
+        yes.iRoomID = ask.iRoomID;
+        yes.iRequestID = ask.iRequestID;
+        yes.cAgree = (byte)EPlayGoRespone.PLAYGO_RESPONE_AGREE;
+        white.Send(yes);
+        Assert.True(Pump(() => MainBoard.ChessboardType == ChessType.MarkDeadStone));
+
+        // A click on the white stone marks it dead on both sides.
+        PointerEventData click = new PointerEventData(null);
+        click.position = new Vector2(15 * 40f, -15 * 40f);
+        MainBoard.OnPointerClick(click);
+        GC_PlayGoMarkDeadStone mark = white.Wait<GC_PlayGoMarkDeadStone>();
+        Assert.Equal(new[] { 15, 15 }, new[] { (int)mark.col, (int)mark.row });
+        Assert.True(Pump(() => MainBoard.GetComponentsInChildren<DeadTagObj>(false).Any(t => t.gameObject.activeSelf && t.pieceType == PieceType.White)));
+
+        Click(ctr, "_confirmDeadPiece");
+        white.Send(new CG_PlayGoMarkDeadStoneEnd());
+        // The whole board is black's: 361 less komi 7, shown as half of it.
+        Assert.True(Pump(() => GameObject.Find("ui_msgboxEx") != null && GameObject.Find("ui_msgboxEx").activeInHierarchy));
+        Assert.Equal(354f, white.Wait<GC_PlayGoResultTreat>().fMoku);
+        PressMsgBox(0);
+        CG_PlayGoResultResponse accept = new CG_PlayGoResultResponse();
+        accept.cAgree = (byte)EPlayGoRespone.PLAYGO_RESPONE_AGREE;
+        Assert.True(Fired(SignalId.GameFinish, () => white.Send(accept)));
+        Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.CurRoomState == EPlayGoState.PLAYGO_STATE_OVER));
+        Assert.Equal((byte)EWinner.WINNER_BLACK, RoomSystem.Instance.CurRoomData.CurRoomResult.cWinner);
+        string text = Field<Text>(room, "text_commonInfoState").text;
+        Assert.Equal(RoomSystem.Instance.GetResult(RoomSystem.Instance.CurRoomData.CurRoomResult, 2, 1), text);
+        Assert.Contains("177", text);
+    }
+
+    [Fact]
+    public void J15_AdjournedGameShowsAsAdjournedOnReentry()
+    {
+        StartGame();
+        RoomSystem.Instance.SendPlayGoAdjournmentRequest();
+        Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.RoomBattleState == EBattleState.PLAYGO_PROCESS_ADJOURNMENT));
+        Assert.True(Fired(SignalId.LeaveRoom, RoomSystem.Instance.SendLeaveRoom));
+        RoomSystem.Instance.SendEnterRoom(Server.FirstRoomId);
+        Assert.True(Pump(() => RoomSystem.Instance.chessRoom != null));
+        Assert.Equal(EPlayGoState.PLAYGO_STATE_ADJOURNMENT, RoomSystem.Instance.CurRoomData.CurRoomState);
+    }
+
+    [Fact]
+    public void J16_DisconnectedPlayerComesBackToTheGame()
+    {
+        Peer white = StartGame();
+        Play(3, 3);
+        NetManager.Instance.RequestDisConnect();
+        Assert.False(white.Wait<GC_PlayerDisconnect>().cIsBlack == false);
+
+        LogIn("black");
+        Assert.True(Pump(() => RoomSystem.Instance.chessRoom != null && RoomSystem.Instance.CurRoomID == Server.FirstRoomId
+            && RoomSystem.Instance.CurRoomData.CurStep == 1));
+        Assert.True(white.Wait<GC_ResumePlayGo>().cIsBlack);
+        Assert.Equal(PieceType.White, RoomSystem.Instance.CurRoomData.CurPlayerType);
+    }
+
+    [Fact]
+    public void J17_LiveBroadcastCreateMoveUndoReplayAndFinish()
+    {
+        LogIn("host");
+        SLiveBroadcastInfo info = new SLiveBroadcastInfo();
+        info.szBlackPlayer = "黑方";
+        info.szWhitePlayer = "白方";
+        info.szLBName = "直播";
+        info.cPlaceHand = 2;
+        info.timeSetting = new TimeSetting();
+        SRoomInfoBaseForCreate create = new SRoomInfoBaseForCreate();
+        create.cRoomType = (byte)GameMode.GAME_MODE_NET;
+        int before = LobbySystem.Instance.GetRoomCount(255);
+        RoomSystem.Instance.SendCreateLiveRoom(create, info, false);
+        Assert.True(Pump(() => LobbySystem.Instance.GetRoomCount(255) == before + 1));
+        int id;
+        lock (m_server.Sync)
+            id = m_server.Rooms.Keys.Last();
+        RoomSystem.Instance.SendEnterRoom(id);
+        Assert.True(Pump(() => RoomSystem.Instance.chessRoom != null && RoomSystem.Instance.chessRoom.curType == ChessType.Live));
+
+        // With two handicap stones white starts; white's fourth stone takes the one at 3,15.
+        int[][] moves = { new[] { 2, 15 }, new[] { 10, 10 }, new[] { 4, 15 }, new[] { 10, 11 }, new[] { 3, 14 }, new[] { 10, 12 }, new[] { 3, 16 } };
+        foreach (int[] move in moves)
+            LivePlay(move[0], move[1]);
+        Assert.Equal(1, RoomSystem.Instance.CurRoomData.WhiteEatCount);
+        RoomSystem.Instance.SendLiveUndoMove(1);
+        Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.CurStep == 6));
+        Assert.Equal(0, RoomSystem.Instance.CurRoomData.WhiteEatCount);
+        Assert.NotNull(MainBoard.transform.Find("Black 3,15"));
+        LivePlay(3, 16);
+
+        // Entering again replays the record from the server: the setup stone is taken there too.
+        Assert.True(Fired(SignalId.LeaveRoom, RoomSystem.Instance.SendLeaveRoom));
+        RoomSystem.Instance.SendEnterRoom(id);
+        Assert.True(Pump(() => RoomSystem.Instance.chessRoom != null && RoomSystem.Instance.CurRoomData.CurStep == 7));
+        Assert.Equal(1, RoomSystem.Instance.CurRoomData.WhiteEatCount);
+
+        msg_LiveBroadcastUpdateInfo_CG update = new msg_LiveBroadcastUpdateInfo_CG();
+        update.iPlayerID = MainPlayer.Instance.PlayerInfo.PlayerID;
+        update.iRoomID = id;
+        update.liveInfo = info;
+        info.szBlackPlayer = "新黑方";
+        NetManager.Instance.SendMsg(update);
+        Assert.True(Pump(() => LobbySystem.Instance.GetRoomInfo(id).BlackPlayer == "新黑方"));
+
+        Assert.True(Fired(SignalId.GameFinish, () => RoomSystem.Instance.SendLiveBroadcastOver(EWinType.WIN_TYPE_CHUBAN, EWinner.WINNER_BLACK, 0)));
+        Assert.True(Pump(() => RoomSystem.Instance.chessRoom.curType == ChessType.Look));
+    }
+
+    private static void LivePlay(int _col, int _row)
+    {
+        Chessboard board = MainBoard;
+        PieceType type = board.CurPieceType;
+        int step = RoomSystem.Instance.CurRoomData.CurStep;
+        Assert.True(board.AddPiece(_col, _row, type));
+        RoomSystem.Instance.SendLivePlayMove(_col, _row, type);
+        Assert.True(Pump(() => RoomSystem.Instance.LiveLaziList.Count == 0 && RoomSystem.Instance.CurRoomData.CurPlayerType != type));
+        Assert.Equal(step + 1, RoomSystem.Instance.CurRoomData.CurStep);
+    }
+
+    [Fact]
+    public void J19_BetIsPlacedAndTheBetDataUpdated()
+    {
+        StartGame();
+        ulong money = MainPlayer.Instance.PlayerInfo.Money;
+        Assert.True(Fired(SignalId.Bet_Update, () => UI_BetSystem.Instance.SendBetMsg(1, 1, "500", 0)));
+        Assert.True(Pump(() => MainPlayer.Instance.PlayerInfo.Money == money - 500));
+        Assert.Equal(500UL, UI_BetSystem.Instance.NowImpawnTotalInfo.iBlackTotal);
+        Assert.True(UI_BetSystem.Instance.MyImpawn.ContainsKey(Server.FirstRoomId));
+
+        Assert.True(Fired(SignalId.Bet_Update, () => UI_BetSystem.Instance.SendBetInfoMsg(Server.FirstRoomId, MainPlayer.Instance.PlayerInfo.PlayerID)));
+        Assert.Equal(500UL, UI_BetSystem.Instance.GetBetInfo(11).Single().Money);
+    }
+
+    /// <summary>
+    /// A second player: a plain connection in the game's wire format, logged in.
+    /// </summary>
+    private sealed class Peer : IDisposable
+    {
+        private readonly TcpClient m_client;
+        private readonly List<byte[]> m_inbox = new List<byte[]>();
+        private ushort m_seqnum;
+        public readonly ulong Id;
+
+        public Peer(int _port, string _account)
+        {
+            m_client = new TcpClient("127.0.0.1", _port);
+            Thread reader = new Thread(_read);
+            reader.IsBackground = true;
+            reader.Start();
+            CG_LoginRequestMsg login = new CG_LoginRequestMsg();
+            login.PlayerName = _account;
+            login.PlayerPassword = "pw";
+            Send(login);
+            Id = Wait<GC_LoginOK>().PlayerInfo.PlayerID;
+        }
+
+        public void Send(MessageBase _msg)
+        {
+            byte[] frame = NetManager.BuildFrame(MessageSerializer.Serialize(_msg), m_seqnum++);
+            m_client.GetStream().Write(frame, 0, frame.Length);
+        }
+
+        /// <summary>
+        /// The first message of type T (matching _cond) that arrived and was not taken yet; the client
+        /// is pumped meanwhile.
+        /// </summary>
+        public T Wait<T>(Func<T, bool> _cond = null) where T : MessageBase
+        {
+            MessageBase sample = (MessageBase)Activator.CreateInstance(typeof(T), true);
+            int key = MessageSerializer.Key(sample.MsgType, sample.MsgId);
+            T found = null;
+            Pump(() =>
+            {
+                lock (m_inbox)
+                {
+                    for (int i = 0; i < m_inbox.Count && found == null; i++)
+                    {
+                        if (MessageSerializer.KeyOfData(m_inbox[i], 0) != key)
+                            continue;
+                        T msg = MessageSerializer.Deserialize<T>(m_inbox[i]);
+                        if (_cond == null || _cond(msg))
+                        {
+                            found = msg;
+                            m_inbox.RemoveAt(i);
+                        }
+                    }
+                }
+                return found != null;
+            });
+            Assert.True(found != null, "no " + typeof(T).Name);
+            return found;
+        }
+
+        private void _read()
+        {
+            try
+            {
+                NetworkStream stream = m_client.GetStream();
+                byte[] head = new byte[NetManager.RecvHeadSize];
+                while (ReadAll(stream, head))
+                {
+                    byte[] message = new byte[BitConverter.ToUInt16(head, 2)];
+                    if (!ReadAll(stream, message))
+                        break;
+                    lock (m_inbox)
+                        m_inbox.Add(message);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private static bool ReadAll(NetworkStream _stream, byte[] _buffer)
+        {
+            int read = 0;
+            while (read < _buffer.Length)
+            {
+                int n = _stream.Read(_buffer, read, _buffer.Length - read);
+                if (n <= 0)
+                    return false;
+                read += n;
+            }
+            return true;
+        }
+
+        public void Dispose()
+        {
+            m_client.Close();
+        }
+    }
+}

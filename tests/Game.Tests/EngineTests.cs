@@ -1,0 +1,92 @@
+// Tests of the engine stand-in as the project's own code uses it: coroutines waiting on WaitForSeconds and WWW,
+// a view loaded with its widget fields filled and a click reaching the screen, JsonUtility on the saved settings.
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using Belralor;
+using Core.App;
+using FrameworkRes.LoadRes;
+using FrameworkRes.ResUpdate;
+using FrameworkRes.Utility;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+[Collection("Engine")]
+public class EngineTests
+{
+    public EngineTests()
+    {
+        Engine.Start();
+    }
+
+    [Fact]
+    public void AssetBundleManager_PollsOnWaitForSeconds_AndUnloadsAReleasedBundleWhenItsLifeRunsOut()
+    {
+        string name = "enginetest.ab";
+        Directory.CreateDirectory(ResDefine.DataPath);
+        File.Delete(ResDefine.DataPath + name);
+        using (var zip = ZipFile.Open(ResDefine.DataPath + name, ZipArchiveMode.Create))
+        using (var w = new StreamWriter(zip.CreateEntry("notes.txt").Open()))
+            w.Write("hello");
+
+        var mgr = AssetBundleManager.Instance;
+        mgr.Initialize();
+        AssetBundle ab = mgr.GetAssetBundle(name);
+        Assert.Equal("hello", ab.LoadAsset<TextAsset>("notes").text);
+
+        mgr.ReleaseAssetBundle(ab);
+        Engine.RunFor(0.3f);
+        Assert.True(ab != null);
+        Engine.RunFor(2f);
+        Assert.True(ab == null);
+        mgr.StopAllCoroutines();
+    }
+
+    [Fact]
+    public void UpdateManager_FirstStart_CopiesFilesListOutOfThePackageThroughWWW()
+    {
+        string packaged = Path.Combine(Application.dataPath, "StreamingAssets", "Files.txt");
+        string local = ResDefine.DataPath + "Files.txt";
+        File.Delete(local);
+
+        UpdateManager.Instance.Initialize();
+        UpdateManager.Instance.StartUpdate(null);
+
+        Assert.True(Engine.RunUntil(() => File.Exists(local), 10f));
+        Assert.Equal(File.ReadAllText(packaged), File.ReadAllText(local));
+        UpdateManager.Instance.StopAllCoroutines();
+    }
+
+    [Fact]
+    public void ExitDialogView_HasItsButtons_AndTheExitClickQuitsAndSignsOutOfTheSdk()
+    {
+        var go = Object.Instantiate(Resources.Load<GameObject>("ui_exit"));
+        var screen = go.GetComponent<UI_ExitGame>();
+        screen.OnLoaded();
+        int before = AndroidJavaObject.SdkCalls.Count;
+
+        go.transform.FindChild("m_exitBtn").GetComponent<Button>().OnPointerClick(null);
+
+        Assert.True(Engine.QuitRequested);
+        Assert.Contains(AndroidJavaObject.SdkCalls.Skip(before), c => c.Contains("dwLoginOut"));
+        Engine.Reset();
+    }
+
+    [Fact]
+    public void SaveUtil_SettingsSurviveARestart_ThroughJsonUtility()
+    {
+        SaveUtil.Initialize();
+        SaveUtil.SaveObjectData("AppLanguage", LanguageName.zh_cn);
+        SaveUtil.SaveIntData("Volume", 7);
+        SaveUtil.Uninitialize();
+
+        SaveUtil.Initialize();
+        object language = SaveUtil.LoadData("AppLanguage");
+        object volume = SaveUtil.LoadData("Volume");
+        SaveUtil.Uninitialize();
+
+        Assert.Equal(LanguageName.zh_cn, Assert.IsType<LanguageName>(language));
+        Assert.Equal(7, volume);
+    }
+}

@@ -1,0 +1,308 @@
+// Jobs of the game systems (log in, lobby, chat, friends, mail, props and shop, money, settings,
+// race prompt), each run through the client's systems and NetManager against the stand-in game
+// server on a free port of 127.0.0.1.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using Belralor;
+using Belralor.Network;
+using GameServer;
+using UnityEngine;
+using Weiqi.UI;
+using Xunit;
+
+[Collection("Engine")]
+public class SystemsTests : IDisposable
+{
+    private readonly Server m_server;
+
+    public SystemsTests()
+    {
+        Engine.Reset();
+        Engine.Start();
+        m_server = new Server(0);
+        Lobby.Register(m_server);
+        SystemsHandlers.Register(m_server);
+        m_server.Start();
+        AppConst.curSeverIp = "127.0.0.1";
+        AppConst.curSeverPort = m_server.Port;
+        NetManager.Instance.Initialize();
+        foreach (Action init in Systems(true))
+            init();
+    }
+
+    public void Dispose()
+    {
+        foreach (Action uninit in Systems(false))
+            uninit();
+        NetManager.Instance.RequestDisConnect();
+        m_server.Stop();
+        Engine.Reset();
+    }
+
+    private static IEnumerable<Action> Systems(bool _init)
+    {
+        yield return _init ? LoginSystem.Instance.Initialize : LoginSystem.Instance.Uninitialize;
+        yield return _init ? LobbySystem.Instance.Initialize : LobbySystem.Instance.Uninitialize;
+        yield return _init ? EMailSystem.Instance.Initialize : EMailSystem.Instance.Uninitialize;
+        yield return _init ? ItemSystem.Instance.Initialize : ItemSystem.Instance.Uninitialize;
+        yield return _init ? ShopSystem.Instance.Initialize : ShopSystem.Instance.Uninitialize;
+        yield return _init ? OptionSystem.Instance.Initialize : OptionSystem.Instance.Uninitialize;
+        yield return _init ? ChatSystem.Instance.Initialize : ChatSystem.Instance.Uninitialize;
+        yield return _init ? PlayerOnlineSystem.Instance.Initialize : PlayerOnlineSystem.Instance.Uninitialize;
+        yield return _init ? MainPlayer.Instance.Initialize : MainPlayer.Instance.Uninitialize;
+        yield return _init ? RaceSystem.Instance.Initialize : RaceSystem.Instance.Uninitialize;
+    }
+
+    /// <summary>
+    /// Hands the client the packets that arrived until the condition holds (at most 5 s).
+    /// </summary>
+    private static bool Pump(Func<bool> _cond)
+    {
+        Stopwatch watch = Stopwatch.StartNew();
+        while (watch.Elapsed.TotalSeconds < 5)
+        {
+            NetManager.Instance.DispatchPackets();
+            if (_cond())
+                return true;
+            Thread.Sleep(2);
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Whether the screen is open and one of its texts reads _text.
+    /// </summary>
+    private static bool Shows(string _screen, string _text)
+    {
+        GameObject screen = GameObject.Find(_screen);
+        return screen != null && screen.GetComponentsInChildren<UnityEngine.UI.Text>(true).Any(text => text.text == _text);
+    }
+
+    private static bool Fired(SignalId _id, Action _action)
+    {
+        bool fired = false;
+        SignalCallback callback = (id, parameters) => fired = true;
+        SignalSystem.RegisterSignal(_id, callback);
+        _action();
+        bool result = Pump(() => fired);
+        SignalSystem.UnregisterSignal(_id, callback);
+        return result;
+    }
+
+    private void LogIn(string _account)
+    {
+        LoginSystem.Instance.CurAccount = _account;
+        LoginSystem.Instance.CurPassword = "pw";
+        Assert.True(Fired(SignalId.Login_Success, LoginSystem.Instance.LoginGame));
+    }
+
+    /// <summary>
+    /// Another account of the server, offline.
+    /// </summary>
+    private GameServer.Player Other(string _account)
+    {
+        lock (m_server.Sync)
+            return m_server.GetOrCreatePlayer(_account, "x");
+    }
+
+    [Fact]
+    public void J3_LogInOutAndWrongPasswordIsRefusedWithItsReason()
+    {
+        LogIn("alice");
+        Assert.Equal(LoginStateType.Login, LoginSystem.Instance.LoginState);
+        Assert.Equal("alice", MainPlayer.Instance.PlayerInfo.PlayerName);
+
+        Assert.True(Fired(SignalId.Login_Logout, LoginSystem.Instance.LogoutGame));
+        Assert.Equal(LoginStateType.UnLogin, LoginSystem.Instance.LoginState);
+
+        LoginSystem.Instance.CurPassword = "wrong";
+        LoginSystem.Instance.LoginGame();
+        Assert.True(Pump(() => LoginSystem.Instance.LoginState == LoginStateType.LoginFail));
+        string reason = Utility.UnityLuaUtils.GetLocaleString(1200 + (int)GC_LoginFailedMsg.ReasonInfo.RET_INVALID_PASSWORD);
+        Assert.True(Shows("ui_msgboxEx", reason));
+    }
+
+    [Fact]
+    public void J6_RoomListIsCachedAndSearched()
+    {
+        LogIn("bob");
+        int roomId;
+        lock (m_server.Sync)
+            roomId = m_server.Rooms.Keys.Last();
+        Assert.Equal(m_server.Rooms.Count, LobbySystem.Instance.GetRoomCount(255));
+        Assert.Equal(1, LobbySystem.Instance.SearchRoom(roomId));
+        Assert.Equal(roomId, LobbySystem.Instance.GetRoomInfo(253, 0).RoomID);
+        Assert.Equal(0, LobbySystem.Instance.SearchRoom(-5));
+    }
+
+    [Fact]
+    public void J20_RoomChatPrivateChatAndShieldWords()
+    {
+        LogIn("carol");
+        Assert.Equal("笨蛋", ChatSystem.Instance.IsShieldWord("你这个笨蛋"));
+        Assert.Equal(string.Empty, ChatSystem.Instance.IsShieldWord("好棋"));
+
+        Room room;
+        lock (m_server.Sync)
+        {
+            room = m_server.GetRoom(Server.FirstRoomId);
+            m_server.Join(m_server.FindPlayer("carol"), room);
+        }
+        CG_ChatMsg chat = new CG_ChatMsg();
+        chat.PlayerID = MainPlayer.Instance.PlayerInfo.PlayerID;
+        chat.ChatType = (byte)EChatType.CHAT_ROOM;
+        chat.TypeData = (ulong)room.Id;
+        chat.Chat = "你好";
+        Assert.True(Fired(SignalId.Chat_ReceiveChat, () => NetManager.Instance.SendMsg(chat)));
+        Assert.Equal("你好", ChatSystem.Instance.GetChats(EChatType.CHAT_ROOM).Last.Value.Chat);
+
+        GameServer.Player dave = Other("dave");
+        ChatSystem.Instance.OpenPrivateChat(dave.Id, "dave");
+        Assert.Equal(dave.Id, ChatSystem.Instance.PC_Date.PrivateChatID);
+        chat.ChatType = (byte)EChatType.CHAT_PRIVATE;
+        chat.TypeData = ChatSystem.Instance.PC_Date.PrivateChatID;
+        Assert.True(Fired(SignalId.Chat_ReceiveChat, () => NetManager.Instance.SendMsg(chat)));
+        Assert.Single(ChatSystem.Instance.GetChats(EChatType.CHAT_PRIVATE));
+    }
+
+    [Fact]
+    public void ChatFromAPlayerOnTheBlackListIsDropped()
+    {
+        LogIn("mia");
+        GameServer.Player noah = Other("noah");
+        Assert.True(Fired(SignalId.PlayerState_Update, () => PlayerOnlineSystem.Instance.AddFriendOrBlackLis(noah.Id, (int)PlayerOnlineSystem.PlayerType.BlackList)));
+        GC_ChatMsg chat = new GC_ChatMsg();
+        chat.ChatStyle = new ChatStyle();
+        chat.ChatType = (byte)EChatType.CHAT_HALL;
+        chat.Chat = "hi";
+        lock (m_server.Sync)
+        {
+            chat.PlayerID = noah.Id;
+            m_server.FindPlayer("mia").Session.Send(chat);
+            chat.PlayerID = m_server.FindPlayer("mia").Id;
+            m_server.FindPlayer("mia").Session.Send(chat);
+        }
+        Assert.True(Pump(() => ChatSystem.Instance.GetChats(EChatType.CHAT_HALL) != null));
+        Assert.Equal(chat.PlayerID, ChatSystem.Instance.GetChats(EChatType.CHAT_HALL).Single().PlayerID);
+    }
+
+    [Fact]
+    public void J21_FriendsBlackListAndPlayerInfo()
+    {
+        LogIn("erin");
+        GameServer.Player frank = Other("frank");
+        PlayerOnlineSystem online = PlayerOnlineSystem.Instance;
+
+        Assert.True(Fired(SignalId.PlayerState_Update, () => online.AddFriendOrBlackLis(frank.Id, (int)PlayerOnlineSystem.PlayerType.Friends)));
+        Assert.Equal(new List<ulong> { frank.Id }, online.GetPlayerInfoList(PlayerOnlineSystem.PlayerType.Friends));
+        Assert.Equal("frank", online.GetPlayerName(frank.Id));
+
+        Assert.True(Fired(SignalId.PlayerState_Update, () => online.SendSearchInfo(frank.Id)));
+        Assert.Equal(Lobby.StartLevel, online.GetPlayerLevel(frank.Id));
+
+        Assert.True(Fired(SignalId.PlayerState_Update, () => online.DelFriendOrBlackLis(frank.Id, (int)PlayerOnlineSystem.PlayerType.Friends)));
+        Assert.True(Fired(SignalId.PlayerState_Update, () => online.AddFriendOrBlackLis(frank.Id, (int)PlayerOnlineSystem.PlayerType.BlackList)));
+        Assert.Empty(online.GetPlayerInfoList(PlayerOnlineSystem.PlayerType.Friends));
+        Assert.Equal(1, online.GetPlayerInfoCount(PlayerOnlineSystem.PlayerType.BlackList));
+
+        // The lists as the server keeps them.
+        Assert.True(Fired(SignalId.PlayerState_Update, online.SendGetFriendList));
+        Assert.Equal(new List<ulong> { frank.Id }, online.GetPlayerInfoList(PlayerOnlineSystem.PlayerType.BlackList));
+    }
+
+    [Fact]
+    public void J22_MailIsSentReadAndDeleted()
+    {
+        LogIn("gina");
+        EMailSystem mail = EMailSystem.Instance;
+        SendMailMessage send = new SendMailMessage();
+        send.receiverAddress = "gina";
+        send.mailTitle = "标题";
+        send.mailContent = "正文";
+        NetManager.Instance.SendMsg(send);
+        Assert.True(Pump(() => mail.GetEmailCount(0) == 1 && mail.GetEmailCount(1) == 1));
+        ShortMessageBaseInfo head = mail.GetEmailInfo(0, 0);
+        Assert.Equal(1, head.cRead);
+
+        mail.MessageRead(head.iMessageID, 0);
+        Assert.True(Pump(() => mail.GetReadEmailInfo() != null));
+        Assert.Equal("正文", mail.GetReadEmailInfo().szContent);
+        Assert.Equal(0, head.cRead);
+
+        mail.SendMessageGetSentAll();
+        Assert.True(Pump(() => mail.GetEmailCount(1) == 1));
+        mail.AddDeleteMessage(head.iMessageID);
+        mail.MessageDelete();
+        Assert.Equal(0, mail.GetEmailCount(0));
+        Assert.True(Fired(SignalId.EMail_Update, mail.SendMessageGetSentAll));
+        Assert.Equal(0, mail.GetEmailCount(1));
+    }
+
+    [Fact]
+    public void J23_PropsAreUsedSoldAndBought()
+    {
+        LogIn("hank");
+        ItemSystem items = ItemSystem.Instance;
+        Assert.True(Pump(() => items.GetAllMyItem().Count == 2));
+        Assert.Equal(2, items.GetItemCount(1));
+        Assert.Equal(1, items.GetItemAttr(2).Type);
+
+        Assert.True(Fired(SignalId.Item_Update, () => items.UseItem(items.GetItemAttr(1))));
+        Assert.True(Pump(() => items.GetItemCount(1) == 1));
+
+        ulong money = MainPlayer.Instance.PlayerInfo.Money;
+        items.SaleItemToSystem(1, 1);
+        Assert.True(Pump(() => items.GetItemCount(1) == 0 && MainPlayer.Instance.PlayerInfo.Money == money + 50));
+
+        CG_Buy buy = new CG_Buy();
+        buy.BuyerID = MainPlayer.Instance.PlayerInfo.PlayerID;
+        buy.BuyItemCount = 1;
+        buy.BuyItems = new List<BuyItem> { new BuyItem { SaleID = 2, BuyCount = 1 } };
+        Assert.True(Fired(SignalId.Shop_Update, () => NetManager.Instance.SendMsg(buy)));
+        Assert.True(Pump(() => items.GetItemCount(2) == 2));
+        Assert.Equal(money + 50 - 200, MainPlayer.Instance.PlayerInfo.Money);
+    }
+
+    [Fact]
+    public void J24_TransferLowersTheBalanceAndShowsInThePaymentHistory()
+    {
+        LogIn("ivy");
+        GameServer.Player jack = Other("jack");
+        ulong money = MainPlayer.Instance.PlayerInfo.Money;
+
+        Assert.True(Fired(SignalId.Pay_Update, () => PlayerOnlineSystem.Instance.SendPaymentMoney("jack", jack.Id, 300)));
+        Assert.Equal(money - 300, MainPlayer.Instance.PlayerInfo.Money);
+        Assert.Equal(Lobby.StartMoney + 300, jack.Info.Money);
+
+        Assert.True(Fired(SignalId.Pay_Update, () => MainPlayer.Instance.PayMessageGetPayinfoAll(MainPlayer.Instance.PlayerInfo.PlayerID)));
+        Assert.Equal(1, MainPlayer.Instance.GetBetPayinfoCount(1));
+        Assert.Equal(300UL, MainPlayer.Instance.GetPayinfo(0).iMoney);
+        Assert.Equal("jack", MainPlayer.Instance.GetPayinfo(0).szReceiverPlayer);
+    }
+
+    [Fact]
+    public void J28_InviteSettingIsKeptByTheServer()
+    {
+        LogIn("kate");
+        MainPlayer.Instance.PlayerInfo.CanInvite = 0;
+        OptionSystem.Instance.SendSetting();
+        Assert.True(Pump(() => m_server.FindPlayer("kate").Info.CanInvite == 0));
+    }
+
+    [Fact]
+    public void J29_RacePromptOffersTheRaceRoom()
+    {
+        LogIn("liam");
+        Room room;
+        lock (m_server.Sync)
+        {
+            room = m_server.GetRoom(Server.FirstRoomId);
+            SystemsHandlers.RaceStarted(m_server, room);
+        }
+        string prompt = Utility.UnityLuaUtils.GetLocaleString("3311", room.Id);
+        Assert.True(Pump(() => Shows("ui_msgbox", prompt)));
+    }
+}
