@@ -315,8 +315,8 @@ public class ChessAnalysis
     public static ChessManual AnalysisSeverData(string szSGF)
 
     {
-        // Only clears the board. The handicap stones found below go into placeHandList alone and
-        // are not placed on virtualChessboard before the replay.
+        // Clears the board. The handicap stones found below go into placeHandList and onto
+        // virtualChessboard before the replay.
         clearChessboard();
         //remove '\n' 
         string strSGF = szSGF.Replace("\n", string.Empty);
@@ -347,6 +347,7 @@ public class ChessAnalysis
 
             //增加上让子的棋子
             placeHandList.Add(tempPice);
+            virtualChessboard[tempPice.Col, tempPice.Row].PieceType = tempType;
         }
 
         string senda = null;

@@ -388,7 +388,7 @@ public class Chessboard : MonoBehaviour, IPointerClickHandler
     /// </summary>
     public void InitPlayboard(ChessManual chessManual)
     {
-        ClearChessboard();
+        clearBoard();
         _manual = chessManual;
         if (_manual == null)
         {
@@ -419,6 +419,15 @@ public class Chessboard : MonoBehaviour, IPointerClickHandler
     /// </summary>
     public void ClearChessboard()
     {
+        clearBoard();
+        if (_manual != null && _manual.ChessGo != null)
+        {
+            _manual.ChessGo.Clear();
+        }
+    }
+
+    private void clearBoard()
+    {
         ensureBoard();
         for (int c = 0; c < BoardSize; ++c)
         {
@@ -429,10 +438,6 @@ public class Chessboard : MonoBehaviour, IPointerClickHandler
         }
         CanelAllDeadStone(PieceType.Black);
         CanelAllDeadStone(PieceType.White);
-        if (_manual != null && _manual.ChessGo != null)
-        {
-            _manual.ChessGo.Clear();
-        }
         _forwardMoves.Clear();
         _tryForwardMoves.Clear();
         _tryGoCount = 0;

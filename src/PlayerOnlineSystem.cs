@@ -216,14 +216,15 @@ public class PlayerOnlineSystem
     }
 
     /// <summary>
-    /// Locale text telling whether the player at this index of the shown list takes invitations.
+    /// The invite label ("对弈邀请") for the player at this index of the shown list if that player
+    /// takes invitations, else an empty string.
     /// </summary>
     public string IsInvited(int _index)
     {
         PlayerInfoBase info = GetPlayerInfoByIndex(_index, PlayerType.Appoint);
-        if (info == null)
+        if (info == null || info.CanInvite == 0)
             return string.Empty;
-        return Utility.UnityLuaUtils.GetLocaleString(info.CanInvite != 0 ? "1043" : "1044");
+        return Utility.UnityLuaUtils.GetLocaleString("523");
     }
 
     public List<PlayerInfoBase> GetAllPlayerInfo()

@@ -74,6 +74,11 @@ public class PushManager : UnitySingleton<PushManager>
             NetManager.Instance.SendMsg(tryField);
         }
     }
+    //切到后台或回到前台时由引擎调用
+    void OnApplicationFocus(bool isFocus)
+    {
+        SendPushState(isFocus);
+    }
 
     //发送邮件推送
     public void ArrivedEmail(ShortMessageBaseInfo _emailmsg)

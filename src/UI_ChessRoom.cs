@@ -178,9 +178,9 @@ public class UI_ChessRoom : UI_Base {
 			                       UnityLuaUtils.GetLocaleString( 355 ), 
 			                       UnityLuaUtils.GetLocaleString( 356 ), 
 			                       UnityLuaUtils.GetLocaleString( 204 ), 
-			                       closeLiveBtnFunc, 
-			                       leaveBtnFunc,
-			                       cancelBtnFunc );
+			                       new UnityEngine.Events.UnityAction( closeLiveBtnFunc ), 
+			                       new UnityEngine.Events.UnityAction( leaveBtnFunc ),
+			                       new UnityEngine.Events.UnityAction( cancelBtnFunc ) );
 			break;
 		case ChessType.Match:
 			{
@@ -200,7 +200,7 @@ public class UI_ChessRoom : UI_Base {
 				UI_MsgBoxEx.OpenMsgBox(UnityLuaUtils.GetLocaleString( 209 ), UnityLuaUtils.GetLocaleString( 373, playerName), 
 				UnityLuaUtils.GetLocaleString( 203 ), 
 				UnityLuaUtils.GetLocaleString( 204 ), 
-				giveUpGame, cancelBtnFunc );
+				new UnityEngine.Events.UnityAction( giveUpGame ), new UnityEngine.Events.UnityAction( cancelBtnFunc ) );
 				break;
 			}
 		default:

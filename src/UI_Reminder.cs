@@ -24,7 +24,7 @@ public class UI_Reminder : UI_Base
     public override float PreShow(UI_Base _pre_ui, params object[] _args)
     {
         text_reminder.text = _args[0].ToString();
-        StartCoroutine(Finish());
+        StartCoroutine(Finish(_args.Length > 1 ? (float)_args[1] : m_finishTime));
         return base.PreShow(_pre_ui, _args);
     }
 
@@ -37,9 +37,9 @@ public class UI_Reminder : UI_Base
         UnitySingleton<UIManager>.Instance.HideUI(name);
     }
 
-    IEnumerator Finish()
+    IEnumerator Finish(float _time)
     {
-        yield return new WaitForSeconds(m_finishTime);
+        yield return new WaitForSeconds(_time);
         Tween tweener=text_reminder.DOFade(0, 1f);
         tweener.OnComplete(Hide);
         image_reminder.DOFade(0, 1f);
@@ -52,6 +52,6 @@ public class UI_Reminder : UI_Base
 
     public static void OpenReminder(string _text,float _time)
     {
-        UnitySingleton<UIManager>.Instance.ShowUI("ui_reminder", _text);
+        UnitySingleton<UIManager>.Instance.ShowUI("ui_reminder", _text, _time);
     }
 }

@@ -83,11 +83,16 @@ namespace Utility
         }
 
         /// <summary>
-        /// Calls the function method of the Lua screen uiName (the global table of that name).
+        /// Calls uiName.method(screen, args...) in Lua, as UI_BaseToLua calls its screen's table; the
+        /// screen is the current window when it has that name, else nil.
         /// </summary>
         public static object[] CallMethod(string uiName, string method, params object[] args)
         {
-            return LuaManager.Instance.CallFunction(uiName + "." + method, args);
+            UI_Base ui = UIManager.Instance.GetCurrentWindow();
+            object[] call = new object[args.Length + 1];
+            call[0] = ui != null && ui.name == uiName ? ui : null;
+            args.CopyTo(call, 1);
+            return LuaManager.Instance.CallFunction(uiName + "." + method, call);
         }
     }
 }

@@ -300,6 +300,11 @@ namespace GameServer
                 live.szSGF = Sgf(_room, game);
                 live.iSGFSize = (short)Encoding.GetEncoding(936).GetByteCount(live.szSGF);
                 _session.Send(live);
+                // The broadcast's state (its room info carries none).
+                msg_PlayGoStateUpdate_GC state = new msg_PlayGoStateUpdate_GC();
+                state.iRoomID = _room.Id;
+                state.cPlayGoState = _room.Info.State;
+                _session.Send(state);
                 return;
             }
             GC_PlayGoRoomInfo info = new GC_PlayGoRoomInfo();

@@ -180,10 +180,9 @@ namespace GameServer
         /// </summary>
         public void On<T>(Action<Session, T> _handler) where T : MessageBase
         {
-            MessageBase sample = (MessageBase)Activator.CreateInstance(typeof(T), true);
             lock (m_handlers)
             {
-                m_handlers[MessageSerializer.Key(sample.MsgType, sample.MsgId)] =
+                m_handlers[MessageSerializer.KeyOf(typeof(T))] =
                     (session, data) => _handler(session, (T)MessageSerializer.Deserialize(typeof(T), data, 0, data.Length));
             }
         }

@@ -1,9 +1,10 @@
 // Stand-in game server (part of it): the requests of the client's game systems. Chat is relayed
 // to the room, to the private partner or to the hall; friend and black lists, mail boxes, the bag
 // and the payment history are kept per player (Player.Data); transfers, shop purchases and sales
-// move money and props between the players and the shop's stock; the invite setting is stored in
-// the player's info. At login the player gets the prop kinds, its bag, the shop's offers and the
-// first page of its mail. RaceStarted sends the race prompt to every player online.
+// move money and props between the players and the shop's stock; a player's bet details are
+// gathered from the rooms' games (RoomHandlers); the invite setting is stored in the player's
+// info. At login the player gets the prop kinds, its bag, the shop's offers and the first page of
+// its mail. RaceStarted sends the race prompt to every player online.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,7 +49,7 @@ namespace GameServer
                 sale.Price = (ulong)(100 * (i + 1));
                 sales.Add(sale);
             }
-            ulong[] nextMailId = { 1 };
+            ulong nextMailId = 1;
 
             _server.LoggedIn += session => OnLoggedIn(session, attrs, sales);
 
@@ -99,17 +100,9 @@ namespace GameServer
                 reply.iPaymentCount = (short)reply.paymentInfo.Count;
                 session.Send(reply);
             });
-            _server.On<msg_ImpawnViewPlayerDetail_CG>((session, msg) =>
-            {
-                Player target = _server.FindPlayer(msg.iTargetID) ?? session.Player;
-                msg_ImpawnViewPlayerDetail_GC reply = new msg_ImpawnViewPlayerDetail_GC();
-                reply.iPlayerID = target.Id;
-                reply.impawnInfo = Get<List<SRoomImpawnInfo>>(target, "impawns").ToList();
-                reply.iImpawnCount = (short)reply.impawnInfo.Count;
-                session.Send(reply);
-            });
+            _server.On<msg_ImpawnViewPlayerDetail_CG>(BetDetail);
 
-            _server.On<SendMailMessage>((session, msg) => SendMail(session, msg, nextMailId[0]++));
+            _server.On<SendMailMessage>((session, msg) => SendMail(session, msg, nextMailId++));
             _server.On<msg_MessageGetSentAll_CG>((session, msg) =>
                 SendMailPage(session, Get<List<Mail>>(session.Player, "sent"), 0, true));
             _server.On<msg_MessageNextPage_CG>((session, msg) =>
@@ -327,7 +320,7 @@ namespace GameServer
             GC_PaymentMoney reply = new GC_PaymentMoney();
             reply.Receiver = _msg.Receiver;
             reply.Money = _msg.Money;
-            if (receiver == null || receiver == sender || _msg.Money == 0)
+            if (receiver == null || receiver == sender)
                 reply.Result = PayNoReceiver;
             else if (sender.Info.Money < _msg.Money)
                 reply.Result = PayNoMoney;
@@ -346,6 +339,38 @@ namespace GameServer
                 Payments(sender).Add(record);
                 Payments(receiver).Add(record);
             }
+            _session.Send(reply);
+        }
+
+        /// <summary>
+        /// The target's bets in the rooms' games, one entry per room, section and side, with the
+        /// totals bet on each side of that section.
+        /// </summary>
+        private static void BetDetail(Session _session, msg_ImpawnViewPlayerDetail_CG _msg)
+        {
+            Player target = _session.Server.FindPlayer(_msg.iTargetID) ?? _session.Player;
+            msg_ImpawnViewPlayerDetail_GC reply = new msg_ImpawnViewPlayerDetail_GC();
+            reply.iPlayerID = target.Id;
+            reply.impawnInfo = new List<SRoomImpawnInfo>();
+            foreach (Room room in _session.Server.Rooms.Values.Where(r => r.Data.ContainsKey("game")))
+            {
+                List<msg_Impawn_GC> bets = RoomHandlers.GameOf(room).Bets;
+                foreach (var group in bets.Where(b => b.iPlayerID == target.Id).GroupBy(b => new { b.cSectionID, b.cIsBlack }))
+                {
+                    SRoomImpawnInfo info = new SRoomImpawnInfo();
+                    info.iRoomID = room.Id;
+                    info.cSectionID = group.Key.cSectionID;
+                    info.cRoomType = room.Info.RoomType;
+                    info.bImpawnBlack = group.Key.cIsBlack != 0;
+                    info.szImpawnPlayer = target.Info.PlayerName;
+                    info.u64ImpawnTotal = (ulong)group.Sum(b => (decimal)b.iMoney);
+                    IEnumerable<msg_Impawn_GC> section = bets.Where(b => b.cSectionID == group.Key.cSectionID);
+                    info.u64BlackBonusTotal = (ulong)section.Where(b => b.cIsBlack != 0).Sum(b => (decimal)b.iMoney);
+                    info.u64WhiteBonusTotal = (ulong)section.Where(b => b.cIsBlack == 0).Sum(b => (decimal)b.iMoney);
+                    reply.impawnInfo.Add(info);
+                }
+            }
+            reply.iImpawnCount = (short)reply.impawnInfo.Count;
             _session.Send(reply);
         }
 

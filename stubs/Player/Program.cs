@@ -87,6 +87,9 @@ namespace Player
                 }
                 else if (ended && queue.IsEmpty) break;
             }
+            // The app leaves the foreground, then closes.
+            foreach (var go in SceneObjects())
+                if (go.activeInHierarchy) go.SendMessage("OnApplicationFocus", false, SendMessageOptions.DontRequireReceiver);
             Engine.Shutdown();
             output.Flush();
         }
@@ -165,11 +168,14 @@ namespace Player
         static List<Transform> Screens()
         {
             var list = new List<Transform>();
-            // The engine stand-in keeps the scene's objects in Engine.s_Objects (it has no scene API).
-            var all = (List<GameObject>)typeof(Engine).GetField("s_Objects", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            foreach (var go in all.ToArray())
-                if (go != null && go.transform.parent == null && go.activeInHierarchy && go.GetComponentInChildren<Graphic>() != null) list.Add(go.transform);
+            foreach (var go in SceneObjects())
+                if (go.activeInHierarchy && go.GetComponentInChildren<Graphic>() != null) list.Add(go.transform);
             return list;
+        }
+
+        static GameObject[] SceneObjects()
+        {
+            return UnityEngine.SceneManagement.SceneManager.GetActiveScene().GetRootGameObjects();
         }
 
         /// <summary>PATH is the object path from a screen's root, e.g. ui_chessroom/m_BackBtn.</summary>

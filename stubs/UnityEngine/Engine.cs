@@ -12,7 +12,6 @@ namespace UnityEngine
     {
         private static readonly List<GameObject> s_Objects = new List<GameObject>();
         private static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
-        private static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
         private static readonly List<Object> s_PendingDestroy = new List<Object>();
         private static readonly List<Action> s_FrameActions = new List<Action>();
         private static readonly List<Func<bool>> s_Updaters = new List<Func<bool>>();
@@ -24,13 +23,6 @@ namespace UnityEngine
 
         /// <summary>Set by Application.Quit.</summary>
         public static bool QuitRequested { get; internal set; }
-
-        private sealed class InvokeEntry
-        {
-            public MonoBehaviour Target;
-            public string Method;
-            public float Time;
-        }
 
         /// <summary>Starts the engine: registers the code-page encodings (GB2312/936) and resets time.</summary>
         public static void Start()
@@ -90,13 +82,6 @@ namespace UnityEngine
                 }
             }
 
-            foreach (var inv in s_Invokes.ToArray())
-            {
-                if (inv.Time > Time.s_Time) continue;
-                s_Invokes.Remove(inv);
-                if (!Object.IsNull(inv.Target)) CallMessage(inv.Target, inv.Method, null, false);
-            }
-
             foreach (var co in s_Coroutines.ToArray())
                 if (!co.m_Done && co.m_StartFrame < Time.s_FrameCount) Step(co);
             s_Coroutines.RemoveAll(c => c.m_Done);
@@ -151,7 +136,6 @@ namespace UnityEngine
                 if (go.transform == null || go.transform.m_Parent == null) DestroyNow(go);
             s_Objects.Clear();
             s_Coroutines.Clear();
-            s_Invokes.Clear();
             s_PendingDestroy.Clear();
             s_Updaters.Clear();
             lock (s_FrameActions) s_FrameActions.Clear();
@@ -357,23 +341,6 @@ namespace UnityEngine
                 if ((object)co.m_Owner == owner) co.m_Done = true;
         }
 
-        // ---- Invoke ----
-
-        internal static void AddInvoke(MonoBehaviour target, string method, float delay)
-        {
-            s_Invokes.Add(new InvokeEntry { Target = target, Method = method, Time = Time.s_Time + delay });
-        }
-
-        internal static void CancelInvoke(MonoBehaviour target, string method)
-        {
-            s_Invokes.RemoveAll(i => (object)i.Target == target && (method == null || i.Method == method));
-        }
-
-        internal static bool IsInvoking(MonoBehaviour target, string method)
-        {
-            return s_Invokes.Exists(i => (object)i.Target == target && i.Method == method);
-        }
-
         // ---- destruction ----
 
         internal static void Destroy(Object obj)
@@ -430,7 +397,6 @@ namespace UnityEngine
                 if (b is MonoBehaviour mb)
                 {
                     StopAllCoroutines(mb);
-                    CancelInvoke(mb, null);
                     if (b.m_Awoken) CallMessage(b, "OnDestroy", null, false);
                 }
             }

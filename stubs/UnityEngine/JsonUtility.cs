@@ -121,13 +121,6 @@ namespace UnityEngine
             return obj;
         }
 
-        public static void FromJsonOverwrite(string json, object objectToOverwrite)
-        {
-            if (string.IsNullOrEmpty(json) || objectToOverwrite == null) return;
-            JsonConvert.PopulateObject(json, objectToOverwrite, Settings);
-            FillNulls(objectToOverwrite, 0);
-        }
-
         /// <summary>Unity's serializer has no null: strings become "", arrays and lists empty, nested objects default ones.</summary>
         private static void FillNulls(object obj, int depth)
         {

@@ -194,14 +194,6 @@ namespace UnityEngine
 
         public void StopAllCoroutines() { Engine.StopAllCoroutines(this); }
 
-        public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time); }
-
-        public void CancelInvoke() { Engine.CancelInvoke(this, null); }
-
-        public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-
-        public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
-
         public static void print(object message) { Debug.Log(message); }
     }
 

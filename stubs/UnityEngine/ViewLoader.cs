@@ -3,6 +3,8 @@
 // The root object carries the component; every field of a project component typed as a Unity component,
 // GameObject or art (public or [SerializeField]) gets a child object named after the field carrying that
 // component (arrays and lists get the count given in "values", or 0; element i is named "field[i]").
+// Art fields (Sprite, Texture2D, AudioClip, Material) get blank placeholders: named after the field, or after
+// the string (or list of strings) given in "values".
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -126,11 +128,13 @@ namespace UnityEngine
             Type ft = f.FieldType;
             Type elem = ft.IsArray ? ft.GetElementType()
                 : (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null);
-            if (elem != null && IsObjectType(elem) && (value == null || value.Type == JTokenType.Integer))
+            bool artNames = elem != null && value is JArray && Resources.Placeholder(elem, "") != null;
+            if (elem != null && IsObjectType(elem) && (value == null || value.Type == JTokenType.Integer || artNames))
             {
-                int count = value == null ? 0 : (int)value;
+                int count = artNames ? ((JArray)value).Count : (value == null ? 0 : (int)value);
                 var items = new List<object>();
-                for (int i = 0; i < count; i++) items.Add(MakeForField(comp, elem, f.Name + "[" + i + "]", depth));
+                for (int i = 0; i < count; i++)
+                    items.Add(artNames ? Resources.Placeholder(elem, (string)value[i]) : MakeForField(comp, elem, f.Name + "[" + i + "]", depth));
                 if (ft.IsArray)
                 {
                     var arr = Array.CreateInstance(elem, count);
@@ -148,6 +152,11 @@ namespace UnityEngine
             if (IsObjectType(ft))
             {
                 if (value != null && value.Type == JTokenType.Null) return;
+                if (value != null && value.Type == JTokenType.String && Resources.Placeholder(ft, "") != null)
+                {
+                    f.SetValue(comp, Resources.Placeholder(ft, (string)value));
+                    return;
+                }
                 object made = MakeForField(comp, ft, f.Name, depth);
                 f.SetValue(comp, made);
                 if (made is Component c && value != null)

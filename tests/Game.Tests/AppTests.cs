@@ -17,12 +17,14 @@ using Xunit;
 [Collection("Engine")]
 public class AppTests
 {
+    static readonly string WebProxy = "http://127.0.0.1:" + GameServer.Web.Port;
+
     /// <summary>The start scene with an empty persistent folder; http_proxy points at the web stand-in or not.</summary>
     static void Boot(bool webReachable)
     {
         Engine.Reset();
         Environment.SetEnvironmentVariable("GAME_PERSISTENT", Path.Combine(Path.GetTempPath(), "game-app-" + Guid.NewGuid().ToString("N")));
-        Environment.SetEnvironmentVariable("http_proxy", webReachable ? "http://127.0.0.1:" + GameServer.Web.Port : null);
+        Environment.SetEnvironmentVariable("http_proxy", webReachable ? WebProxy : null);
         Player.Program.Boot();
         Environment.SetEnvironmentVariable("GAME_PERSISTENT", null);
     }
@@ -52,7 +54,7 @@ public class AppTests
             Assert.Equal("Core.App.AppStateResCheckAndUpdate", State());
             Assert.True(UpdateTips.Instance.gameObject.activeSelf);
 
-            Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + GameServer.Web.Port);
+            Environment.SetEnvironmentVariable("http_proxy", WebProxy);
             var retry = (Button)typeof(UpdateTips).GetField("tipBtn1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(UpdateTips.Instance);
             retry.onClick.Invoke();
             Assert.True(Engine.RunUntil(() => State() == "Core.App.AppStateLogin", 30), State());
@@ -62,31 +64,24 @@ public class AppTests
         finally
         {
             SignalSystem.UnregisterSignal(SignalId.Update_StateChange, record);
-            Environment.SetEnvironmentVariable("http_proxy", null);
+            Environment.SetEnvironmentVariable("http_proxy", WebProxy);
         }
     }
 
     [Fact]
     public void EscapeOpensTheExitDialogOnlyOnceTheLoginIsReached()
     {
-        try
-        {
-            Boot(true);
-            Engine.RunFor(1f);
-            Assert.Equal("Core.App.AppStateStartup", State());
-            Engine.PressKey(KeyCode.Escape);
-            Engine.RunFor(0.2f);
-            Assert.False(Shown("ui_exit"));
+        Boot(true);
+        Engine.RunFor(1f);
+        Assert.Equal("Core.App.AppStateStartup", State());
+        Engine.PressKey(KeyCode.Escape);
+        Engine.RunFor(0.2f);
+        Assert.False(Shown("ui_exit"));
 
-            Assert.True(Engine.RunUntil(() => State() == "Core.App.AppStateLogin", 30), State());
-            Engine.PressKey(KeyCode.Escape);
-            Engine.RunFor(0.2f);
-            Assert.True(Shown("ui_exit"));
-        }
-        finally
-        {
-            Environment.SetEnvironmentVariable("http_proxy", null);
-        }
+        Assert.True(Engine.RunUntil(() => State() == "Core.App.AppStateLogin", 30), State());
+        Engine.PressKey(KeyCode.Escape);
+        Engine.RunFor(0.2f);
+        Assert.True(Shown("ui_exit"));
     }
 
     [Fact]

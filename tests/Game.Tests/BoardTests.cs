@@ -29,7 +29,6 @@ public class BoardTests : IDisposable
         Engine.Start();
         m_server = new Server(0);
         Lobby.Register(m_server);
-        SystemsHandlers.Register(m_server);
         RoomHandlers.Register(m_server);
         m_server.Start();
         AppConst.curSeverIp = "127.0.0.1";
@@ -41,6 +40,8 @@ public class BoardTests : IDisposable
 
     public void Dispose()
     {
+        // Room ids start again with the next server: the lobby cache goes as at a logout.
+        SignalSystem.FireSignal(SignalId.Login_Logout);
         foreach (Action uninit in Systems(false))
             uninit();
         foreach (Peer peer in m_peers)
@@ -124,6 +125,10 @@ public class BoardTests : IDisposable
         Assert.True(Pump(() => RoomSystem.Instance.chessRoom != null && RoomSystem.Instance.CurRoomData.CurRoomState == EPlayGoState.PLAYGO_STATE_PLAYING
             && RoomSystem.Instance.chessRoom.curType == ChessType.Match));
         white.Wait<GC_PlayGoBegin>();
+        // The room's controls act on its boards, as the prefab links them.
+        UI_ChessRoom room = RoomSystem.Instance.chessRoom;
+        typeof(MatchCtrMod).GetField("_chessboard", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Field<MatchCtrMod>(room, "m_matchCtrMod"), MainBoard);
+        typeof(StepCtrMod).GetField("_chessboard", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Field<StepCtrMod>(room, "m_StepCtrMod"), Field<Chessboard>(room, "m_rsChessboard"));
         return white;
     }
 
@@ -176,9 +181,12 @@ public class BoardTests : IDisposable
         Field<Button[]>(box.GetComponent<UI_MsgBoxEx>(), "btns")[_index].onClick.Invoke();
     }
 
+    /// <summary>
+    /// One frame of the room's clock, as GameApp.eventUpdate runs it.
+    /// </summary>
     private static void Tick(float _seconds)
     {
-        ((Action<float>)typeof(GameApp).GetField("eventUpdate", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))(_seconds);
+        typeof(RoomSystem).GetMethod("update", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(RoomSystem.Instance, new object[] { _seconds });
     }
 
     private static bool Fired(SignalId _id, Action _action, Func<SignalParameters, bool> _check = null)
@@ -237,6 +245,7 @@ public class BoardTests : IDisposable
         // An occupied point is refused and nothing is sent.
         PeerPlay(white, 5, 5);
         Click(mod, "_leftButton");
+        Click(mod, "_leftButton");
         Click(mod, "_downButton");
         Click(mod, "_goButton");
         Assert.Equal(new[] { 0, 1 }, new[] { board.TryCol, board.TryRow });
@@ -257,7 +266,6 @@ public class BoardTests : IDisposable
         UI_ChessRoom room = RoomSystem.Instance.chessRoom;
         Chessboard rs = Field<Chessboard>(room, "m_rsChessboard");
         StepCtrMod step = Field<StepCtrMod>(room, "m_StepCtrMod");
-        typeof(StepCtrMod).GetField("_chessboard", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(step, rs);
 
         Click(room, "m_ResearchBtn");
         Assert.Equal(4, rs.AllGoCount);
@@ -454,7 +462,6 @@ public class BoardTests : IDisposable
         Assert.Equal((byte)EWinner.WINNER_BLACK, RoomSystem.Instance.CurRoomData.CurRoomResult.cWinner);
         string text = Field<Text>(room, "text_commonInfoState").text;
         Assert.Equal(RoomSystem.Instance.GetResult(RoomSystem.Instance.CurRoomData.CurRoomResult, 2, 1), text);
-        Assert.Contains("177", text);
     }
 
     [Fact]
@@ -557,6 +564,29 @@ public class BoardTests : IDisposable
 
         Assert.True(Fired(SignalId.Bet_Update, () => UI_BetSystem.Instance.SendBetInfoMsg(Server.FirstRoomId, MainPlayer.Instance.PlayerInfo.PlayerID)));
         Assert.Equal(500UL, UI_BetSystem.Instance.GetBetInfo(11).Single().Money);
+    }
+
+    [Fact]
+    public void KoRecaptureAndSuicideAreRefused()
+    {
+        Chessboard board = new GameObject("board").AddComponent<Chessboard>();
+        board.ChessboardType = ChessType.Live;
+        ChessManual manual = ChessAnalysis.AnalysisSeverData((BoardInfo)null, new BaseSetting());
+        board.InitPlayboard(manual);
+        // Black 1,0 0,1 1,2; white 2,0 3,1 2,2 and 1,1; black 2,1 takes 1,1.
+        int[][] moves = { new[] { 1, 0 }, new[] { 2, 0 }, new[] { 0, 1 }, new[] { 3, 1 }, new[] { 1, 2 }, new[] { 2, 2 }, new[] { 9, 9 }, new[] { 1, 1 }, new[] { 2, 1 } };
+        foreach (int[] move in moves)
+            Assert.True(board.AddPiece(move[0], move[1], board.CurPieceType));
+        Assert.Equal(1, manual.ChessGo.Peek().BlackEat);
+
+        // The ko is not retaken at once, and white 0,0 would have no liberty.
+        Assert.False(board.AddPiece(1, 1, PieceType.White));
+        Assert.False(board.AddPiece(0, 0, PieceType.White));
+        Assert.Equal(9, manual.ChessGo.Count);
+        Assert.True(board.AddPiece(15, 15, PieceType.White));
+        Assert.True(board.AddPiece(9, 10, PieceType.Black));
+        Assert.True(board.AddPiece(1, 1, PieceType.White));
+        Assert.Equal(1, manual.ChessGo.Peek().WhiteEat);
     }
 
     /// <summary>

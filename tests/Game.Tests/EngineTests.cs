@@ -17,6 +17,7 @@ public class EngineTests
 {
     public EngineTests()
     {
+        Engine.Reset();
         Engine.Start();
     }
 

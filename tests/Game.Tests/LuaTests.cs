@@ -21,19 +21,27 @@ public class LuaTests
     public void LuaReadsAndSetsFieldsOfAWrappedObject_AndKeepsUInt64Exact()
     {
         LuaManager mgr = Lua();
+        PlayerInfo before = MainPlayer.Instance.PlayerInfo;
         PlayerInfo info = new PlayerInfo();
         info.PlayerName = "Stone";
         MainPlayer.Instance.InitializePlayerInfo(info);
-        mgr.GetLuaTable("_G")["me"] = MainPlayer.Instance.PlayerInfo;
+        try
+        {
+            mgr.GetLuaTable("_G")["me"] = MainPlayer.Instance.PlayerInfo;
 
-        object[] r = mgr.DoString(
-            "local old = me.PlayerName; me.PlayerName = 'Lua'; me.PlayerID = 9007199254740993; " +
-            "return old, me.PlayerID == 9007199254740993");
+            object[] r = mgr.DoString(
+                "local old = me.PlayerName; me.PlayerName = 'Lua'; me.PlayerID = 9007199254740993; " +
+                "return old, me.PlayerID == 9007199254740993");
 
-        Assert.Equal("Stone", r[0]);
-        Assert.Equal(true, r[1]);
-        Assert.Equal("Lua", MainPlayer.Instance.PlayerInfo.PlayerName);
-        Assert.Equal(9007199254740993UL, MainPlayer.Instance.PlayerInfo.PlayerID);
+            Assert.Equal("Stone", r[0]);
+            Assert.Equal(true, r[1]);
+            Assert.Equal("Lua", MainPlayer.Instance.PlayerInfo.PlayerName);
+            Assert.Equal(9007199254740993UL, MainPlayer.Instance.PlayerInfo.PlayerID);
+        }
+        finally
+        {
+            MainPlayer.Instance.InitializePlayerInfo(before);
+        }
     }
 
     [Fact]

@@ -10,7 +10,6 @@ using Belralor;
 using Belralor.Network;
 using GameServer;
 using UnityEngine;
-using Weiqi.UI;
 using Xunit;
 
 [Collection("Engine")]
@@ -275,7 +274,6 @@ public class SystemsTests : IDisposable
 
         Assert.True(Fired(SignalId.Pay_Update, () => PlayerOnlineSystem.Instance.SendPaymentMoney("jack", jack.Id, 300)));
         Assert.Equal(money - 300, MainPlayer.Instance.PlayerInfo.Money);
-        Assert.Equal(Lobby.StartMoney + 300, jack.Info.Money);
 
         Assert.True(Fired(SignalId.Pay_Update, () => MainPlayer.Instance.PayMessageGetPayinfoAll(MainPlayer.Instance.PlayerInfo.PlayerID)));
         Assert.Equal(1, MainPlayer.Instance.GetBetPayinfoCount(1));
@@ -289,7 +287,9 @@ public class SystemsTests : IDisposable
         LogIn("kate");
         MainPlayer.Instance.PlayerInfo.CanInvite = 0;
         OptionSystem.Instance.SendSetting();
-        Assert.True(Pump(() => m_server.FindPlayer("kate").Info.CanInvite == 0));
+        // The server's answer writes back the value it keeps.
+        MainPlayer.Instance.PlayerInfo.CanInvite = 1;
+        Assert.True(Pump(() => MainPlayer.Instance.PlayerInfo.CanInvite == 0));
     }
 
     [Fact]

@@ -87,4 +87,15 @@ public class UiTests
         Assert.False(box.gameObject.activeSelf);
         Assert.Equal(1, calls);
     }
+
+    [Fact]
+    public void Reminder_StaysForTheTimeGiven_ThenFadesAndCloses()
+    {
+        UI_Reminder.OpenReminder("saved", 0.2f);
+        UI_Reminder reminder = Object.FindObjectOfType<UI_Reminder>();
+        Assert.Equal("saved", Find<Text>(reminder, "text_reminder").text);
+
+        Engine.RunFor(1.5f);
+        Assert.False(reminder.gameObject.activeSelf);
+    }
 }

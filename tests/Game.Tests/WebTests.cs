@@ -26,7 +26,9 @@ static class WebHost
         Directory.CreateDirectory(Path.Combine(Folder, "Android_YYB"));
         if (File.Exists(Packaged)) File.Copy(Packaged, Path.Combine(Folder, "Android_YYB", "Files.txt"));
         Web.Start(0, Folder);
-        HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + Web.Port);
+        string proxy = "http://127.0.0.1:" + Web.Port;
+        Environment.SetEnvironmentVariable("http_proxy", proxy);
+        HttpClient.DefaultProxy = new WebProxy(proxy);
     }
 
     public static string Packaged { get { return Path.Combine(AppContext.BaseDirectory, "Assets", "StreamingAssets", "Files.txt"); } }
@@ -58,9 +60,9 @@ static class WebHost
     public static string Show() { return Cmd("show"); }
 
     /// <summary>Runs frames until the shown screens contain the text.</summary>
-    public static bool ShowsSoon(string text)
+    public static void ShowsSoon(string text)
     {
-        return Engine.RunUntil(() => Show().Contains(text), 10);
+        if (!Engine.RunUntil(() => Show().Contains(text), 10)) Assert.Fail("not shown: " + text + "\n" + Show());
     }
 
     public static string L(string id, params object[] args) { return Utility.UnityLuaUtils.GetLocaleString(id, args); }
@@ -105,7 +107,7 @@ public class WebTests
         Scene();
         bool done = false;
         UpdateManager.Instance.StartUpdate(() => done = true);
-        Assert.True(WebHost.ShowsSoon(WebHost.L("101")));
+        WebHost.ShowsSoon(WebHost.L("101"));
 
         File.WriteAllText(Path.Combine(dir, "Files.txt"), Remote(0, "2"));
         Directory.CreateDirectory(Path.Combine(dir, "2"));
@@ -114,7 +116,7 @@ public class WebTests
         Assert.True(Engine.RunUntil(() => WebHost.Show().Contains(WebHost.L("201", UpdateManager.Instance.progress.NeedDownSize)), 10));
         WebHost.Cmd("click UpdateTips/tipBtn1");
         Assert.True(Engine.RunUntil(() => done, 15));
-        Assert.Equal("hello", File.ReadAllText(Path.Combine(Application.persistentDataPath, "extra.bytes")));
+        Assert.Equal("hello", File.ReadAllText(Path.Combine(FrameworkRes.Utility.ResDefine.DataPath, "extra.bytes")));
         File.Copy(WebHost.Packaged, Path.Combine(dir, "Files.txt"), true);
     }
 
@@ -126,7 +128,7 @@ public class WebTests
         Scene();
         bool done = false;
         UpdateManager.Instance.StartUpdate(() => done = true);
-        Assert.True(WebHost.ShowsSoon(WebHost.L("107")));
+        WebHost.ShowsSoon(WebHost.L("107"));
         WebHost.Cmd("click UpdateTips/tipBtn1");
         Assert.Contains(WebHost.L("109"), Application.OpenedUrls);
         Assert.True(Engine.QuitRequested);
@@ -146,11 +148,11 @@ public class WebTests
         Assert.Contains(WebHost.L("1325"), WebHost.Show());
 
         WebHost.Cmd("type ui_register/input_confirmpassword secret1", "click ui_register/button_confirm");
-        Assert.True(WebHost.ShowsSoon("注册成功"));
+        WebHost.ShowsSoon("注册成功");
 
         WebHost.Cmd("type ui_register/input_nike m" + id, "type ui_register/input_password secret1",
             "type ui_register/input_confirmpassword secret1", "click ui_register/button_confirm");
-        Assert.True(WebHost.ShowsSoon("账号已存在"));
+        WebHost.ShowsSoon("账号已存在");
     }
 
     [Fact]
@@ -158,7 +160,7 @@ public class WebTests
     {
         WebHost.Fresh();
         TeltaTroSystem.Instance.WeiXinLogin();
-        Assert.True(WebHost.ShowsSoon("ui_createRole"));
+        WebHost.ShowsSoon("ui_createRole");
         WebHost.Cmd("click ui_createRole/m_confirmBtn");
         Assert.Contains(WebHost.L("1328"), WebHost.Show());
 
@@ -176,7 +178,7 @@ public class WebTests
         Assert.DoesNotContain(AndroidJavaObject.SdkCalls, c => c.Contains("dwPayment"));
         WebHost.Cmd("click ui_pay/m_item1Btn");
         Assert.Contains(AndroidJavaObject.SdkCalls, c => c.Contains("dwPayment"));
-        Assert.True(WebHost.ShowsSoon("payment not completed"));
+        WebHost.ShowsSoon("payment not completed");
     }
 
     [Fact]
@@ -214,11 +216,13 @@ public class WebTests
         WebHost.Fresh();
         WebHost.SignIn("racer" + Guid.NewGuid().ToString("N").Substring(0, 6));
         ActivityNoticeSystem.Instance.Initialize();
-        Assert.True(WebHost.ShowsSoon("棋友赛"));
-        WebHost.Cmd("click ui_activity_notice/m_btn_game", "click ui_activity_notice/m_btn_join_race");
+        WebHost.ShowsSoon("服务器维护通知");
+        WebHost.Cmd("click ui_activity_notice/m_btn_game");
+        WebHost.ShowsSoon("棋友赛");
+        WebHost.Cmd("click ui_activity_notice/m_btn_join_race");
         WebHost.Cmd("type ui_join_game/m_real_name Ann", "click ui_join_game/m_btn_join");
-        Assert.True(WebHost.ShowsSoon(WebHost.L("3309")));
+        WebHost.ShowsSoon(WebHost.L("3309"));
         WebHost.Cmd("type ui_join_game/m_real_phone 123456", "click ui_join_game/m_btn_join");
-        Assert.True(WebHost.ShowsSoon("报名成功"));
+        WebHost.ShowsSoon("报名成功");
     }
 }

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
 using System.Threading;
-using Belralor;
 using UnityEngine;
 
 namespace Belralor.Network
@@ -84,22 +83,20 @@ namespace Belralor.Network
 
         public void Register<T>(MessageHandler<T> _handler) where T : MessageBase
         {
-            MessageBase sample = (MessageBase)Activator.CreateInstance(typeof(T), true);
             HandlerEntry entry = new HandlerEntry();
             entry.MsgType = typeof(T);
             entry.Invoke = (id, type, msg) => _handler(id, type, (T)msg);
             lock (m_handlers)
             {
-                m_handlers[MessageSerializer.Key(sample.MsgType, sample.MsgId)] = entry;
+                m_handlers[MessageSerializer.KeyOf(typeof(T))] = entry;
             }
         }
 
         public void Unregister<T>() where T : MessageBase
         {
-            MessageBase sample = (MessageBase)Activator.CreateInstance(typeof(T), true);
             lock (m_handlers)
             {
-                m_handlers.Remove(MessageSerializer.Key(sample.MsgType, sample.MsgId));
+                m_handlers.Remove(MessageSerializer.KeyOf(typeof(T)));
             }
         }
 
@@ -320,7 +317,7 @@ namespace Belralor.Network
                 if (_packet.PacketType == PacketType.Message)
                     msg = (MessageBase)MessageSerializer.Deserialize(entry.MsgType, _packet.Data, 0, _packet.DataSize);
                 else
-                    msg = (MessageBase)Activator.CreateInstance(entry.MsgType, true);
+                    msg = (MessageBase)MessageSerializer.Create(entry.MsgType);
             }
             catch (Exception e)
             {

@@ -121,12 +121,11 @@ namespace Weiqi.UI
         }
 
         /// <summary>
-        /// Closes the current window and shows the one before it; the first window stays.
+        /// Closes the current window and shows the one before it.
         /// </summary>
         public void NavigatorBack()
         {
-            if (m_stack.Count > 1)
-                HideUI(GetCurrentWindow());
+            HideUI(GetCurrentWindow());
         }
 
         /// <summary>
@@ -182,7 +181,7 @@ namespace Weiqi.UI
         }
 
         /// <summary>
-        /// The call of the title's back button; null goes back to the previous window.
+        /// The call of the title's back button; null goes back to the previous window, if any.
         /// </summary>
         public void SetTitleBackBtnCall(UnityAction _call)
         {
@@ -193,7 +192,7 @@ namespace Weiqi.UI
         {
             if (m_title_back_call != null)
                 m_title_back_call();
-            else
+            else if (m_stack.Count > 1)
                 NavigatorBack();
         }
 

@@ -3,7 +3,9 @@
  * password, a toggle to log in with the nickname instead of the account, and the ways on from here
  * (register, platform sign-in, server choice). SetActAndPsw fills the form with the account and
  * password last saved in the local config; logging in saves them and hands them to LoginSystem.
+ * The screen closes itself once the login has succeeded.
  */
+using Belralor;
 using UnityEngine;
 using UnityEngine.UI;
 using Utility;
@@ -53,7 +55,19 @@ public class UI_Login : UI_Base
     {
         SetActAndPsw();
         m_text_server.text = AppConst.curServerName;
+        SignalSystem.RegisterSignal(SignalId.Login_Success, _onLoginSuccess);
         return base.PreShow(_pre_ui, _args);
+    }
+
+    public override void OnHide(UI_Base _next_ui)
+    {
+        SignalSystem.UnregisterSignal(SignalId.Login_Success, _onLoginSuccess);
+        base.OnHide(_next_ui);
+    }
+
+    private void _onLoginSuccess(SignalId _signal_id, SignalParameters _parameters)
+    {
+        UnitySingleton<UIManager>.Instance.HideUI(this);
     }
 
     public override void OnFocusChanged(bool _focused)
