@@ -235,6 +235,8 @@ namespace GameServer
             game.BlackTime = game.WhiteTime = game.Time.iBaseTime;
             game.BlackByoYomiTimes = game.WhiteByoYomiTimes = game.Time.cByoYomiTimes;
             game.State = EPlayGoState.PLAYGO_STATE_PLAYING;
+            game.Requestor = game.Acceptor = 0;
+            game.Treat = null;
             RoomInfoBase info = _room.Info;
             info.BlackPlayerID = _black.Id;
             info.BlackPlayer = _black.Info.PlayerName;

@@ -47,7 +47,7 @@ namespace GameServer
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            Console.WriteLine("web: serving " + root + " on 127.0.0.1:" + Port);
+            Console.WriteLine("web: serving " + root + " on 127.0.0.1:" + Port + (Directory.Exists(root) ? "" : " (no such folder)"));
             var t = new Thread(() =>
             {
                 while (true)
@@ -60,9 +60,6 @@ namespace GameServer
             t.IsBackground = true;
             t.Start();
         }
-
-        /// <summary>Points the resource server at another folder (the account data stays).</summary>
-        public static void SetFolder(string folder) { root = Path.GetFullPath(folder); }
 
         static void Serve(TcpClient client)
         {
@@ -102,7 +99,7 @@ namespace GameServer
                     Console.WriteLine("web: " + method + " " + uri.Host + uri.AbsolutePath + " -> " + status);
                     string text = status == 200 ? "OK" : "Not Found";
                     // The account API and the notice answer in GB2312 (code page 936) and say so.
-                    string type = uri.Host == "api.game.example" || uri.AbsolutePath.EndsWith("notice.ashx") ? "application/json; charset=gb2312" : "application/octet-stream";
+                    string type = uri.Host == "api.game.example" || uri.Host == "notice.game.example" && uri.AbsolutePath.EndsWith(".ashx") ? "application/json; charset=gb2312" : "application/octet-stream";
                     var hdr = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + " " + text + "\r\nContent-Length: " + reply.Length
                         + "\r\nContent-Type: " + type + "\r\nConnection: close\r\n\r\n");
                     s.Write(hdr, 0, hdr.Length);
@@ -132,14 +129,21 @@ namespace GameServer
 
         static byte[] Handle(string method, string host, string path, NameValueCollection form, ref int status)
         {
-            if (host == "api.game.example") return Account(form);
-            if (host == "signup.example") return Utf8(SignUp(form));
-            if (host == "push.game.example") return Utf8(Push(form));
-            if (host == "notice.game.example" && path.EndsWith("notice.ashx")) return Gbk(Notice());
-            // Everything else is a file of the folder by host path (the resource server is
-            // res.game.example), e.g. res.game.example/Android_YYB/Files.txt -> folder/Android_YYB/Files.txt.
-            string file = Path.Combine(root, path.TrimStart('/'));
-            if (!File.Exists(file)) file = Path.Combine(root, host, path.TrimStart('/'));
+            switch (host + path)
+            {
+                case "api.game.example/api/reg.ashx":
+                case "api.game.example/api/reg_wx.ashx":
+                    return Account(form);
+                case "signup.example/interface/baoming.ashx":
+                    return Utf8(SignUp(form));
+                case "push.game.example/api/push.ashx":
+                    return Utf8(Push(form));
+                case "notice.game.example/api/notice.ashx":
+                    return Gbk(Notice());
+            }
+            // Everything else is a file of the folder: the resource server's (res.game.example) by path,
+            // e.g. folder/Android_YYB/Files.txt, other hosts' under their name, e.g. folder/notice.game.example/race.png.
+            string file = host == "res.game.example" ? Path.Combine(root, path.TrimStart('/')) : Path.Combine(root, host, path.TrimStart('/'));
             if (File.Exists(file)) return File.ReadAllBytes(file);
             status = 404;
             return Utf8("not found");

@@ -8,6 +8,7 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 namespace Player
@@ -126,10 +127,15 @@ namespace Player
                         break;
                     case "click":
                         {
+                            // A tap goes through the event system: none while it is off, none on a widget that is not interactable.
+                            var es = (EventSystem)UnityEngine.Object.FindObjectOfType(typeof(EventSystem));
                             var t = Find(arg);
-                            var b = t.GetComponent<Button>();
-                            if (b != null) { if (b.interactable) b.onClick.Invoke(); else output.WriteLine("not interactable: " + arg); }
-                            else { var tg = t.GetComponent<Toggle>(); tg.isOn = !tg.isOn; }
+                            var handler = t.GetComponent<IPointerClickHandler>();
+                            var widget = t.GetComponent<Selectable>();
+                            if (handler == null) output.WriteLine("nothing to click: " + arg);
+                            else if (es != null && !es.enabled) output.WriteLine("input is off: " + arg);
+                            else if (widget != null && !widget.IsInteractable()) output.WriteLine("not interactable: " + arg);
+                            else handler.OnPointerClick(new PointerEventData(es));
                             break;
                         }
                     case "type":
@@ -230,7 +236,7 @@ namespace Player
                 if (dropdown.value >= 0 && dropdown.value < dropdown.options.Count) sb.Append(" \"").Append(dropdown.options[dropdown.value].text).Append('"');
                 sb.Append(" of ").Append(dropdown.options.Count).Append(']');
             }
-            if (button != null) sb.Append(button.interactable ? " [button]" : " [button, off]");
+            if (button != null) sb.Append(button.IsInteractable() ? " [button]" : " [button, off]");
             output.WriteLine(sb.ToString());
             if (input != null || dropdown != null) return;
             foreach (Transform c in t)

@@ -129,7 +129,7 @@ namespace UnityEngine
             Input.Press(key);
         }
 
-        /// <summary>Destroys every object and forgets coroutines, invokes and tweens (for tests).</summary>
+        /// <summary>Destroys every object and forgets coroutines, tweens and pending replies (for tests).</summary>
         public static void Reset()
         {
             foreach (var go in s_Objects.ToArray())

@@ -208,9 +208,8 @@ namespace UnityEngine.UI
             get { return m_Value; }
             set
             {
-                value = Mathf.Clamp(value, 0, m_Options.Count - 1);
-                if (m_Value == value) return;
-                m_Value = value;
+                if (value == m_Value || m_Options.Count == 0) return;
+                m_Value = Mathf.Clamp(value, 0, m_Options.Count - 1);
                 RefreshShownValue();
                 m_OnValueChanged.Invoke(m_Value);
             }

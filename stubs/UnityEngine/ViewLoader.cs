@@ -3,8 +3,10 @@
 // The root object carries the component; every field of a project component typed as a Unity component,
 // GameObject or art (public or [SerializeField]) gets a child object named after the field carrying that
 // component (arrays and lists get the count given in "values", or 0; element i is named "field[i]").
-// Art fields (Sprite, Texture2D, AudioClip, Material) get blank placeholders: named after the field, or after
-// the string (or list of strings) given in "values".
+// In "values", a field of such a type may take "@a/b" (the object at that path from the root, made if missing),
+// a string (a widget's text; for art, the placeholder's name), an object (that component's own values), or for
+// arrays and lists a count or a list of these. Art fields (Sprite, Texture2D, AudioClip, Material) get blank
+// placeholders.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -45,20 +47,40 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The type of that full name in the loaded assemblies or, failing that, in the program's folder.</summary>
         internal static Type FindType(string fullName)
         {
             lock (s_Types)
             {
                 Type t;
                 if (s_Types.TryGetValue(fullName, out t)) return t;
-                foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+                t = Search(fullName);
+                if (t == null)
                 {
-                    t = asm.GetType(fullName, false);
-                    if (t != null) break;
+                    var loaded = new HashSet<string>();
+                    foreach (var asm in AppDomain.CurrentDomain.GetAssemblies()) loaded.Add(asm.GetName().Name);
+                    foreach (var file in System.IO.Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
+                    {
+                        if (loaded.Contains(System.IO.Path.GetFileNameWithoutExtension(file))) continue;
+                        try { Assembly.LoadFrom(file); }
+                        catch (BadImageFormatException) { }
+                        catch (System.IO.IOException) { }
+                    }
+                    t = Search(fullName);
                 }
-                s_Types[fullName] = t;
+                if (t != null) s_Types[fullName] = t;
                 return t;
             }
+        }
+
+        private static Type Search(string fullName)
+        {
+            foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type t = asm.GetType(fullName, false);
+                if (t != null) return t;
+            }
+            return null;
         }
 
         private static void AddChildren(GameObject parent, JArray children, int depth)
@@ -128,13 +150,12 @@ namespace UnityEngine
             Type ft = f.FieldType;
             Type elem = ft.IsArray ? ft.GetElementType()
                 : (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null);
-            bool artNames = elem != null && value is JArray && Resources.Placeholder(elem, "") != null;
-            if (elem != null && IsObjectType(elem) && (value == null || value.Type == JTokenType.Integer || artNames))
+            if (elem != null && IsObjectType(elem) && (value == null || value.Type == JTokenType.Integer || value is JArray))
             {
-                int count = artNames ? ((JArray)value).Count : (value == null ? 0 : (int)value);
+                int count = value is JArray ja ? ja.Count : (value == null ? 0 : (int)value);
                 var items = new List<object>();
                 for (int i = 0; i < count; i++)
-                    items.Add(artNames ? Resources.Placeholder(elem, (string)value[i]) : MakeForField(comp, elem, f.Name + "[" + i + "]", depth));
+                    items.Add(MakeValue(comp, elem, f.Name + "[" + i + "]", value is JArray ? value[i] : null, depth));
                 if (ft.IsArray)
                 {
                     var arr = Array.CreateInstance(elem, count);
@@ -152,43 +173,54 @@ namespace UnityEngine
             if (IsObjectType(ft))
             {
                 if (value != null && value.Type == JTokenType.Null) return;
-                if (value != null && value.Type == JTokenType.String && Resources.Placeholder(ft, "") != null)
-                {
-                    f.SetValue(comp, Resources.Placeholder(ft, (string)value));
-                    return;
-                }
-                object made = MakeForField(comp, ft, f.Name, depth);
-                f.SetValue(comp, made);
-                if (made is Component c && value != null)
-                {
-                    if (value.Type == JTokenType.String) SetText(c.gameObject, (string)value);
-                    else if (value is JObject o) Fill(c, o, depth + 1);
-                }
+                f.SetValue(comp, MakeValue(comp, ft, f.Name, value, depth));
                 return;
             }
             if (value != null) f.SetValue(comp, value.ToObject(ft, JsonUtility.Serializer));
         }
 
-        private static bool IsObjectType(Type t)
+        /// <summary>The object for one field (or element): a string names an art placeholder, "@a/b" is the object at
+        /// that path from the view's root, other strings are a widget's text, an object gives the component's values.</summary>
+        private static object MakeValue(Component owner, Type type, string name, JToken value, int depth)
         {
-            return typeof(Component).IsAssignableFrom(t) || t == typeof(GameObject) || Resources.Placeholder(t, "") != null;
+            string text = value != null && value.Type == JTokenType.String ? (string)value : null;
+            if (Resources.Placeholder(type, "") != null) return Resources.Placeholder(type, text ?? name);
+            object made;
+            if (text != null && text.StartsWith("@")) made = MakeAt(owner.transform.root, text.Substring(1), type, null, depth);
+            else made = MakeAt(owner.transform, name, type, value as JObject, depth);
+            if (made is Component c && text != null && !text.StartsWith("@")) SetText(c.gameObject, text);
+            return made;
         }
 
-        /// <summary>A child named after the field carrying the component (or the child itself, or an art placeholder).</summary>
-        private static object MakeForField(Component owner, Type type, string name, int depth)
+        /// <summary>Finds or makes the object at path under from, with a component of the type (filled once when made).</summary>
+        private static object MakeAt(Transform from, string path, Type type, JObject values, int depth)
         {
-            Object art = Resources.Placeholder(type, name);
-            if (art != null) return art;
             if (depth >= MaxDepth) return null;
-            Transform existing = owner.transform.Find(name);
-            GameObject go = existing != null ? existing.gameObject : NewChild(owner.gameObject, name);
+            Transform t = from;
+            foreach (var part in path.Split('/'))
+            {
+                if (part.Length == 0) continue;
+                Transform next = t.Find(part);
+                t = next != null ? next : NewChild(t.gameObject, part).transform;
+            }
+            GameObject go = t.gameObject;
             if (type == typeof(GameObject)) return go;
             if (typeof(Transform).IsAssignableFrom(type)) return go.transform;
             Type concrete = Concrete(type);
             if (concrete == null) return null;
-            var comp = go.GetComponent(concrete) ?? go.AddComponent(concrete);
-            Fill(comp, null, depth + 1);
+            var comp = go.GetComponent(concrete);
+            if (comp == null)
+            {
+                comp = go.AddComponent(concrete);
+                Fill(comp, values, depth + 1);
+            }
+            else if (values != null) Fill(comp, values, depth + 1);
             return comp;
+        }
+
+        private static bool IsObjectType(Type t)
+        {
+            return typeof(Component).IsAssignableFrom(t) || t == typeof(GameObject) || Resources.Placeholder(t, "") != null;
         }
 
         private static Type Concrete(Type t)

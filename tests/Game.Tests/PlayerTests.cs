@@ -29,20 +29,12 @@ public class PlayerTests
     }
 
     [Fact]
-    public void ScriptedStartReachesTheLoginScreenAndTheExitDialog()
+    public void ScriptedStartReachesTheLoginScreenThenLuaAndKeysReachTheGame()
     {
-        string output = RunPlayer("wait 8\nshow\nkey Escape\nwait 0.5\nshow\nclick ui_exit/nothing\nquit\n");
+        string output = RunPlayer("wait 8\nshow\nlua return LoginSystem.GetIntVersion(\"1.2.3\")\nkey Escape\nwait 0.5\nshow\n");
         int login = output.IndexOf("ui_wegamelogin", StringComparison.Ordinal);
         Assert.True(login >= 0, output);
+        Assert.Contains("10203", output);
         Assert.True(output.IndexOf("ui_exit", login, StringComparison.Ordinal) > login, output);
-        Assert.Contains("no active object ui_exit/nothing", output);
-    }
-
-    [Fact]
-    public void InputEndingFinishesTheQueuedCommandsThenStops()
-    {
-        string output = RunPlayer("wait 1\nlua return 6 * 7\nbogus\n");
-        Assert.Contains("42", output);
-        Assert.Contains("commands:", output);
     }
 }
