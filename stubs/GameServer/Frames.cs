@@ -118,7 +118,10 @@ namespace GameServer
             return frame;
         }
 
-        private static bool ReadAll(Stream _stream, byte[] _buffer)
+        /// <summary>
+        /// Fills the buffer from the stream; false at the end of the stream.
+        /// </summary>
+        public static bool ReadAll(Stream _stream, byte[] _buffer)
         {
             int read = 0;
             while (read < _buffer.Length)

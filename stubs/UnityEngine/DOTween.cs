@@ -51,17 +51,20 @@ namespace DG.Tweening
 
     public abstract class Tweener : Tween { }
 
-    internal sealed class FloatTweener : Tweener
+    /// <summary>A tween between the getter's value at start-up and the end value, mixed by the given blend.</summary>
+    internal sealed class ValueTweener<T> : Tweener
     {
-        private readonly Func<float> m_Getter;
-        private readonly Action<float> m_Setter;
-        private readonly float m_End;
-        private float m_Start;
+        private readonly Func<T> m_Getter;
+        private readonly Action<T> m_Setter;
+        private readonly Func<T, T, float, T> m_Blend;
+        private readonly T m_End;
+        private T m_Start;
 
-        internal FloatTweener(Func<float> getter, Action<float> setter, float end, float duration, UnityEngine.Object target)
+        internal ValueTweener(Func<T> getter, Action<T> setter, T end, float duration, UnityEngine.Object target, Func<T, T, float, T> blend)
         {
             m_Getter = getter;
             m_Setter = setter;
+            m_Blend = blend;
             m_End = end;
             this.duration = duration;
             this.target = target;
@@ -70,36 +73,27 @@ namespace DG.Tweening
 
         internal override void Startup() { m_Start = m_Getter(); }
 
-        internal override void Apply(float t) { m_Setter(m_Start + (m_End - m_Start) * t); }
+        internal override void Apply(float t) { m_Setter(m_Blend(m_Start, m_End, t)); }
     }
 
-    internal sealed class VectorTweener : Tweener
+    internal static class Tweeners
     {
-        private readonly Func<Vector3> m_Getter;
-        private readonly Action<Vector3> m_Setter;
-        private readonly Vector3 m_End;
-        private Vector3 m_Start;
-
-        internal VectorTweener(Func<Vector3> getter, Action<Vector3> setter, Vector3 end, float duration, UnityEngine.Object target)
+        internal static Tweener Float(Func<float> getter, Action<float> setter, float end, float duration, UnityEngine.Object target)
         {
-            m_Getter = getter;
-            m_Setter = setter;
-            m_End = end;
-            this.duration = duration;
-            this.target = target;
-            Engine.AddTween(this);
+            return new ValueTweener<float>(getter, setter, end, duration, target, (a, b, t) => a + (b - a) * t);
         }
 
-        internal override void Startup() { m_Start = m_Getter(); }
-
-        internal override void Apply(float t) { m_Setter(m_Start + (m_End - m_Start) * t); }
+        internal static Tweener Vector(Func<Vector3> getter, Action<Vector3> setter, Vector3 end, float duration, UnityEngine.Object target)
+        {
+            return new ValueTweener<Vector3>(getter, setter, end, duration, target, (a, b, t) => a + (b - a) * t);
+        }
     }
 
     public static class DOTween
     {
         public static Tweener To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration)
         {
-            return new FloatTweener(() => getter(), v => setter(v), endValue, duration, null);
+            return Tweeners.Float(() => getter(), v => setter(v), endValue, duration, null);
         }
     }
 
@@ -122,7 +116,7 @@ namespace DG.Tweening
     {
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)
         {
-            return new VectorTweener(() => target.localScale, v => target.localScale = v, endValue, duration, target);
+            return Tweeners.Vector(() => target.localScale, v => target.localScale = v, endValue, duration, target);
         }
     }
 
@@ -130,12 +124,12 @@ namespace DG.Tweening
     {
         public static Tweener DOFade(this Graphic target, float endValue, float duration)
         {
-            return new FloatTweener(() => target.color.a, a => { var c = target.color; c.a = a; target.color = c; }, endValue, duration, target);
+            return Tweeners.Float(() => target.color.a, a => { var c = target.color; c.a = a; target.color = c; }, endValue, duration, target);
         }
 
         public static Tweener DOFade(this CanvasGroup target, float endValue, float duration)
         {
-            return new FloatTweener(() => target.alpha, a => target.alpha = a, endValue, duration, target);
+            return Tweeners.Float(() => target.alpha, a => target.alpha = a, endValue, duration, target);
         }
     }
 }

@@ -655,10 +655,10 @@ public class BoardTests : IDisposable
             {
                 NetworkStream stream = m_client.GetStream();
                 byte[] head = new byte[NetManager.RecvHeadSize];
-                while (ReadAll(stream, head))
+                while (Frames.ReadAll(stream, head))
                 {
                     byte[] message = new byte[BitConverter.ToUInt16(head, 2)];
-                    if (!ReadAll(stream, message))
+                    if (!Frames.ReadAll(stream, message))
                         break;
                     lock (m_inbox)
                         m_inbox.Add(message);
@@ -667,19 +667,6 @@ public class BoardTests : IDisposable
             catch (Exception)
             {
             }
-        }
-
-        private static bool ReadAll(NetworkStream _stream, byte[] _buffer)
-        {
-            int read = 0;
-            while (read < _buffer.Length)
-            {
-                int n = _stream.Read(_buffer, read, _buffer.Length - read);
-                if (n <= 0)
-                    return false;
-                read += n;
-            }
-            return true;
         }
 
         public void Dispose()

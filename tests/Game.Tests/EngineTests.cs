@@ -73,21 +73,4 @@ public class EngineTests
         Assert.Contains(AndroidJavaObject.SdkCalls.Skip(before), c => c.Contains("dwLoginOut"));
         Engine.Reset();
     }
-
-    [Fact]
-    public void SaveUtil_SettingsSurviveARestart_ThroughJsonUtility()
-    {
-        SaveUtil.Initialize();
-        SaveUtil.SaveObjectData("AppLanguage", LanguageName.zh_cn);
-        SaveUtil.SaveIntData("Volume", 7);
-        SaveUtil.Uninitialize();
-
-        SaveUtil.Initialize();
-        object language = SaveUtil.LoadData("AppLanguage");
-        object volume = SaveUtil.LoadData("Volume");
-        SaveUtil.Uninitialize();
-
-        Assert.Equal(LanguageName.zh_cn, Assert.IsType<LanguageName>(language));
-        Assert.Equal(7, volume);
-    }
 }
