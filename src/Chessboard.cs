@@ -600,6 +600,7 @@ public class Chessboard : MonoBehaviour, IPointerClickHandler
             piece.PieceType = CurPieceType;
             _tryPiece.SetData(piece);
             _tryPiece.SetPos(piecePos(col, row));
+            _tryPiece.gameObject.name = string.Format("Try {0},{1}", col, row);
             _tryPiece.gameObject.SetActive(true);
         }
         if (_piecePosNode != null)
@@ -639,6 +640,7 @@ public class Chessboard : MonoBehaviour, IPointerClickHandler
             tag = newObj(_deadTagObj);
             tag.SetPos(piecePos(col, row));
             tag.pieceType = _board[col, row].PieceType;
+            tag.gameObject.name = string.Format("Dead {0},{1}", col, row);
         }
         _deadTags[key] = tag;
         if (_pieceObjs[col, row] != null)

@@ -144,7 +144,9 @@ public class LoginSystem : BelralorSingleton<LoginSystem>
     {
         LoginState = LoginStateType.Login;
         MainPlayer.Instance.InitializePlayerInfo(_msg.PlayerInfo);
-        // The lobby's room list follows the login reply.
+        // The lobby's room list follows the login reply: a fresh listing, so the lobby drops what a
+        // dropped connection left in it, as at a logout.
+        SignalSystem.FireSignal(SignalId.Login_Logout);
         WaitMessageCount = 1;
     }
 

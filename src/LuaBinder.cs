@@ -25,6 +25,7 @@ public static class LuaBinder
 		PlayerOnlineSystemWrap.Register(L);
 		RoomSystemWrap.Register(L);
 		ShortMessageBaseInfoWrap.Register(L);
+		UI_BetSystemWrap.Register(L);
 		L.BeginModule("Belralor");
 		Belralor_SignalIdWrap.Register(L);
 		Belralor_SignalParametersWrap.Register(L);

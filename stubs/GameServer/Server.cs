@@ -187,6 +187,18 @@ namespace GameServer
             }
         }
 
+        /// <summary>
+        /// The same for a message type the server cannot name (a class internal to the game).
+        /// </summary>
+        public void On(Type _type, Action<Session, MessageBase> _handler)
+        {
+            lock (m_handlers)
+            {
+                m_handlers[MessageSerializer.KeyOf(_type)] =
+                    (session, data) => _handler(session, (MessageBase)MessageSerializer.Deserialize(_type, data, 0, data.Length));
+            }
+        }
+
         public Player FindPlayer(ulong _id)
         {
             return Players.Values.FirstOrDefault(p => p.Id == _id);

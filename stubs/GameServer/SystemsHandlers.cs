@@ -3,8 +3,8 @@
 // and the payment history are kept per player (Player.Data); transfers, shop purchases and sales
 // move money and props between the players and the shop's stock; a player's bet details are
 // gathered from the rooms' games (RoomHandlers); the invite setting is stored in the player's
-// info. At login the player gets the prop kinds, its bag, the shop's offers and the first page of
-// its mail. RaceStarted sends the race prompt to every player online.
+// info, the push setting in Player.Data. At login the player gets the prop kinds, its bag, the
+// shop's offers and the first page of its mail. RaceStarted sends the race prompt to every player online.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -163,6 +163,12 @@ namespace GameServer
                 reply.PlayerID = session.Player.Id;
                 reply.CanInvite = session.Player.Info.CanInvite;
                 session.Send(reply);
+            });
+            // The push setting (sent when the app goes to the background) is kept with the player.
+            _server.On(typeof(MessageBase).Assembly.GetType("Belralor.Network.CG_SettingUpdatePush"), (session, msg) =>
+            {
+                if (session.Player != null)
+                    session.Player.Data["push"] = msg.GetType().GetField("push").GetValue(msg);
             });
         }
 

@@ -1,7 +1,6 @@
 // Small replacement for the tolua runtime (LuaInterface): C# handles on Lua functions and tables (a reference
 // in the Lua registry, released by Dispose).
 using System;
-using System.Collections.Generic;
 using static LuaInterface.Native;
 
 namespace LuaInterface
@@ -91,63 +90,6 @@ namespace LuaInterface
     public class LuaTable : LuaBaseRef
     {
         public LuaTable(LuaState state, IntPtr L, int stackPos) : base(state, L, stackPos) { }
-
-        /// <summary>Raw field access (no metamethods): numbers come back as doubles, tables and functions as
-        /// LuaTable / LuaFunction.</summary>
-        public object this[string key]
-        {
-            get
-            {
-                CheckAlive();
-                IntPtr L = luaState.L;
-                Push(L);
-                RawGetField(L, -1, key);
-                object o = luaState.translator.ToVar(L, -1);
-                lua_pop(L, 2);
-                return o;
-            }
-            set
-            {
-                CheckAlive();
-                IntPtr L = luaState.L;
-                Push(L);
-                ToLua.Push(L, value);
-                RawSetField(L, -2, key);
-                lua_pop(L, 1);
-            }
-        }
-
-        public object this[int index]
-        {
-            get
-            {
-                CheckAlive();
-                IntPtr L = luaState.L;
-                Push(L);
-                lua_rawgeti(L, -1, index);
-                object o = luaState.translator.ToVar(L, -1);
-                lua_pop(L, 2);
-                return o;
-            }
-        }
-
-        /// <summary>The function stored under name, or null.</summary>
-        public LuaFunction GetLuaFunction(string name)
-        {
-            return this[name] as LuaFunction;
-        }
-
-        public int Length
-        {
-            get
-            {
-                CheckAlive();
-                Push(luaState.L);
-                int n = (int)lua_rawlen(luaState.L, -1);
-                lua_pop(luaState.L, 1);
-                return n;
-            }
-        }
 
         public override string ToString()
         {

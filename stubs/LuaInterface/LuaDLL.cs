@@ -15,19 +15,9 @@ namespace LuaInterface
             return Native.lua_gettop(L);
         }
 
-        public static void lua_settop(IntPtr L, int idx)
-        {
-            Native.lua_settop(L, idx);
-        }
-
         public static void lua_pushvalue(IntPtr L, int idx)
         {
             Native.lua_pushvalue(L, idx);
-        }
-
-        public static void lua_pushnil(IntPtr L)
-        {
-            Native.lua_pushnil(L);
         }
 
         /// <summary>Pushes a number. Whole values go in as Lua integers, so that a byte or an int read as a
@@ -65,11 +55,6 @@ namespace LuaInterface
         public static bool lua_toboolean(IntPtr L, int idx)
         {
             return Native.lua_toboolean(L, idx) != 0;
-        }
-
-        public static string lua_tostring(IntPtr L, int idx)
-        {
-            return Native.ToString(L, idx);
         }
 
         public static LuaTypes lua_type(IntPtr L, int idx)

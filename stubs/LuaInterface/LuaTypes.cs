@@ -22,13 +22,11 @@ namespace LuaInterface
         LUA_TTABLE = 5,
         LUA_TFUNCTION = 6,
         LUA_TUSERDATA = 7,
-        LUA_TTHREAD = 8,
     }
 
     /// <summary>A Lua error seen from C#, or an argument error raised by a check function.</summary>
     public class LuaException : Exception
     {
         public LuaException(string message) : base(message) { }
-        public LuaException(string message, Exception inner) : base(message, inner) { }
     }
 }

@@ -35,8 +35,6 @@ namespace LuaInterface
             this.state = state;
         }
 
-        public int Count { get { return ids.Count; } }
-
         int AddObject(object o)
         {
             int id;

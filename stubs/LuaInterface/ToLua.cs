@@ -2,7 +2,6 @@
 // Objects and enum values travel as userdata (one per object, see ObjectTranslator); strings, numbers and
 // booleans as Lua values; arrays as Lua sequences (byte[] as a Lua string); Vector3 as a table {x, y, z}.
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 using static LuaInterface.Native;
 
@@ -134,12 +133,6 @@ namespace LuaInterface
         {
             if (lua_type(L, stackPos) != (int)LuaTypes.LUA_TFUNCTION) return null;
             return new LuaFunction(LuaState.Get(L), L, stackPos);
-        }
-
-        public static LuaTable ToLuaTable(IntPtr L, int stackPos)
-        {
-            if (lua_type(L, stackPos) != (int)LuaTypes.LUA_TTABLE) return null;
-            return new LuaTable(LuaState.Get(L), L, stackPos);
         }
 
         /// <summary>A Vector3 from a table {x, y, z} (or {1, 2, 3}) or a Vector3 object.</summary>

@@ -129,13 +129,20 @@ namespace Player
                         {
                             // A tap goes through the event system: none while it is off, none on a widget that is not interactable.
                             var es = (EventSystem)UnityEngine.Object.FindObjectOfType(typeof(EventSystem));
-                            var t = Find(arg);
+                            string[] q = arg.Split(' ');
+                            var t = Find(q[0]);
                             var handler = t.GetComponent<IPointerClickHandler>();
                             var widget = t.GetComponent<Selectable>();
                             if (handler == null) output.WriteLine("nothing to click: " + arg);
                             else if (es != null && !es.enabled) output.WriteLine("input is off: " + arg);
                             else if (widget != null && !widget.IsInteractable()) output.WriteLine("not interactable: " + arg);
-                            else handler.OnPointerClick(new PointerEventData(es));
+                            else
+                            {
+                                // "click PATH X Y" taps at that point of the object (e.g. a board point).
+                                var e = new PointerEventData(es);
+                                if (q.Length > 2) e.position = new Vector2(float.Parse(q[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(q[2], System.Globalization.CultureInfo.InvariantCulture));
+                                handler.OnPointerClick(e);
+                            }
                             break;
                         }
                     case "type":
@@ -159,7 +166,7 @@ namespace Player
                             break;
                         }
                     default:
-                        output.WriteLine("commands: show, open SCREEN, click PATH, type PATH TEXT, toggle PATH on|off, select PATH N, key KEYCODE, lua CODE, wait SECONDS, quit");
+                        output.WriteLine("commands: show, open SCREEN, click PATH [X Y], type PATH TEXT, toggle PATH on|off, select PATH N, key KEYCODE, lua CODE, wait SECONDS, quit");
                         break;
                 }
             }

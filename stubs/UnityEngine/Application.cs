@@ -55,14 +55,11 @@ namespace UnityEngine
 
         public static int targetFrameRate { get; set; } = -1;
 
-        public static bool isPlaying { get { return true; } }
-
         public static void Quit()
         {
+            // The host ends the frame loop and sends OnApplicationQuit once (Engine.Shutdown).
             Console.WriteLine("Application.Quit");
-            bool first = !Engine.QuitRequested;
             Engine.QuitRequested = true;
-            if (first) Engine.Shutdown();
         }
 
         public static void OpenURL(string url)
@@ -85,10 +82,7 @@ namespace UnityEngine
         public static float time { get { return s_Time; } }
         public static int frameCount { get { return s_FrameCount; } }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float realtimeSinceStartup { get { return s_Time; } }
     }
-
-    public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
 
     public static class Debug
     {
@@ -110,7 +104,6 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None = 0,
         Escape = 27,
         Q = 113,
     }
@@ -158,16 +151,14 @@ namespace UnityEngine
     public static class Screen
     {
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
-        public static int width { get { return 1280; } }
-        public static int height { get { return 720; } }
     }
 
-    public enum AnisotropicFiltering { Disable = 0, Enable = 1, ForceEnable = 2 }
-    public enum BlendWeights { OneBone = 1, TwoBones = 2, FourBones = 4 }
-    public enum ShadowProjection { CloseFit = 0, StableFit = 1 }
-    public enum ShadowQuality { Disable = 0, HardOnly = 1, All = 2 }
-    public enum ShadowResolution { Low = 0, Medium = 1, High = 2, VeryHigh = 3 }
-    public enum ColorSpace { Uninitialized = -1, Gamma = 0, Linear = 1 }
+    public enum AnisotropicFiltering { Enable = 1 }
+    public enum BlendWeights { TwoBones = 2 }
+    public enum ShadowProjection { StableFit = 1 }
+    public enum ShadowQuality { HardOnly = 1 }
+    public enum ShadowResolution { Medium = 1 }
+    public enum ColorSpace { Gamma = 0 }
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
 
     /// <summary>Graphics quality settings: stored values, nothing is drawn.</summary>

@@ -40,13 +40,6 @@ namespace DG.Tweening
             if (onComplete != null) onComplete();
             return false;
         }
-
-        public void Kill(bool complete = false)
-        {
-            if (killed) return;
-            killed = true;
-            if (complete) { Apply(1f); if (onComplete != null) onComplete(); }
-        }
     }
 
     public abstract class Tweener : Tween { }
@@ -125,11 +118,6 @@ namespace DG.Tweening
         public static Tweener DOFade(this Graphic target, float endValue, float duration)
         {
             return Tweeners.Float(() => target.color.a, a => { var c = target.color; c.a = a; target.color = c; }, endValue, duration, target);
-        }
-
-        public static Tweener DOFade(this CanvasGroup target, float endValue, float duration)
-        {
-            return Tweeners.Float(() => target.alpha, a => target.alpha = a, endValue, duration, target);
         }
     }
 }

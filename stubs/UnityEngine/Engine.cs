@@ -146,7 +146,7 @@ namespace UnityEngine
             AndroidJavaObject.s_Calls.Clear();
         }
 
-        /// <summary>Sends OnApplicationQuit to every live component (Application.Quit or the host's shutdown).</summary>
+        /// <summary>Sends OnApplicationQuit to every live component (the host's shutdown, once the loop ends).</summary>
         public static void Shutdown()
         {
             foreach (var go in s_Objects.ToArray())
@@ -322,17 +322,6 @@ namespace UnityEngine
                 co.m_Wait = StartCoroutine(co.m_Owner, nested);
             }
             else co.m_Wait = cur;
-        }
-
-        internal static void StopCoroutine(MonoBehaviour owner, Coroutine routine)
-        {
-            if (routine != null && routine.m_Owner == owner) routine.m_Done = true;
-        }
-
-        internal static void StopCoroutine(MonoBehaviour owner, IEnumerator routine)
-        {
-            foreach (var co in s_Coroutines)
-                if (co.m_Owner == (object)owner && co.m_Routine == routine) co.m_Done = true;
         }
 
         internal static void StopAllCoroutines(MonoBehaviour owner)

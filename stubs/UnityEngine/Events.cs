@@ -6,7 +6,6 @@ namespace UnityEngine.Events
 {
     public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
-    public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
 
     [Serializable]
     public abstract class UnityEventBase
@@ -22,9 +21,6 @@ namespace UnityEngine.Events
         }
 
         public void RemoveAllListeners() { m_Calls.Clear(); }
-
-        /// <summary>Stand-in only: how many listeners are attached.</summary>
-        public int GetListenerCount() { return m_Calls.Count; }
 
         /// <summary>The listeners as they were when the call began (listeners added meanwhile wait for the next call).</summary>
         protected Delegate[] Snapshot() { return m_Calls.ToArray(); }
@@ -46,7 +42,6 @@ namespace UnityEngine.Events
     public abstract class UnityEvent<T0> : UnityEventBase
     {
         public void AddListener(UnityAction<T0> call) { AddCall(call); }
-        public void RemoveListener(UnityAction<T0> call) { RemoveCall(call); }
 
         public void Invoke(T0 arg0)
         {

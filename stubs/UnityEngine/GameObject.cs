@@ -2,7 +2,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -16,8 +15,6 @@ namespace UnityEngine
         internal bool m_InScene;
         private string m_Tag = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name)
         {
             this.name = name;
@@ -26,11 +23,6 @@ namespace UnityEngine
             t.m_GameObject = this;
             m_Components.Add(t);
             if (m_InScene) Engine.Register(this);
-        }
-
-        public GameObject(string name, params Type[] components) : this(name)
-        {
-            foreach (var c in components) AddComponent(c);
         }
 
         internal GameObject(string name, bool inScene)
@@ -94,14 +86,6 @@ namespace UnityEngine
             return null;
         }
 
-        public T[] GetComponents<T>()
-        {
-            var list = new List<T>();
-            foreach (var c in m_Components)
-                if (c is T t && !c.m_Destroyed) list.Add(t);
-            return list.ToArray();
-        }
-
         public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
 
         public T GetComponentInChildren<T>(bool includeInactive)
@@ -141,8 +125,6 @@ namespace UnityEngine
             return c;
         }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-
         public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
 
         /// <summary>Calls the method of that name on every MonoBehaviour of this object.</summary>
@@ -166,7 +148,7 @@ namespace UnityEngine
         }
     }
 
-    public enum Space { World = 0, Self = 1 }
+    public enum Space { Self = 1 }
 
     public class Transform : Component, IEnumerable
     {
@@ -224,20 +206,11 @@ namespace UnityEngine
 
         public Transform FindChild(string name) { return Find(name); }
 
-        public int GetSiblingIndex() { return m_Parent == null ? 0 : m_Parent.m_Children.IndexOf(this); }
-
         public void SetAsLastSibling()
         {
             if (m_Parent == null) return;
             m_Parent.m_Children.Remove(this);
             m_Parent.m_Children.Add(this);
-        }
-
-        public void SetAsFirstSibling()
-        {
-            if (m_Parent == null) return;
-            m_Parent.m_Children.Remove(this);
-            m_Parent.m_Children.Insert(0, this);
         }
 
         public IEnumerator GetEnumerator() { return new List<Transform>(m_Children).GetEnumerator(); }
@@ -251,8 +224,6 @@ namespace UnityEngine
         }
 
         public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; } }
-
-        public Quaternion rotation { get { return m_LocalRotation; } set { m_LocalRotation = value; } }
 
         public Vector3 localScale { get { return m_LocalScale; } set { m_LocalScale = value; } }
 
@@ -272,11 +243,6 @@ namespace UnityEngine
         {
             m_LocalRotation = Quaternion.Euler(localEulerAngles + axis * angle);
         }
-
-        public void Rotate(Vector3 eulerAngles)
-        {
-            m_LocalRotation = Quaternion.Euler(localEulerAngles + eulerAngles);
-        }
     }
 
     /// <summary>The 2-D layout box of a UI object. Every object here gets one, so UI code finds it everywhere.</summary>
@@ -284,30 +250,15 @@ namespace UnityEngine
     {
         private Vector2 m_SizeDelta = new Vector2(100, 100);
         private Vector2 m_Pivot = new Vector2(0.5f, 0.5f);
-        private Vector2 m_AnchorMin = new Vector2(0.5f, 0.5f);
-        private Vector2 m_AnchorMax = new Vector2(0.5f, 0.5f);
         private Vector2 m_OffsetMax;
-        private Vector2 m_OffsetMin;
 
         public Vector2 sizeDelta { get { return m_SizeDelta; } set { m_SizeDelta = value; } }
 
         public Vector2 pivot { get { return m_Pivot; } set { m_Pivot = value; } }
 
-        public Vector2 anchorMin { get { return m_AnchorMin; } set { m_AnchorMin = value; } }
-
-        public Vector2 anchorMax { get { return m_AnchorMax; } set { m_AnchorMax = value; } }
-
         public Vector2 offsetMax { get { return m_OffsetMax; } set { m_OffsetMax = value; } }
 
-        public Vector2 offsetMin { get { return m_OffsetMin; } set { m_OffsetMin = value; } }
-
         public Vector3 anchoredPosition3D { get { return localPosition; } set { localPosition = value; } }
-
-        public Vector2 anchoredPosition
-        {
-            get { return new Vector2(localPosition.x, localPosition.y); }
-            set { localPosition = new Vector3(value.x, value.y, localPosition.z); }
-        }
 
         public Rect rect
         {

@@ -1,8 +1,6 @@
 // Stand-in for the Unity engine: Object, Component, Behaviour, MonoBehaviour and the attributes the project uses.
 using System;
 using System.Collections;
-using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -72,24 +70,11 @@ namespace UnityEngine
             return (T)Instantiate((Object)original, parent);
         }
 
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
-        {
-            return (T)Instantiate((Object)original, parent);
-        }
-
         /// <summary>The copy is put under parent before its Awake runs, as in Unity.</summary>
         public static Object Instantiate(Object original, Transform parent)
         {
             if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
             return Cloner.Instantiate(original, parent);
-        }
-
-        /// <summary>Objects live for the whole run here (there is one scene), so this only marks intent.</summary>
-        public static void DontDestroyOnLoad(Object target) { }
-
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            return (T)FindObjectOfType(typeof(T));
         }
 
         public static Object FindObjectOfType(Type type)
@@ -105,11 +90,6 @@ namespace UnityEngine
         }
 
         public static void Destroy(Object obj)
-        {
-            Engine.Destroy(obj);
-        }
-
-        public static void Destroy(Object obj, float t)
         {
             Engine.Destroy(obj);
         }
@@ -130,25 +110,7 @@ namespace UnityEngine
             set { if (m_GameObject != null) m_GameObject.name = value; else base.name = value; }
         }
 
-        public string tag
-        {
-            get { return m_GameObject.tag; }
-            set { m_GameObject.tag = value; }
-        }
-
         public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
-
-        public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
-
-        public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
-
-        public T GetComponentInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentInChildren<T>(includeInactive); }
-
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentsInChildren<T>(includeInactive); }
-
-        public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
-
-        public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
 
         /// <summary>Called once when AddComponent creates it (not when cloned): engine widgets make their parts here.</summary>
         internal virtual void OnCreatedByAddComponent() { }
@@ -188,10 +150,6 @@ namespace UnityEngine
             return Engine.StartCoroutine(this, routine);
         }
 
-        public void StopCoroutine(Coroutine routine) { Engine.StopCoroutine(this, routine); }
-
-        public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutine(this, routine); }
-
         public void StopAllCoroutines() { Engine.StopAllCoroutines(this); }
 
         public static void print(object message) { Debug.Log(message); }
@@ -223,7 +181,5 @@ namespace UnityEngine
 
     public class AsyncOperation : YieldInstruction
     {
-        public bool isDone { get { return true; } }
-        public float progress { get { return 1f; } }
     }
 }

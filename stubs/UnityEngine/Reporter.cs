@@ -5,9 +5,6 @@ public class Reporter : MonoBehaviour
 {
     public class Log
     {
-        public string condition;
-        public string stacktrace;
-        public LogType logType;
     }
 
     /// <summary>Draws the log viewer (nothing to draw here).</summary>

@@ -14,8 +14,6 @@ namespace UnityEngine
 
         private static string Root { get { return Path.Combine(Application.dataPath, "Resources"); } }
 
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
-
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 
         public static Object Load(string path, Type systemTypeInstance)
@@ -141,8 +139,6 @@ namespace UnityEngine
         }
 
         public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
-
-        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
 
         public Object LoadAsset(string name, Type type)
         {

@@ -48,8 +48,6 @@ namespace UnityEngine.UI
 
         public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
 
-        public Graphic targetGraphic { get { return m_TargetGraphic; } set { m_TargetGraphic = value; } }
-
         public Image image { get { return m_TargetGraphic as Image; } set { m_TargetGraphic = value; } }
 
         public virtual bool IsInteractable()
@@ -144,8 +142,6 @@ namespace UnityEngine.UI
 
         public Graphic placeholder { get { return m_Placeholder; } set { m_Placeholder = value; } }
 
-        public Text textComponent { get { return m_TextComponent; } set { m_TextComponent = value; } }
-
         public string text
         {
             get { return m_Text; }
@@ -157,12 +153,6 @@ namespace UnityEngine.UI
                 if (m_TextComponent != null) m_TextComponent.text = value;
                 m_OnValueChanged.Invoke(m_Text);
             }
-        }
-
-        /// <summary>Ends an edit as a user leaving the field would: fires onEndEdit with the text.</summary>
-        public void DeactivateInputField()
-        {
-            m_OnEndEdit.Invoke(m_Text);
         }
 
         internal override void OnCreatedByAddComponent()
@@ -179,14 +169,11 @@ namespace UnityEngine.UI
         public class OptionData
         {
             [SerializeField] private string m_Text;
-            [SerializeField] private Sprite m_Image;
 
             public OptionData() { }
             public OptionData(string text) { m_Text = text; }
-            public OptionData(string text, Sprite image) { m_Text = text; m_Image = image; }
 
             public string text { get { return m_Text; } set { m_Text = value; } }
-            public Sprite image { get { return m_Image; } set { m_Image = value; } }
         }
 
         [Serializable]
@@ -227,12 +214,6 @@ namespace UnityEngine.UI
             RefreshShownValue();
         }
 
-        public void AddOptions(List<OptionData> options)
-        {
-            m_Options.AddRange(options);
-            RefreshShownValue();
-        }
-
         public void ClearOptions()
         {
             m_Options.Clear();
@@ -262,12 +243,6 @@ namespace UnityEngine.UI
             set { m_NormalizedPosition = new Vector2(m_NormalizedPosition.x, value); }
         }
 
-        public float horizontalNormalizedPosition
-        {
-            get { return m_NormalizedPosition.x; }
-            set { m_NormalizedPosition = new Vector2(value, m_NormalizedPosition.y); }
-        }
-
         public virtual void OnBeginDrag(PointerEventData eventData) { }
         public virtual void OnDrag(PointerEventData eventData) { }
         public virtual void OnEndDrag(PointerEventData eventData) { }
@@ -282,7 +257,6 @@ namespace UnityEngine.UI
 
     public abstract class LayoutGroup : UIBehaviour
     {
-        public virtual void SetLayoutHorizontal() { }
         public virtual void SetLayoutVertical() { }
     }
 
@@ -295,11 +269,9 @@ namespace UnityEngine
 {
     public sealed class CanvasGroup : Behaviour
     {
-        private float m_Alpha = 1f;
         private bool m_Interactable = true;
         private bool m_BlocksRaycasts = true;
 
-        public float alpha { get { return m_Alpha; } set { m_Alpha = Mathf.Clamp01(value); } }
         public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
         public bool blocksRaycasts { get { return m_BlocksRaycasts; } set { m_BlocksRaycasts = value; } }
     }

@@ -73,11 +73,7 @@ namespace UnityEngine
             lock (s_Pending) s_Pending.Add(this);
         }
 
-        public string url { get { return m_Url; } }
-
         public bool isDone { get { return m_IsDone; } }
-
-        public float progress { get { return m_IsDone ? 1f : 0f; } }
 
         /// <summary>null on success, else what went wrong.</summary>
         public string error { get { return m_IsDone ? m_Error : null; } }

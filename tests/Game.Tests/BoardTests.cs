@@ -447,7 +447,7 @@ public class BoardTests : IDisposable
         MainBoard.OnPointerClick(click);
         GC_PlayGoMarkDeadStone mark = white.Wait<GC_PlayGoMarkDeadStone>();
         Assert.Equal(new[] { 15, 15 }, new[] { (int)mark.col, (int)mark.row });
-        Assert.True(Pump(() => MainBoard.GetComponentsInChildren<DeadTagObj>(false).Any(t => t.gameObject.activeSelf && t.pieceType == PieceType.White)));
+        Assert.True(Pump(() => MainBoard.gameObject.GetComponentsInChildren<DeadTagObj>(false).Any(t => t.gameObject.activeSelf && t.pieceType == PieceType.White)));
 
         Click(ctr, "_confirmDeadPiece");
         white.Send(new CG_PlayGoMarkDeadStoneEnd());
@@ -635,7 +635,7 @@ public class BoardTests : IDisposable
                     {
                         if (MessageSerializer.KeyOfData(m_inbox[i], 0) != key)
                             continue;
-                        T msg = MessageSerializer.Deserialize<T>(m_inbox[i]);
+                        T msg = (T)MessageSerializer.Deserialize(typeof(T), m_inbox[i], 0, m_inbox[i].Length);
                         if (_cond == null || _cond(msg))
                         {
                             found = msg;

@@ -27,11 +27,10 @@ public class LuaTests
         MainPlayer.Instance.InitializePlayerInfo(info);
         try
         {
-            mgr.GetLuaTable("_G")["me"] = MainPlayer.Instance.PlayerInfo;
-
-            object[] r = mgr.DoString(
-                "local old = me.PlayerName; me.PlayerName = 'Lua'; me.PlayerID = 9007199254740993; " +
-                "return old, me.PlayerID == 9007199254740993");
+            mgr.DoString(
+                "function setMe(me) local old = me.PlayerName; me.PlayerName = 'Lua'; me.PlayerID = 9007199254740993; " +
+                "return old, me.PlayerID == 9007199254740993 end");
+            object[] r = mgr.CallFunction("setMe", MainPlayer.Instance.PlayerInfo);
 
             Assert.Equal("Stone", r[0]);
             Assert.Equal(true, r[1]);

@@ -32,7 +32,7 @@ public class NetTests
         msg.playGoInfoBase.boardInfo.move_history_pos = new int[] { MsgDefine.Pos(3, 3), MsgDefine.Pos(15, 15) };
 
         byte[] data = MessageSerializer.Serialize(msg);
-        GC_PlayGoRoomInfo back = MessageSerializer.Deserialize<GC_PlayGoRoomInfo>(data);
+        GC_PlayGoRoomInfo back = (GC_PlayGoRoomInfo)MessageSerializer.Deserialize(typeof(GC_PlayGoRoomInfo), data, 0, data.Length);
 
         Assert.Equal(MessageSerializer.Key((byte)EMsgType.TYPE_GAME, (ushort)EGameMsgId.GAME_PLAYGOROOM_INFO_GC), MessageSerializer.KeyOfData(data, 0));
         Assert.Equal(101, back.iRoomID);
@@ -59,7 +59,8 @@ public class NetTests
         msg.Count = 2;
         msg.TotalCount = 2;
 
-        GC_HallRoomInfoMsg back = MessageSerializer.Deserialize<GC_HallRoomInfoMsg>(MessageSerializer.Serialize(msg));
+        byte[] data = MessageSerializer.Serialize(msg);
+        GC_HallRoomInfoMsg back = (GC_HallRoomInfoMsg)MessageSerializer.Deserialize(typeof(GC_HallRoomInfoMsg), data, 0, data.Length);
 
         Assert.Equal(2, back.Rooms.Count);
         Assert.Equal("对弈室", back.Rooms[0].Desc);
@@ -79,7 +80,7 @@ public class NetTests
         msg.ChatLen = (short)(Encoding.GetEncoding("GB2312").GetBytes(msg.Chat).Length + 1);
 
         byte[] data = MessageSerializer.Serialize(msg);
-        CG_ChatMsg back = MessageSerializer.Deserialize<CG_ChatMsg>(data);
+        CG_ChatMsg back = (CG_ChatMsg)MessageSerializer.Deserialize(typeof(CG_ChatMsg), data, 0, data.Length);
 
         // head 4, PlayerID 8, ChatType 1, TypeData 8, ChatStyle 16, ChatLen 2, Chat 200
         Assert.Equal(239, data.Length);

@@ -78,7 +78,7 @@ public class UiTests
             calls++;
             UI_MessageBox.Show("second");
         });
-        UI_MessageBox box = Object.FindObjectOfType<UI_MessageBox>();
+        UI_MessageBox box = (UI_MessageBox)Object.FindObjectOfType(typeof(UI_MessageBox));
 
         Assert.Equal("first", Find<Text>(box, "m_text_content").text);
         Assert.False(Find<Button>(box, "m_btn_cancel").gameObject.activeSelf);
@@ -96,7 +96,7 @@ public class UiTests
     public void Reminder_StaysForTheTimeGiven_ThenFadesAndCloses()
     {
         UI_Reminder.OpenReminder("saved", 0.2f);
-        UI_Reminder reminder = Object.FindObjectOfType<UI_Reminder>();
+        UI_Reminder reminder = (UI_Reminder)Object.FindObjectOfType(typeof(UI_Reminder));
         Assert.Equal("saved", Find<Text>(reminder, "text_reminder").text);
 
         Engine.RunFor(1.5f);

@@ -13,14 +13,6 @@ namespace Core.App
 	//加载
 	class AppStateLoading : State<AppMain>
 	{
-		public AppStateLoading()
-		{
-		}
-
-		public AppStateLoading(AppMain _owner, AppMain _fsm, string _name) : base(_owner, _fsm, _name)
-		{
-		}
-
 		public override void OnEnter()
 		{
 			AssetBundleManager.Instance.Initialize();
