@@ -19,11 +19,13 @@ public static class LuaBinder
 		ItemSystemWrap.Register(L);
 		LobbySystemWrap.Register(L);
 		LoginSystemWrap.Register(L);
+		MainPlayerWrap.Register(L);
 		msg_MessageGetSentAll_GCWrap.Register(L);
 		msg_MessageNotify_GCWrap.Register(L);
 		msg_MessageRead_GCWrap.Register(L);
 		PlayerOnlineSystemWrap.Register(L);
 		RoomSystemWrap.Register(L);
+		SendMailMessageWrap.Register(L);
 		ShortMessageBaseInfoWrap.Register(L);
 		UI_BetSystemWrap.Register(L);
 		L.BeginModule("Belralor");

@@ -27,10 +27,9 @@ public class LuaTests
         MainPlayer.Instance.InitializePlayerInfo(info);
         try
         {
-            mgr.DoString(
-                "function setMe(me) local old = me.PlayerName; me.PlayerName = 'Lua'; me.PlayerID = 9007199254740993; " +
-                "return old, me.PlayerID == 9007199254740993 end");
-            object[] r = mgr.CallFunction("setMe", MainPlayer.Instance.PlayerInfo);
+            object[] r = mgr.DoString(
+                "local me = MainPlayer.Instance.PlayerInfo; local old = me.PlayerName; me.PlayerName = 'Lua'; " +
+                "me.PlayerID = 9007199254740993; return old, MainPlayer.Instance.PlayerInfo.PlayerID == 9007199254740993");
 
             Assert.Equal("Stone", r[0]);
             Assert.Equal(true, r[1]);
