@@ -546,7 +546,9 @@ public class Chessboard : MonoBehaviour, IPointerClickHandler
 
     private T newObj<T>(T template) where T : Component
     {
-        T obj = Instantiate(template);
+        // Stones and marks come from the object pool; their Release puts them back.
+        ObjectPoolManager.Instance.CreatePool(template.name, template.gameObject);
+        T obj = ObjectPoolManager.Instance.Get(template.name).GetComponent<T>();
         obj.transform.SetParent(template.transform.parent, false);
         obj.gameObject.SetActive(true);
         return obj;

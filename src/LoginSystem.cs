@@ -1,10 +1,12 @@
 /*
  * Logs the player in to the game server picked in the server list and out again. LoginGame
  * connects and, once the connection is up, sends the account with the message version of the
- * chosen server. GC_LoginOK hands the player's info to MainPlayer; Login_Success is fired when the
- * messages counted in WaitMessageCount (the lobby's room list) have arrived too, and AppMain then
- * moves to Gaming. A refusal shows its reason. LogoutGame drops the connection, fires Login_Logout
- * and goes back to the Login state, where IsAutoLogIn (set by a server change) logs in again.
+ * chosen server. GC_LoginOK hands the player's info to MainPlayer and empties the lobby's room
+ * cache (Login_Logout), since a re-login after a dropped connection gets the whole list again;
+ * Login_Success is fired when the messages counted in WaitMessageCount (the lobby's room list) have
+ * arrived too, and AppMain then moves to Gaming. A refusal shows its reason. LogoutGame drops the
+ * connection, fires Login_Logout and goes back to the Login state, where IsAutoLogIn (set by a
+ * server change) logs in again.
  */
 using System;
 using Belralor;

@@ -3,7 +3,7 @@
 // gets GC_LoginOK with the player's full info, then the room list (GC_HallRoomInfoMsg, all rooms in
 // one page) and the players online; a login from a second connection takes the account over.
 // The server starts with one room of each kind the lobby lists: a two-seat game room, a live
-// broadcast and a teaching room.
+// broadcast, a teaching room and a race (arena) room.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,6 +27,7 @@ namespace GameServer
                 _server.AddRoom(NewRoom(0, GameMode.GAME_MODE_CAO_DAO, EBattleState.PLAYGO_PROCESS_READY, "对弈室", "", ""));
                 _server.AddRoom(NewRoom(0, GameMode.GAME_MODE_NET, EBattleState.PLAYGO_PROCESS_PLAYING, "直播室", "张三", "李四"));
                 _server.AddRoom(NewRoom(0, GameMode.GAME_MODE_TUTIO, EBattleState.PLAYGO_PROCESS_PLAYING, "教学室", "老师", "学生"));
+                _server.AddRoom(NewRoom(0, GameMode.GAME_MODE_ARENA, EBattleState.PLAYGO_PROCESS_READY, "赛事室", "", ""));
             }
         }
 

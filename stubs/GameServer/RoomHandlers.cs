@@ -2,6 +2,7 @@
 // terms, the game (moves, pass, resign, undo, jigo, counting with dead stones and the result, adjournment,
 // byo-yomi, GM resume), disconnect and resume, live broadcasts and bets. Two players seated in a room
 // play each other; everyone in the room gets the moves. Each room's game is kept in Room.Data["game"].
+// A game that begins in the race (arena) room sends the race prompt to the players online.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -246,6 +247,8 @@ namespace GameServer
             info.WhiteLevel = _white.Info.Level;
             info.State = (byte)EBattleState.PLAYGO_PROCESS_PLAYING;
             _server.BeginRoom(_room);
+            if (info.RoomType == (byte)GameMode.GAME_MODE_ARENA)
+                SystemsHandlers.RaceStarted(_server, _room);
             foreach (Player player in new[] { _black, _white })
             {
                 if (player.Room != _room && player.Session != null)

@@ -132,6 +132,12 @@ public class BoardTests : IDisposable
         return white;
     }
 
+    private bool CounterArrived(ulong _sender)
+    {
+        lock (m_server.Sync)
+            return RoomHandlers.GameOf(m_server.GetRoom(Server.FirstRoomId)).TreatSender == _sender;
+    }
+
     private static T Field<T>(object _owner, string _name)
     {
         return (T)_owner.GetType().GetField(_name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(_owner);
@@ -348,7 +354,9 @@ public class BoardTests : IDisposable
         counter.iPlayerID = guest.Id;
         counter.treat = offer.treat;
         guest.Send(counter);
-        Assert.True(Pump(() => GameObject.Find("ui_discuss") != null && GameObject.Find("ui_discuss").activeInHierarchy));
+        // The host's terms screen is already open: wait until the server has the counter-offer.
+        Assert.True(Pump(() => GameObject.Find("ui_discuss") != null && GameObject.Find("ui_discuss").activeInHierarchy
+            && CounterArrived(guest.Id)));
 
         RoomSystem.Instance.SendPlayGoTreatResponse(EPlayGoRespone.PLAYGO_RESPONE_AGREE);
         Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.CurRoomState == EPlayGoState.PLAYGO_STATE_PLAYING

@@ -136,7 +136,7 @@ public class NetTests
             Assert.Equal(mainThread, handlerThread);
             Assert.Equal("棋友", ok.PlayerInfo.PlayerName);
             Assert.Equal(Lobby.StartMoney, ok.PlayerInfo.Money);
-            Assert.Equal(3, rooms.Count);
+            Assert.Equal(4, rooms.Count);
             Assert.Equal(rooms.TotalCount, rooms.Count);
 
             // The account keeps its first password.
