@@ -40,8 +40,6 @@ public class BoardTests : IDisposable
 
     public void Dispose()
     {
-        // Room ids start again with the next server: the lobby cache goes as at a logout.
-        SignalSystem.FireSignal(SignalId.Login_Logout);
         foreach (Action uninit in Systems(false))
             uninit();
         foreach (Peer peer in m_peers)
