@@ -344,7 +344,11 @@ namespace GameServer
             leave.iPlayerID = _session.Player.Id;
             leave.iRoomID = _msg.iRoomID;
             _session.Send(leave);
+            Room room = _session.Player.Room;
             _session.Server.Leave(_session.Player);
+            // A finished broadcast leaves the lobby once its last viewer has gone.
+            if (room != null && room.Members.Count == 0 && IsLive(room) && GameOf(room).State == EPlayGoState.PLAYGO_STATE_OVER)
+                _session.Server.RemoveRoom(room.Id);
         }
 
         private static void Request(Session _session, CG_PlayGoRequest _msg)

@@ -70,11 +70,6 @@ namespace GameServer
             m_stream = _client.GetStream();
         }
 
-        public Room Room
-        {
-            get { return Player == null ? null : Player.Room; }
-        }
-
         public void Send(MessageBase _msg)
         {
             byte[] message = MessageSerializer.Serialize(_msg);

@@ -545,6 +545,10 @@ public class BoardTests : IDisposable
 
         Assert.True(Fired(SignalId.GameFinish, () => RoomSystem.Instance.SendLiveBroadcastOver(EWinType.WIN_TYPE_CHUBAN, EWinner.WINNER_BLACK, 0)));
         Assert.True(Pump(() => RoomSystem.Instance.chessRoom.curType == ChessType.Look));
+
+        // The finished broadcast leaves the lobby with its last viewer.
+        Assert.True(Fired(SignalId.LeaveRoom, RoomSystem.Instance.SendLeaveRoom));
+        Assert.True(Pump(() => LobbySystem.Instance.GetRoomInfo(id) == null));
     }
 
     private static void LivePlay(int _col, int _row)
