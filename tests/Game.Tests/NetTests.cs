@@ -108,14 +108,10 @@ public class NetTests
     [Fact]
     public void ClientLogsInAndRepliesAreHandledOnTheMainThread()
     {
-        Server server = new Server(0);
-        Lobby.Register(server);
-        server.Start();
+        Server server = TestServer.Start(Lobby.Register);
         NetManager net = NetManager.Instance;
         try
         {
-            AppConst.curSeverIp = "127.0.0.1";
-            AppConst.curSeverPort = server.Port;
             int mainThread = Thread.CurrentThread.ManagedThreadId;
             int handlerThread = 0;
             GC_LoginOK ok = null;
@@ -158,13 +154,10 @@ public class NetTests
     [Fact]
     public void ServerDropRaisesDisconnectMsg()
     {
-        Server server = new Server(0);
-        server.Start();
+        Server server = TestServer.Start();
         NetManager net = NetManager.Instance;
         try
         {
-            AppConst.curSeverIp = "127.0.0.1";
-            AppConst.curSeverPort = server.Port;
             bool connected = false;
             PacketType dropped = PacketType.Message;
             net.Register<ConnectMsg>((id, type, msg) => connected = true);

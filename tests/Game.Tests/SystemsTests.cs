@@ -21,12 +21,7 @@ public class SystemsTests : IDisposable
     {
         Engine.Reset();
         Engine.Start();
-        m_server = new Server(0);
-        Lobby.Register(m_server);
-        SystemsHandlers.Register(m_server);
-        m_server.Start();
-        AppConst.curSeverIp = "127.0.0.1";
-        AppConst.curSeverPort = m_server.Port;
+        m_server = TestServer.Start(Lobby.Register, SystemsHandlers.Register);
         NetManager.Instance.Initialize();
         foreach (Action init in Systems(true))
             init();

@@ -106,14 +106,9 @@ public class UiTests
     [Fact]
     public void LoginScreen_LogsInWithTheTypedAccount_SavesIt_AndClosesOnSuccess()
     {
-        Server server = new Server(0);
-        Lobby.Register(server);
-        SystemsHandlers.Register(server);
-        server.Start();
+        Server server = TestServer.Start(Lobby.Register, SystemsHandlers.Register);
         try
         {
-            AppConst.curSeverIp = "127.0.0.1";
-            AppConst.curSeverPort = server.Port;
             NetManager.Instance.Initialize();
             LoginSystem.Instance.Initialize();
             LobbySystem.Instance.Initialize();
