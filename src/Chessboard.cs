@@ -151,10 +151,10 @@ public class Chessboard : MonoBehaviour, IPointerClickHandler
         _onClick = onClickPoint;
         TryCol = TryRow = BoardSize / 2;
         // 模板不显示
-        if (_pieceObj != null) _pieceObj.gameObject.SetActive(false);
-        if (_deadTagObj != null) _deadTagObj.gameObject.SetActive(false);
-        if (_tryPiece != null) _tryPiece.gameObject.SetActive(false);
-        if (_piecePosNode != null) _piecePosNode.HidePiecePos();
+        _pieceObj.gameObject.SetActive(false);
+        _deadTagObj.gameObject.SetActive(false);
+        _tryPiece.gameObject.SetActive(false);
+        _piecePosNode.HidePiecePos();
     }
 
     #region 落子
@@ -508,10 +508,6 @@ public class Chessboard : MonoBehaviour, IPointerClickHandler
         }
         if (pieceObj == null)
         {
-            if (_pieceObj == null)
-            {
-                return;
-            }
             pieceObj = newObj(_pieceObj);
             pieceObj.SetPos(piecePos(col, row));
             _pieceObjs[col, row] = pieceObj;
@@ -596,32 +592,20 @@ public class Chessboard : MonoBehaviour, IPointerClickHandler
         TryCol = col;
         TryRow = row;
         IsShowTryPiece = true;
-        if (_tryPiece != null)
-        {
-            Piece piece = new Piece(col, row);
-            piece.PieceType = CurPieceType;
-            _tryPiece.SetData(piece);
-            _tryPiece.SetPos(piecePos(col, row));
-            _tryPiece.gameObject.name = string.Format("Try {0},{1}", col, row);
-            _tryPiece.gameObject.SetActive(true);
-        }
-        if (_piecePosNode != null)
-        {
-            _piecePosNode.ShowPiecePos(col, row);
-        }
+        Piece piece = new Piece(col, row);
+        piece.PieceType = CurPieceType;
+        _tryPiece.SetData(piece);
+        _tryPiece.SetPos(piecePos(col, row));
+        _tryPiece.gameObject.name = string.Format("Try {0},{1}", col, row);
+        _tryPiece.gameObject.SetActive(true);
+        _piecePosNode.ShowPiecePos(col, row);
     }
 
     public void HideTryPiece()
     {
         IsShowTryPiece = false;
-        if (_tryPiece != null)
-        {
-            _tryPiece.gameObject.SetActive(false);
-        }
-        if (_piecePosNode != null)
-        {
-            _piecePosNode.HidePiecePos();
-        }
+        _tryPiece.gameObject.SetActive(false);
+        _piecePosNode.HidePiecePos();
     }
 
     #endregion
@@ -636,14 +620,10 @@ public class Chessboard : MonoBehaviour, IPointerClickHandler
         {
             return;
         }
-        DeadTagObj tag = null;
-        if (_deadTagObj != null)
-        {
-            tag = newObj(_deadTagObj);
-            tag.SetPos(piecePos(col, row));
-            tag.pieceType = _board[col, row].PieceType;
-            tag.gameObject.name = string.Format("Dead {0},{1}", col, row);
-        }
+        DeadTagObj tag = newObj(_deadTagObj);
+        tag.SetPos(piecePos(col, row));
+        tag.pieceType = _board[col, row].PieceType;
+        tag.gameObject.name = string.Format("Dead {0},{1}", col, row);
         _deadTags[key] = tag;
         if (_pieceObjs[col, row] != null)
         {
@@ -661,10 +641,7 @@ public class Chessboard : MonoBehaviour, IPointerClickHandler
         {
             return;
         }
-        if (tag != null)
-        {
-            releaseObj(tag.gameObject);
-        }
+        releaseObj(tag.gameObject);
         _deadTags.Remove(key);
         if (_pieceObjs[col, row] != null)
         {

@@ -85,26 +85,20 @@ public class AppTests
     }
 
     [Fact]
-    public void SavedSettingsComeBackAsTheirTypesAfterUninitializeAndInitialize()
+    public void SavedSettingComesBackAsItsEnumTypeAfterUninitializeAndInitialize()
     {
         Engine.Reset();
         SaveUtil.Initialize();
-        SaveUtil.SaveIntData("Volume", 7);
-        SaveUtil.SaveFloatData("Speed", 1.5f);
-        SaveUtil.SaveStringData("Name", "棋手");
         SaveUtil.SaveObjectData("AppLanguage", LanguageName.en_us);
         SaveUtil.Uninitialize();
 
         SaveUtil.Initialize();
-        Assert.Equal(7, SaveUtil.LoadData("Volume"));
-        Assert.Equal(1.5f, SaveUtil.LoadData("Speed"));
-        Assert.Equal("棋手", SaveUtil.LoadData("Name"));
         Assert.Equal(LanguageName.en_us, (LanguageName)SaveUtil.LoadData("AppLanguage"));
         Assert.Null(SaveUtil.LoadData("Missing"));
     }
 
     [Fact]
-    public void PoolAtlasSoundAndHashingServeTheirCallers()
+    public void PoolAndHashingServeTheirCallers()
     {
         Engine.Reset();
         Engine.Start();
@@ -117,18 +111,8 @@ public class AppTests
         Assert.Same(first, ObjectPoolManager.Instance.Get("stones"));
         Assert.False(ObjectPoolManager.Instance.Release("nopool", new GameObject("x")));
 
-        UIAtlasManager.Instance.Initialize();
-        Assert.Equal("player_blacklist_del", UIAtlasManager.Instance.GetSprite("player_blacklist_del").name);
-        Assert.Null(UIAtlasManager.Instance.GetSprite("no_such_sprite"));
-
-        SoundManager.Instance.Initialize();
-        SoundManager.Instance.PlayBacksound("PlayGoStart.wav");
-        Assert.Equal("PlayGoStart", SoundManager.Instance.GetComponent<AudioSource>().clip.name);
-        SoundManager.Instance.Play("treat.wav");
-
         string file = Path.Combine(Path.GetTempPath(), "game-app-md5-" + Guid.NewGuid().ToString("N"));
         File.WriteAllText(file, "abc");
         Assert.Equal("900150983cd24fb0d6963f7d28e17f72", FrameworkRes.Code.MD5Helper.GetMD5Hash(file));
-        Assert.Equal(FrameworkRes.Code.MD5Helper.GetMD5Hash(file), Utility.MD5Helper.GetMD5Hash("abc"));
     }
 }

@@ -4,7 +4,6 @@
 // player is a plain TCP peer speaking the game's wire format.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
@@ -18,73 +17,22 @@ using UnityEngine.UI;
 using Xunit;
 
 [Collection("Engine")]
-public class BoardTests : IDisposable
+public class BoardTests : ServerTests
 {
-    private readonly Server m_server;
     private readonly List<Peer> m_peers = new List<Peer>();
 
-    public BoardTests()
+    public BoardTests() : base(Lobby.Register, RoomHandlers.Register)
     {
-        Engine.Reset();
-        Engine.Start();
-        m_server = TestServer.Start(Lobby.Register, RoomHandlers.Register);
-        NetManager.Instance.Initialize();
-        foreach (Action init in Systems(true))
-            init();
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
-        foreach (Action uninit in Systems(false))
-            uninit();
         foreach (Peer peer in m_peers)
             peer.Dispose();
-        NetManager.Instance.RequestDisConnect();
-        m_server.Stop();
-        Engine.Reset();
-    }
-
-    private static IEnumerable<Action> Systems(bool _init)
-    {
-        yield return _init ? LoginSystem.Instance.Initialize : LoginSystem.Instance.Uninitialize;
-        yield return _init ? RoomSystem.Instance.Initialize : RoomSystem.Instance.Uninitialize;
-        yield return _init ? LobbySystem.Instance.Initialize : LobbySystem.Instance.Uninitialize;
-        yield return _init ? ChatSystem.Instance.Initialize : ChatSystem.Instance.Uninitialize;
-        yield return _init ? PlayerOnlineSystem.Instance.Initialize : PlayerOnlineSystem.Instance.Uninitialize;
-        yield return _init ? UI_BetSystem.Instance.Initialize : UI_BetSystem.Instance.Uninitialize;
-        yield return _init ? MainPlayer.Instance.Initialize : MainPlayer.Instance.Uninitialize;
+        base.Dispose();
     }
 
     #region helpers
-
-    /// <summary>
-    /// Hands the client the packets that arrived, a frame at a time, until the condition holds (at most 5 s).
-    /// </summary>
-    private static bool Pump(Func<bool> _cond)
-    {
-        Stopwatch watch = Stopwatch.StartNew();
-        while (watch.Elapsed.TotalSeconds < 5)
-        {
-            NetManager.Instance.DispatchPackets();
-            Engine.Tick(0.02f);
-            if (_cond())
-                return true;
-            Thread.Sleep(2);
-        }
-        return false;
-    }
-
-    private static void LogIn(string _account)
-    {
-        bool done = false;
-        SignalCallback callback = (id, parameters) => done = true;
-        SignalSystem.RegisterSignal(SignalId.Login_Success, callback);
-        LoginSystem.Instance.CurAccount = _account;
-        LoginSystem.Instance.CurPassword = "pw";
-        LoginSystem.Instance.LoginGame();
-        Assert.True(Pump(() => done));
-        SignalSystem.UnregisterSignal(SignalId.Login_Success, callback);
-    }
 
     private Peer NewPeer(string _account)
     {
@@ -118,10 +66,6 @@ public class BoardTests : IDisposable
         Assert.True(Pump(() => RoomSystem.Instance.chessRoom != null && RoomSystem.Instance.CurRoomData.CurRoomState == EPlayGoState.PLAYGO_STATE_PLAYING
             && RoomSystem.Instance.chessRoom.curType == ChessType.Match));
         white.Wait<GC_PlayGoBegin>();
-        // The room's controls act on its boards, as the prefab links them.
-        UI_ChessRoom room = RoomSystem.Instance.chessRoom;
-        typeof(MatchCtrMod).GetField("_chessboard", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Field<MatchCtrMod>(room, "m_matchCtrMod"), MainBoard);
-        typeof(StepCtrMod).GetField("_chessboard", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Field<StepCtrMod>(room, "m_StepCtrMod"), Field<Chessboard>(room, "m_rsChessboard"));
         return white;
     }
 
@@ -188,17 +132,6 @@ public class BoardTests : IDisposable
         typeof(RoomSystem).GetMethod("update", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(RoomSystem.Instance, new object[] { _seconds });
     }
 
-    private static bool Fired(SignalId _id, Action _action, Func<SignalParameters, bool> _check = null)
-    {
-        bool fired = false;
-        SignalCallback callback = (id, parameters) => fired = fired || _check == null || _check(parameters);
-        SignalSystem.RegisterSignal(_id, callback);
-        _action();
-        bool result = Pump(() => fired);
-        SignalSystem.UnregisterSignal(_id, callback);
-        return result;
-    }
-
     #endregion
 
     [Fact]
@@ -206,13 +139,7 @@ public class BoardTests : IDisposable
     {
         Peer white = StartGame();
         Chessboard board = MainBoard;
-        GameObject holder = new GameObject("GoMoveMod");
-        holder.SetActive(false);
-        GoMoveMod mod = holder.AddComponent<GoMoveMod>();
-        foreach (string name in new[] { "_upButton", "_rightButton", "_downButton", "_leftButton", "_goButton" })
-            typeof(GoMoveMod).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mod, new GameObject(name).AddComponent<Button>());
-        typeof(GoMoveMod).GetField("_chessboard", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mod, board);
-        holder.SetActive(true);
+        GoMoveMod mod = RoomSystem.Instance.chessRoom.transform.Find("m_CtrWin/m_goMoveMod").GetComponent<GoMoveMod>();
 
         // The first arrow shows the try stone at the centre; it then walks to 0,1.
         Click(mod, "_upButton");
@@ -452,7 +379,7 @@ public class BoardTests : IDisposable
 
         Click(ctr, "_confirmDeadPiece");
         white.Send(new CG_PlayGoMarkDeadStoneEnd());
-        // The whole board is black's: 361 less komi 7, shown as half of it.
+        // The whole board is black's: 361 less komi 7.
         Assert.True(Pump(() => GameObject.Find("ui_msgboxEx") != null && GameObject.Find("ui_msgboxEx").activeInHierarchy));
         Assert.Equal(354f, white.Wait<GC_PlayGoResultTreat>().fMoku);
         PressMsgBox(0);
@@ -461,8 +388,8 @@ public class BoardTests : IDisposable
         Assert.True(Fired(SignalId.GameFinish, () => white.Send(accept)));
         Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.CurRoomState == EPlayGoState.PLAYGO_STATE_OVER));
         Assert.Equal((byte)EWinner.WINNER_BLACK, RoomSystem.Instance.CurRoomData.CurRoomResult.cWinner);
-        string text = Field<Text>(room, "text_commonInfoState").text;
-        Assert.Equal(RoomSystem.Instance.GetResult(RoomSystem.Instance.CurRoomData.CurRoomResult, 2, 1), text);
+        // 354 points, shown as stones.
+        Assert.Equal("黑胜177", Field<Text>(room, "text_commonInfoState").text);
     }
 
     [Fact]
@@ -574,7 +501,7 @@ public class BoardTests : IDisposable
     [Fact]
     public void KoRecaptureAndSuicideAreRefused()
     {
-        Chessboard board = new GameObject("board").AddComponent<Chessboard>();
+        Chessboard board = Field<Chessboard>(UnityEngine.Object.Instantiate(Resources.Load<GameObject>("ui_chessroom")).GetComponent<UI_ChessRoom>(), "m_mainChessboard");
         board.ChessboardType = ChessType.Live;
         ChessManual manual = ChessAnalysis.AnalysisSeverData((BoardInfo)null, new BaseSetting());
         board.InitPlayboard(manual);

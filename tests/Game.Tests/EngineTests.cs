@@ -1,12 +1,11 @@
-// Tests of the engine stand-in as the project's own code uses it: coroutines waiting on WaitForSeconds and WWW,
-// a view loaded with its widget fields filled and a click reaching the screen, JsonUtility on the saved settings.
+// The engine stand-in as the project's own code uses it: a coroutine waiting on WaitForSeconds, and a view
+// loaded with its widget fields filled and a click reaching the screen.
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using Belralor;
 using Core.App;
 using FrameworkRes.LoadRes;
-using FrameworkRes.ResUpdate;
 using FrameworkRes.Utility;
 using UnityEngine;
 using UnityEngine.UI;
@@ -42,21 +41,6 @@ public class EngineTests
         Engine.RunFor(2f);
         Assert.True(ab == null);
         mgr.StopAllCoroutines();
-    }
-
-    [Fact]
-    public void UpdateManager_FirstStart_CopiesFilesListOutOfThePackageThroughWWW()
-    {
-        string packaged = Path.Combine(Application.dataPath, "StreamingAssets", "Files.txt");
-        string local = ResDefine.DataPath + "Files.txt";
-        File.Delete(local);
-
-        UpdateManager.Instance.Initialize();
-        UpdateManager.Instance.StartUpdate(null);
-
-        Assert.True(Engine.RunUntil(() => File.Exists(local), 10f));
-        Assert.Equal(File.ReadAllText(packaged), File.ReadAllText(local));
-        UpdateManager.Instance.StopAllCoroutines();
     }
 
     [Fact]

@@ -3,9 +3,7 @@
 // server on a free port of 127.0.0.1.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
-using System.Threading;
 using Belralor;
 using Belralor.Network;
 using GameServer;
@@ -13,57 +11,10 @@ using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
-public class SystemsTests : IDisposable
+public class SystemsTests : ServerTests
 {
-    private readonly Server m_server;
-
-    public SystemsTests()
+    public SystemsTests() : base(Lobby.Register, SystemsHandlers.Register)
     {
-        Engine.Reset();
-        Engine.Start();
-        m_server = TestServer.Start(Lobby.Register, SystemsHandlers.Register);
-        NetManager.Instance.Initialize();
-        foreach (Action init in Systems(true))
-            init();
-    }
-
-    public void Dispose()
-    {
-        foreach (Action uninit in Systems(false))
-            uninit();
-        NetManager.Instance.RequestDisConnect();
-        m_server.Stop();
-        Engine.Reset();
-    }
-
-    private static IEnumerable<Action> Systems(bool _init)
-    {
-        yield return _init ? LoginSystem.Instance.Initialize : LoginSystem.Instance.Uninitialize;
-        yield return _init ? LobbySystem.Instance.Initialize : LobbySystem.Instance.Uninitialize;
-        yield return _init ? EMailSystem.Instance.Initialize : EMailSystem.Instance.Uninitialize;
-        yield return _init ? ItemSystem.Instance.Initialize : ItemSystem.Instance.Uninitialize;
-        yield return _init ? ShopSystem.Instance.Initialize : ShopSystem.Instance.Uninitialize;
-        yield return _init ? OptionSystem.Instance.Initialize : OptionSystem.Instance.Uninitialize;
-        yield return _init ? ChatSystem.Instance.Initialize : ChatSystem.Instance.Uninitialize;
-        yield return _init ? PlayerOnlineSystem.Instance.Initialize : PlayerOnlineSystem.Instance.Uninitialize;
-        yield return _init ? MainPlayer.Instance.Initialize : MainPlayer.Instance.Uninitialize;
-        yield return _init ? RaceSystem.Instance.Initialize : RaceSystem.Instance.Uninitialize;
-    }
-
-    /// <summary>
-    /// Hands the client the packets that arrived until the condition holds (at most 5 s).
-    /// </summary>
-    private static bool Pump(Func<bool> _cond)
-    {
-        Stopwatch watch = Stopwatch.StartNew();
-        while (watch.Elapsed.TotalSeconds < 5)
-        {
-            NetManager.Instance.DispatchPackets();
-            if (_cond())
-                return true;
-            Thread.Sleep(2);
-        }
-        return false;
     }
 
     /// <summary>
@@ -73,24 +24,6 @@ public class SystemsTests : IDisposable
     {
         GameObject screen = GameObject.Find(_screen);
         return screen != null && screen.GetComponentsInChildren<UnityEngine.UI.Text>(true).Any(text => text.text == _text);
-    }
-
-    private static bool Fired(SignalId _id, Action _action)
-    {
-        bool fired = false;
-        SignalCallback callback = (id, parameters) => fired = true;
-        SignalSystem.RegisterSignal(_id, callback);
-        _action();
-        bool result = Pump(() => fired);
-        SignalSystem.UnregisterSignal(_id, callback);
-        return result;
-    }
-
-    private void LogIn(string _account)
-    {
-        LoginSystem.Instance.CurAccount = _account;
-        LoginSystem.Instance.CurPassword = "pw";
-        Assert.True(Fired(SignalId.Login_Success, LoginSystem.Instance.LoginGame));
     }
 
     /// <summary>

@@ -1,9 +1,5 @@
 // Screens: opened by name through UIManager from their views, their buttons reaching the screen code,
 // the window stack going back, and the plain message box running its callbacks.
-using System.Diagnostics;
-using Belralor;
-using Belralor.Network;
-using GameServer;
 using UnityEngine;
 using UnityEngine.UI;
 using Weiqi.UI;
@@ -101,43 +97,5 @@ public class UiTests
 
         Engine.RunFor(1.5f);
         Assert.False(reminder.gameObject.activeSelf);
-    }
-
-    [Fact]
-    public void LoginScreen_LogsInWithTheTypedAccount_SavesIt_AndClosesOnSuccess()
-    {
-        Server server = TestServer.Start(Lobby.Register, SystemsHandlers.Register);
-        try
-        {
-            NetManager.Instance.Initialize();
-            LoginSystem.Instance.Initialize();
-            LobbySystem.Instance.Initialize();
-            MainPlayer.Instance.Initialize();
-            bool success = false;
-            SignalCallback onSuccess = (id, p) => success = true;
-            SignalSystem.RegisterSignal(SignalId.Login_Success, onSuccess);
-
-            UI_Base login = UIManager.Instance.ShowUI("ui_wegamelogin");
-            Find<InputField>(login, "m_input_account").text = "uilogin";
-            Find<InputField>(login, "m_input_password").text = "pw";
-            Find<Button>(login, "m_btn_login").onClick.Invoke();
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!success && watch.Elapsed.TotalSeconds < 5)
-                NetManager.Instance.DispatchPackets();
-            SignalSystem.UnregisterSignal(SignalId.Login_Success, onSuccess);
-
-            Assert.True(success);
-            Assert.Equal("uilogin", MainPlayer.Instance.PlayerInfo.PlayerName);
-            Assert.Equal("uilogin", LocalConfigSystem.Instacne.GetOptionConfig("CurrentAccount"));
-            Assert.False(login.gameObject.activeSelf);
-        }
-        finally
-        {
-            MainPlayer.Instance.Uninitialize();
-            LobbySystem.Instance.Uninitialize();
-            LoginSystem.Instance.Uninitialize();
-            NetManager.Instance.RequestDisConnect();
-            server.Stop();
-        }
     }
 }

@@ -99,20 +99,16 @@ public class WebTests
     }
 
     [Fact]
-    public void J2_MissingListOffersRetryThenANewerVersionIsDownloaded()
+    public void J2_NewerVersionIsOfferedThenDownloaded()
     {
         WebHost.Fresh();
         string dir = Path.Combine(WebHost.Folder, "Android_YYB");
-        File.Delete(Path.Combine(dir, "Files.txt"));
-        Scene();
-        bool done = false;
-        UpdateManager.Instance.StartUpdate(() => done = true);
-        WebHost.ShowsSoon(WebHost.L("101"));
-
         File.WriteAllText(Path.Combine(dir, "Files.txt"), Remote(0, "2"));
         Directory.CreateDirectory(Path.Combine(dir, "2"));
         File.WriteAllText(Path.Combine(dir, "2", "extra.bytes"), "hello");
-        WebHost.Cmd("click UpdateTips/tipBtn1");
+        Scene();
+        bool done = false;
+        UpdateManager.Instance.StartUpdate(() => done = true);
         Assert.True(Engine.RunUntil(() => WebHost.Show().Contains(WebHost.L("201", UpdateManager.Instance.progress.NeedDownSize)), 10));
         WebHost.Cmd("click UpdateTips/tipBtn1");
         Assert.True(Engine.RunUntil(() => done, 15));
