@@ -20,7 +20,6 @@ namespace GameServer
         public static void Register(Server _server)
         {
             _server.On<CG_LoginRequestMsg>((session, msg) => Login(session, msg.PlayerName, msg.PlayerPassword));
-            _server.On<CG_ForceLoginRequestMsg>((session, msg) => Login(session, msg.PlayerName, msg.PlayerPassword));
 
             lock (_server.Sync)
             {

@@ -1,7 +1,7 @@
 // Stand-in game server (part of it): the requests of the client's game systems. Chat is relayed
 // to the room, to the private partner or to the hall; friend and black lists, mail boxes, the bag
-// and the payment history are kept per player (Player.Data); transfers, shop purchases and sales
-// move money and props between the players and the shop's stock; a player's bet details are
+// and the payment history are kept per player (Player.Data); transfers and sales to the shop move
+// money and props; a player's bet details are
 // gathered from the rooms' games (RoomHandlers); the invite setting is stored in the player's
 // info, the push setting in Player.Data. At login the player gets the prop kinds, its bag, the
 // shop's offers and the first page of its mail. RaceStarted sends the race prompt to every player online.
@@ -21,8 +21,6 @@ namespace GameServer
         public const byte ReasonShop = 11;
         /// <summary>GC_PaymentMoney.Result: done, no such receiver, not enough money.</summary>
         public const byte PayOK = 0, PayNoReceiver = 1, PayNoMoney = 2;
-        /// <summary>BuyRetItem.Status: bought, no such offer, sold out, not enough money.</summary>
-        public const byte BuyOK = 0, BuyNoSale = 1, BuySoldOut = 2, BuyNoMoney = 3;
 
         /// <summary>A mail: its header as the lists show it, and its text.</summary>
         public class Mail
@@ -154,7 +152,6 @@ namespace GameServer
                 if (earned > 0)
                     ChangeMoney(session.Player, earned, true, ReasonShop, 0);
             });
-            _server.On<CG_Buy>((session, msg) => Buy(session, msg, sales));
 
             _server.On<CG_SettingUpdateCanInvite>((session, msg) =>
             {
@@ -496,51 +493,6 @@ namespace GameServer
             update.PropItemsCount = update.PropItems.Count;
             update.Reason = _reason;
             _session.Send(update);
-        }
-
-        private static void Buy(Session _session, CG_Buy _msg, List<SaleItem> _sales)
-        {
-            Player buyer = _session.Player;
-            GC_Buy reply = new GC_Buy();
-            reply.BuyStatusItem = new List<BuyRetItem>();
-            List<SaleItem> changed = new List<SaleItem>();
-            ulong spent = 0;
-            foreach (BuyItem want in _msg.BuyItems.Take((int)_msg.BuyItemCount))
-            {
-                SaleItem sale = _sales.FirstOrDefault(s => s.SaleID == want.SaleID);
-                BuyRetItem ret = new BuyRetItem();
-                ret.SaleID = want.SaleID;
-                ret.BuyCount = want.BuyCount;
-                if (sale == null || want.BuyCount == 0)
-                    ret.Status = BuyNoSale;
-                else if (sale.Count < want.BuyCount)
-                    ret.Status = BuySoldOut;
-                else if (buyer.Info.Money - spent < sale.Price * want.BuyCount)
-                    ret.Status = BuyNoMoney;
-                else
-                {
-                    ret.Status = BuyOK;
-                    spent += sale.Price * want.BuyCount;
-                    sale.Count -= want.BuyCount;
-                    changed.Add(sale);
-                    PropItem item = Bag(buyer).FirstOrDefault(i => i.PropID == sale.PropID);
-                    if (item == null)
-                        Bag(buyer).Add(new PropItem { PropID = sale.PropID, Count = (int)want.BuyCount });
-                    else
-                        item.Count += (int)want.BuyCount;
-                }
-                reply.BuyStatusItem.Add(ret);
-            }
-            reply.BuyStatusCount = (uint)reply.BuyStatusItem.Count;
-            _session.Send(reply);
-            if (spent == 0)
-                return;
-            ChangeMoney(buyer, spent, false, ReasonShop, 0);
-            SendBag(_session, 0);
-            GC_UpdateSale update = new GC_UpdateSale();
-            update.SaleItems = changed.Distinct().ToList();
-            update.UpdateCount = (uint)update.SaleItems.Count;
-            _session.Server.Broadcast(update);
         }
 
         #endregion

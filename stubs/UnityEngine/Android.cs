@@ -11,7 +11,7 @@ using Newtonsoft.Json.Linq;
 
 namespace UnityEngine
 {
-    public class AndroidJavaObject : IDisposable
+    public class AndroidJavaObject
     {
         internal static readonly List<string> s_Calls = new List<string>();
         private static string s_Receiver;
@@ -129,8 +129,6 @@ namespace UnityEngine
                 target.SendMessage(callback, text);
             });
         }
-
-        public void Dispose() { }
     }
 
     public class AndroidJavaClass : AndroidJavaObject

@@ -217,12 +217,6 @@ namespace UnityEngine
 
         public Vector3 localPosition { get { return m_LocalPosition; } set { m_LocalPosition = value; } }
 
-        public Vector3 position
-        {
-            get { return m_Parent == null ? m_LocalPosition : m_Parent.position + m_LocalPosition; }
-            set { m_LocalPosition = m_Parent == null ? value : value - m_Parent.position; }
-        }
-
         public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; } }
 
         public Vector3 localScale { get { return m_LocalScale; } set { m_LocalScale = value; } }

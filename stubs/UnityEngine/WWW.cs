@@ -42,7 +42,7 @@ namespace UnityEngine
         }
     }
 
-    public sealed class WWW : IDisposable
+    public sealed class WWW
     {
         private static readonly List<WWW> s_Pending = new List<WWW>();
         private static readonly HttpClient s_Http = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
@@ -96,8 +96,6 @@ namespace UnityEngine
                 return m_Texture;
             }
         }
-
-        public void Dispose() { }
 
         internal static bool Pending
         {

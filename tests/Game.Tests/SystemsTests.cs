@@ -169,7 +169,7 @@ public class SystemsTests : ServerTests
     }
 
     [Fact]
-    public void J23_PropsAreUsedSoldAndBought()
+    public void J23_PropsAreUsedAndSold()
     {
         LogIn("hank");
         ItemSystem items = ItemSystem.Instance;
@@ -183,14 +183,6 @@ public class SystemsTests : ServerTests
         ulong money = MainPlayer.Instance.PlayerInfo.Money;
         items.SaleItemToSystem(1, 1);
         Assert.True(Pump(() => items.GetItemCount(1) == 0 && MainPlayer.Instance.PlayerInfo.Money == money + 50));
-
-        CG_Buy buy = new CG_Buy();
-        buy.BuyerID = MainPlayer.Instance.PlayerInfo.PlayerID;
-        buy.BuyItemCount = 1;
-        buy.BuyItems = new List<BuyItem> { new BuyItem { SaleID = 2, BuyCount = 1 } };
-        Assert.True(Fired(SignalId.Shop_Update, () => NetManager.Instance.SendMsg(buy)));
-        Assert.True(Pump(() => items.GetItemCount(2) == 2));
-        Assert.Equal(money + 50 - 200, MainPlayer.Instance.PlayerInfo.Money);
     }
 
     [Fact]
