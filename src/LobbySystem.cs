@@ -96,7 +96,7 @@ public class LobbySystem
 
     /// <summary>
     /// Files a room announced after the initial listing; unlike InitAddRoom it appends to lists 0
-    /// and 1 instead of inserting in sorted position.
+    /// (partner rooms excepted) and 1 instead of inserting in sorted position.
     /// </summary>
     private void addRoom(RoomInfoBase roomData)
     {
@@ -111,8 +111,8 @@ public class LobbySystem
                 {
                     AddLivingRoom(roomData);
                 }
-                // Appended at the end, so this room is not placed by AddLivingRoom's ordering.
-                m_dic_rooms[0].Add(roomData);
+                else // Other rooms are appended at the end, not placed by AddLivingRoom's ordering.
+                    m_dic_rooms[0].Add(roomData);
                 m_dic_rooms[255].Add(roomData);
                 break;
             case (byte)GameMode.GAME_MODE_CAO_DAO:
@@ -329,11 +329,6 @@ public class LobbySystem
         if (rb == null)
             return;
         
-        // UpdateRoomState already fires RoomStateChange and LivingRoomUpdate; the next two lines
-        // fire them again, this time with the new state as argument.
-        this.UpdateRoomState(_msg.iRoomID, (byte)ERoomState.ROOM_STATE_OVER);
-        SignalSystem.FireSignal(SignalId.RoomStateChange, rb.State);
-        SignalSystem.FireSignal(SignalId.LivingRoomUpdate);
         if (RoomSystem.Instance.CurRoomData != null && RoomSystem.Instance.CurRoomData.RoomInfoBase != null)
         {
             if (_msg.iRoomID == RoomSystem.Instance.CurRoomData.RoomInfoBase.RoomID)
@@ -356,6 +351,12 @@ public class LobbySystem
                 }
             }
         }
+        // Refreshed after the current room's result is stored above, so that the views show it.
+        // UpdateRoomState already fires RoomStateChange and LivingRoomUpdate; the next two lines
+        // fire them again, this time with the new state as argument.
+        this.UpdateRoomState(_msg.iRoomID, (byte)ERoomState.ROOM_STATE_OVER);
+        SignalSystem.FireSignal(SignalId.RoomStateChange, rb.State);
+        SignalSystem.FireSignal(SignalId.LivingRoomUpdate);
     }
 
     private void _onLiveBroadcastUpdateInfo(int _stream_id,PacketType _packet_type,msg_LiveBroadcastUpdateInfo_GC _msg)

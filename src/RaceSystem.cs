@@ -1,8 +1,8 @@
 /*
  * Listens for GC_RaceTips network messages and offers to move the player into the room each one
  * names, doing nothing if that room is already current. If the chess room UI is open with room
- * data loaded, confirming first sends a leave request, and the LeaveRoom signal then triggers
- * RaceTip to offer entry. m_roomID carries the target room across these two steps.
+ * data loaded, confirming first sends a leave request, and the next LeaveRoom signal then triggers
+ * RaceTip once to offer entry. m_roomID carries the target room across these two steps.
  */
 using Belralor;
 using Belralor.Network;
@@ -48,6 +48,7 @@ public class RaceSystem : BelralorSingleton<RaceSystem>
 
     void RaceTip(SignalId _signal_id,
                           SignalParameters _parameters) {
+        SignalSystem.UnregisterSignal(SignalId.LeaveRoom, RaceTip);
         UI_MessageBox.Show(UnityLuaUtils.GetLocaleString("3311", m_roomID), "", "", () => {
             RoomSystem.Instance.SendEnterRoom(m_roomID, "");
         });

@@ -881,7 +881,7 @@ namespace GameServer
                 msg_ImpawnFail_GC fail = new msg_ImpawnFail_GC();
                 fail.iRoomID = room.Id;
                 fail.cSectionID = _msg.cSectionID;
-                fail.cReason = (byte)(_msg.Money == 0 || player.Info.Money < _msg.Money ? 0 : 1);
+                fail.cReason = (byte)(_msg.Money == 0 || player.Info.Money < _msg.Money ? 1 : 0);
                 _session.Send(fail);
                 return;
             }

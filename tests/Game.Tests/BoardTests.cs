@@ -495,11 +495,15 @@ public class BoardTests : IDisposable
     [Fact]
     public void J17_LiveBroadcastCreateMoveUndoReplayAndFinish()
     {
+        Locale.Instance.Language = LanguageName.zh_cn;
+        Locale.Instance.Initialize();
         LogIn("host");
         SLiveBroadcastInfo info = new SLiveBroadcastInfo();
         info.szBlackPlayer = "黑方";
         info.szWhitePlayer = "白方";
-        info.szLBName = "直播";
+        // Named and levelled as the create screen does it (P9段 is its default).
+        info.szLBName = "直播        " + Utility.UnityLuaUtils.GetLocaleString(5182, 2026, 5, 3) + " " + Utility.UnityLuaUtils.GetLocaleString(5191, 9, 5);
+        info.cBlackGoLevel = 71;
         info.cPlaceHand = 2;
         info.timeSetting = new TimeSetting();
         SRoomInfoBaseForCreate create = new SRoomInfoBaseForCreate();
@@ -530,16 +534,19 @@ public class BoardTests : IDisposable
         Assert.True(Pump(() => RoomSystem.Instance.chessRoom != null && RoomSystem.Instance.CurRoomData.CurStep == 7));
         Assert.Equal(1, RoomSystem.Instance.CurRoomData.WhiteEatCount);
 
-        msg_LiveBroadcastUpdateInfo_CG update = new msg_LiveBroadcastUpdateInfo_CG();
-        update.iPlayerID = MainPlayer.Instance.PlayerInfo.PlayerID;
-        update.iRoomID = id;
-        update.liveInfo = info;
-        info.szBlackPlayer = "新黑方";
-        NetManager.Instance.SendMsg(update);
+        // The edit box keeps the P level and the time the room shows.
+        UI_LivingRoom living = Field<UI_LivingRoom>(RoomSystem.Instance.chessRoom, "LivingInfo");
+        Assert.Equal("P9段", Field<Text>(living, "BlackLevel").text);
+        UI_ChangeBox box = (UI_ChangeBox)Weiqi.UI.UIManager.Instance.ShowUI("ui_changeBox");
+        Field<InputField>(box, "input_blackName").text = "新黑方";
+        Click(box, "button_confim");
         Assert.True(Pump(() => LobbySystem.Instance.GetRoomInfo(id).BlackPlayer == "新黑方"));
+        Assert.Equal(71, LobbySystem.Instance.GetRoomInfo(id).BlackLevel);
+        Assert.Equal("2026-5-3  09:05", Field<Text>(living, "GameTime").text);
 
         Assert.True(Fired(SignalId.GameFinish, () => RoomSystem.Instance.SendLiveBroadcastOver(EWinType.WIN_TYPE_CHUBAN, EWinner.WINNER_BLACK, 0)));
         Assert.True(Pump(() => RoomSystem.Instance.chessRoom.curType == ChessType.Look));
+        Assert.Equal(RoomSystem.Instance.GetResult(RoomSystem.Instance.CurRoomData.CurRoomResult, 1, 0), Field<Text>(living, "GameState").text);
 
         // The finished broadcast leaves the lobby with its last viewer.
         Assert.True(Fired(SignalId.LeaveRoom, RoomSystem.Instance.SendLeaveRoom));
@@ -569,6 +576,11 @@ public class BoardTests : IDisposable
 
         Assert.True(Fired(SignalId.Bet_Update, () => UI_BetSystem.Instance.SendBetInfoMsg(Server.FirstRoomId, MainPlayer.Instance.PlayerInfo.PlayerID)));
         Assert.Equal(500UL, UI_BetSystem.Instance.GetBetInfo(11).Single().Money);
+
+        // A stake above the balance is refused for the money.
+        UI_BetSystem.Instance.SendBetMsg(1, 1, "20000", 0);
+        Assert.True(Pump(() => GameObject.Find("ui_msgboxEx") != null
+            && Field<Text>(GameObject.Find("ui_msgboxEx").GetComponent<UI_MsgBoxEx>(), "infoText").text == Utility.UnityLuaUtils.GetLocaleString("1044")));
     }
 
     [Fact]

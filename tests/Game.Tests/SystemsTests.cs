@@ -21,7 +21,7 @@ public class SystemsTests : IDisposable
     {
         Engine.Reset();
         Engine.Start();
-        m_server = TestServer.Start(Lobby.Register, SystemsHandlers.Register);
+        m_server = TestServer.Start(Lobby.Register, SystemsHandlers.Register, RoomHandlers.Register);
         NetManager.Instance.Initialize();
         foreach (Action init in Systems(true))
             init();
@@ -40,6 +40,7 @@ public class SystemsTests : IDisposable
     {
         yield return _init ? LoginSystem.Instance.Initialize : LoginSystem.Instance.Uninitialize;
         yield return _init ? LobbySystem.Instance.Initialize : LobbySystem.Instance.Uninitialize;
+        yield return _init ? RoomSystem.Instance.Initialize : RoomSystem.Instance.Uninitialize;
         yield return _init ? EMailSystem.Instance.Initialize : EMailSystem.Instance.Uninitialize;
         yield return _init ? ItemSystem.Instance.Initialize : ItemSystem.Instance.Uninitialize;
         yield return _init ? ShopSystem.Instance.Initialize : ShopSystem.Instance.Uninitialize;
@@ -130,6 +131,12 @@ public class SystemsTests : IDisposable
         Assert.Equal(1, LobbySystem.Instance.SearchRoom(roomId));
         Assert.Equal(roomId, LobbySystem.Instance.GetRoomInfo(253, 0).RoomID);
         Assert.Equal(0, LobbySystem.Instance.SearchRoom(-5));
+
+        // A partner room announced later is listed once among the live rooms (102 and it).
+        lock (m_server.Sync)
+            m_server.AddRoom(Lobby.NewRoom(0, GameMode.GAME_MODE_NET, EBattleState.PLAYGO_PROCESS_PLAYING, "", "", Utility.UnityLuaUtils.GetLocaleString(3601)));
+        Assert.True(Pump(() => LobbySystem.Instance.GetRoomCount(255) == m_server.Rooms.Count));
+        Assert.Equal(2, LobbySystem.Instance.GetRoomCount(0));
     }
 
     [Fact]
@@ -291,13 +298,24 @@ public class SystemsTests : IDisposable
     public void J29_RacePromptOffersTheRaceRoom()
     {
         LogIn("liam");
+        RoomSystem.Instance.SendEnterRoom(Server.FirstRoomId);
+        Assert.True(Pump(() => RoomSystem.Instance.chessRoom != null));
         Room room;
         lock (m_server.Sync)
         {
-            room = m_server.GetRoom(Server.FirstRoomId);
+            room = m_server.Rooms.Values.Last();
             SystemsHandlers.RaceStarted(m_server, room);
         }
+        // Watching another room, the player is asked to leave it; the leave offers the race room.
+        Assert.True(Pump(() => Shows("ui_msgbox", Utility.UnityLuaUtils.GetLocaleString("3312", room.Id))));
         string prompt = Utility.UnityLuaUtils.GetLocaleString("3311", room.Id);
-        Assert.True(Pump(() => Shows("ui_msgbox", prompt)));
+        Assert.True(Fired(SignalId.LeaveRoom, RoomSystem.Instance.SendLeaveRoom));
+        Assert.True(Shows("ui_msgbox", prompt));
+
+        // Taken once: leaving the race room later offers it no more.
+        GameObject.Find("ui_msgbox").GetComponentsInChildren<UnityEngine.UI.Button>(true).First(b => b.name == "m_btn_ok").onClick.Invoke();
+        Assert.True(Pump(() => RoomSystem.Instance.CurRoomID == room.Id));
+        Assert.True(Fired(SignalId.LeaveRoom, RoomSystem.Instance.SendLeaveRoom));
+        Assert.False(Shows("ui_msgbox", prompt));
     }
 }
