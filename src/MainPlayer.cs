@@ -172,7 +172,7 @@ public class MainPlayer
 		}
 
 
-		SignalSystem.FireSignal(SignalId.Gold_Update, this.PlayerInfo.Money);
+		SignalSystem.FireSignal(SignalId.Money_Update, this.PlayerInfo.Money);
 		// Fires on both absolute and delta money updates, so bet views refresh either way.
 		SignalSystem.FireSignal(SignalId.Bet_Money_Update);
 	}

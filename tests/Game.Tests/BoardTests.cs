@@ -27,7 +27,7 @@ public class BoardTests : IDisposable
     {
         Engine.Reset();
         Engine.Start();
-        m_server = TestServer.Start(Lobby.Register, RoomHandlers.Register);
+        m_server = TestServer.Start(Lobby.Register, RoomHandlers.Register, SystemsHandlers.Register);
         NetManager.Instance.Initialize();
         foreach (Action init in Systems(true))
             init();
@@ -569,6 +569,10 @@ public class BoardTests : IDisposable
 
         Assert.True(Fired(SignalId.Bet_Update, () => UI_BetSystem.Instance.SendBetInfoMsg(Server.FirstRoomId, MainPlayer.Instance.PlayerInfo.PlayerID)));
         Assert.Equal(500UL, UI_BetSystem.Instance.GetBetInfo(11).Single().Money);
+
+        // The bet history screen was Lua.
+        Assert.True(Fired(SignalId.Impawn_Update, () => LuaFramework.LuaManager.Instance.DoString("MainPlayer.Instance:BetMessageGetBetinfoAll(MainPlayer.Instance.PlayerInfo.PlayerID)")));
+        Assert.Equal(true, LuaFramework.LuaManager.Instance.DoString("return MainPlayer.Instance:GetBetPayinfoCount(0) == 1 and MainPlayer.Instance:GetImpawninfo(0).u64ImpawnTotal == 500")[0]);
     }
 
     [Fact]

@@ -9,6 +9,7 @@ using System.Threading;
 using Belralor;
 using Belralor.Network;
 using GameServer;
+using LuaFramework;
 using UnityEngine;
 using Xunit;
 
@@ -191,8 +192,9 @@ public class SystemsTests : IDisposable
         PlayerOnlineSystem online = PlayerOnlineSystem.Instance;
 
         Assert.True(Fired(SignalId.PlayerState_Update, () => online.AddFriendOrBlackLis(frank.Id, (int)PlayerOnlineSystem.PlayerType.Friends)));
-        Assert.Equal(new List<ulong> { frank.Id }, online.GetPlayerInfoList(PlayerOnlineSystem.PlayerType.Friends));
-        Assert.Equal("frank", online.GetPlayerName(frank.Id));
+        // The friend list screen was Lua.
+        object[] friend = LuaManager.Instance.DoString("local t = PlayerOnlineSystem.PlayerType.Friends; return PlayerOnlineSystem.Instance:GetPlayerInfoCount(t), PlayerOnlineSystem.Instance:GetPlayerInfoByIndex(0, t).PlayerName");
+        Assert.Equal(new object[] { 1.0, "frank" }, friend);
 
         Assert.True(Fired(SignalId.PlayerState_Update, () => online.SendSearchInfo(frank.Id)));
         Assert.Equal(Lobby.StartLevel, online.GetPlayerLevel(frank.Id));
@@ -267,24 +269,32 @@ public class SystemsTests : IDisposable
         GameServer.Player jack = Other("jack");
         ulong money = MainPlayer.Instance.PlayerInfo.Money;
 
-        Assert.True(Fired(SignalId.Pay_Update, () => PlayerOnlineSystem.Instance.SendPaymentMoney("jack", jack.Id, 300)));
+        Assert.True(Fired(SignalId.Money_Update, () => PlayerOnlineSystem.Instance.SendPaymentMoney("jack", jack.Id, 300)));
         Assert.Equal(money - 300, MainPlayer.Instance.PlayerInfo.Money);
 
-        Assert.True(Fired(SignalId.Pay_Update, () => MainPlayer.Instance.PayMessageGetPayinfoAll(MainPlayer.Instance.PlayerInfo.PlayerID)));
-        Assert.Equal(1, MainPlayer.Instance.GetBetPayinfoCount(1));
-        Assert.Equal(300UL, MainPlayer.Instance.GetPayinfo(0).iMoney);
-        Assert.Equal("jack", MainPlayer.Instance.GetPayinfo(0).szReceiverPlayer);
+        // The payment history screen was Lua.
+        Assert.True(Fired(SignalId.Pay_Update, () => LuaManager.Instance.DoString("MainPlayer.Instance:PayMessageGetPayinfoAll(MainPlayer.Instance.PlayerInfo.PlayerID)")));
+        object[] pay = LuaManager.Instance.DoString("local p = MainPlayer.Instance:GetPayinfo(0); return MainPlayer.Instance:GetBetPayinfoCount(1), p.iMoney == 300, p.szReceiverPlayer");
+        Assert.Equal(new object[] { 1.0, true, "jack" }, pay);
     }
 
     [Fact]
     public void J28_InviteSettingIsKeptByTheServer()
     {
         LogIn("kate");
+        // The settings screen was Lua: with all pushes off no push state is sent.
+        LuaManager.Instance.DoString("LocalConfigSystem.Instacne:Update('AllPush', 'False'); OptionSystem.Instance:SetAllPush()");
+        PushManager.Instance.SendPushState(false);
         MainPlayer.Instance.PlayerInfo.CanInvite = 0;
         OptionSystem.Instance.SendSetting();
         // The server's answer writes back the value it keeps.
         MainPlayer.Instance.PlayerInfo.CanInvite = 1;
         Assert.True(Pump(() => MainPlayer.Instance.PlayerInfo.CanInvite == 0));
+        Func<bool> pushed = () => { lock (m_server.Sync) return m_server.FindPlayer("kate").Data.ContainsKey("push"); };
+        Assert.False(pushed());
+        LuaManager.Instance.DoString("LocalConfigSystem.Instacne:Update('AllPush', 'True'); OptionSystem.Instance:SetAllPush()");
+        PushManager.Instance.SendPushState(false);
+        Assert.True(Pump(pushed));
     }
 
     [Fact]

@@ -114,6 +114,13 @@ public class WebTests
         File.WriteAllText(Path.Combine(dir, "2", "extra.bytes"), "hello");
         WebHost.Cmd("click UpdateTips/tipBtn1");
         Assert.True(Engine.RunUntil(() => WebHost.Show().Contains(WebHost.L("201", UpdateManager.Instance.progress.NeedDownSize)), 10));
+        // Declined: the next start offers it again.
+        WebHost.Cmd("click UpdateTips/tipBtn2");
+        Engine.Reset();
+        Engine.Start();
+        Scene();
+        UpdateManager.Instance.StartUpdate(() => done = true);
+        Assert.True(Engine.RunUntil(() => WebHost.Show().Contains(WebHost.L("201", UpdateManager.Instance.progress.NeedDownSize)), 10));
         WebHost.Cmd("click UpdateTips/tipBtn1");
         Assert.True(Engine.RunUntil(() => done, 15));
         Assert.Equal("hello", File.ReadAllText(Path.Combine(FrameworkRes.Utility.ResDefine.DataPath, "extra.bytes")));
@@ -179,6 +186,8 @@ public class WebTests
         WebHost.Cmd("click ui_pay/m_item1Btn");
         Assert.Contains(AndroidJavaObject.SdkCalls, c => c.Contains("dwPayment"));
         WebHost.ShowsSoon("payment not completed");
+        TeltaTroSystem.Instance.SDKCallback_Payment("{\"status\":0,\"orderid\":\"1\"}");
+        WebHost.ShowsSoon("支付成功");
     }
 
     [Fact]
@@ -200,9 +209,10 @@ public class WebTests
         WebHost.SignIn("pushed");
         Application.runInBackground = true;
         int before = Web.Pushes.Count;
-        PushManager.Instance.ReciveEmailPush = false;
+        // The settings screen was Lua.
+        LuaFramework.LuaManager.Instance.DoString("LocalConfigSystem.Instacne:Update('EmailPush', 'False'); OptionSystem.Instance:SetEmailPushSettng()");
         PushManager.Instance.ArrivedEmail(new ShortMessageBaseInfo { szTitle = "off", iMessageID = 1 });
-        PushManager.Instance.ReciveEmailPush = true;
+        LuaFramework.LuaManager.Instance.DoString("LocalConfigSystem.Instacne:Update('EmailPush', 'True'); OptionSystem.Instance:SetEmailPushSettng()");
         PushManager.Instance.ArrivedEmail(new ShortMessageBaseInfo { szTitle = "hello", iMessageID = 2 });
         Assert.True(Engine.RunUntil(() => Web.Pushes.Count > before, 10));
         Engine.RunFor(0.5f);

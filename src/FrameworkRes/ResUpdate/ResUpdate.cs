@@ -339,7 +339,7 @@ namespace FrameworkRes.ResUpdate
                     IsExistErrorVer = true;
                 }
                 webData.ResDataMap.Remove(item.ResName);
-                if (item.ResState<ResUpdateState.Delete)
+                if (item.ResState != ResUpdateState.Delete)
                 {
                     if (item.ResState == ResUpdateState.NeedDown)
                     {
