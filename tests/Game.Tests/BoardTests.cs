@@ -21,10 +21,6 @@ public class BoardTests : ServerTests
 {
     private readonly List<Peer> m_peers = new List<Peer>();
 
-    public BoardTests() : base(Lobby.Register, RoomHandlers.Register)
-    {
-    }
-
     public override void Dispose()
     {
         foreach (Peer peer in m_peers)
@@ -508,6 +504,10 @@ public class BoardTests : ServerTests
         UI_BetSystem.Instance.SendBetMsg(1, 1, "20000", 0);
         Assert.True(Pump(() => GameObject.Find("ui_msgboxEx") != null
             && Field<Text>(GameObject.Find("ui_msgboxEx").GetComponent<UI_MsgBoxEx>(), "infoText").text == Utility.UnityLuaUtils.GetLocaleString("1044")));
+
+        // The bet history screen was Lua.
+        Assert.True(Fired(SignalId.Impawn_Update, () => LuaFramework.LuaManager.Instance.DoString("MainPlayer.Instance:BetMessageGetBetinfoAll(MainPlayer.Instance.PlayerInfo.PlayerID)")));
+        Assert.Equal(true, LuaFramework.LuaManager.Instance.DoString("return MainPlayer.Instance:GetBetPayinfoCount(0) == 1 and MainPlayer.Instance:GetImpawninfo(0).u64ImpawnTotal == 500")[0]);
     }
 
     [Fact]

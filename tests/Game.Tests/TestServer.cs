@@ -29,11 +29,11 @@ public abstract class ServerTests : IDisposable
 {
     protected readonly Server m_server;
 
-    protected ServerTests(params Action<Server>[] _register)
+    protected ServerTests()
     {
         Engine.Reset();
         Engine.Start();
-        m_server = TestServer.Start(_register);
+        m_server = TestServer.Start(Lobby.Register, RoomHandlers.Register, SystemsHandlers.Register);
         NetManager.Instance.Initialize();
         foreach (Action init in Systems(true))
             init();
