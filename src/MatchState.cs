@@ -11,6 +11,6 @@ public enum MatchState
     ConfirmDeadPiece,   //确认死子
     ConfirmDeadPieceOver,   //确认死子完成，等待对方确认中
     Over,   //结束
-    Count,  //数子被拒绝，回到对局，轮到自己
-    CanelCount, //数子被拒绝，回到对局，等对方
+    Count = MyTurn,  //数子被拒绝，回到对局，轮到自己
+    CanelCount = WaitTurn, //数子被拒绝，回到对局，等对方
 }

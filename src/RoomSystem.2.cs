@@ -341,9 +341,6 @@ using UnityEngine.Events;
                 case (int)EWinType.WIN_RESIGN:
                     result = Utility.UnityLuaUtils.GetLocaleString("3201");
                     break;
-                case (int)EWinType.WIN_TIMEOUT:
-                    result = Utility.UnityLuaUtils.GetLocaleString("3202");
-                    break;
                 case (int)EWinType.WIN_FORFEIT:
                     result = Utility.UnityLuaUtils.GetLocaleString("3211");
                     break;

@@ -617,6 +617,8 @@ public class UI_ChessRoom : UI_Base {
 	
 	public void UnDoPiece( int step ) {
 		m_mainChessboard.MoveBack( step );
+		m_blackInfo.EatCount = m_roomData.BlackEatCount;
+		m_whiteInfo.EatCount = m_roomData.WhiteEatCount;
 		PieceType pieceType = m_mainChessboard.LastGoPieceType;
 		if( pieceType != m_roomData.MyColor ) {
 			SetMatchState( MatchState.MyTurn );

@@ -24,7 +24,7 @@ namespace GameServer
             public EPlayGoState State = EPlayGoState.PLAYGO_STATE_UNKOWN;
             public readonly List<int> Colors = new List<int>();
             public readonly List<int> Positions = new List<int>();
-            public readonly List<int> Setup = new List<int>();       // live broadcast: black setup stones
+            public readonly List<int> Setup = new List<int>();       // handicap or live broadcast: black setup stones
             public int BlackTime, WhiteTime, BlackByoYomiTimes, WhiteByoYomiTimes;
             public bool BlackOffline, WhiteOffline;
             public uint NextRequest = 1;
@@ -189,6 +189,14 @@ namespace GameServer
                 state.iRoomID = room.Id;
                 state.cPlayGoState = room.Info.State;
                 s.Server.Broadcast(state);
+                // The room as it stands now stops the clocks, and the adjourned result closes the game.
+                foreach (Player member in room.Members.Where(p => p.Session != null))
+                    SendRoomInfo(member.Session, room);
+                GC_PlayGoOver over = new GC_PlayGoOver();
+                over.iRoomID = room.Id;
+                over.result = new PlayGoResult();
+                over.result.cWinType = (byte)EWinType.WIN_TYPE_ADJOURNMENT;
+                s.Server.Broadcast(room, over);
             }));
             _server.On<CG_ReplaygoAfterDisonnect>(Replay);
             _server.On<msg_LiveBroadcastCreateRoom_CG>(CreateLive);
@@ -233,6 +241,10 @@ namespace GameServer
             game.Dead.Clear();
             game.MarkEnd.Clear();
             game.ResultAgree.Clear();
+            game.Setup.Clear();
+            if (game.Base.cPlaceHand >= 2 && game.Base.cPlaceHand <= 9)
+                foreach (int index in s_handicapMap[game.Base.cPlaceHand - 2])
+                    game.Setup.Add(MsgDefine.Pos(s_handicap[index, 0], s_handicap[index, 1]));
             game.BlackTime = game.WhiteTime = game.Time.iBaseTime;
             game.BlackByoYomiTimes = game.WhiteByoYomiTimes = game.Time.cByoYomiTimes;
             game.State = EPlayGoState.PLAYGO_STATE_PLAYING;

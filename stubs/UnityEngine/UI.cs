@@ -101,16 +101,30 @@ namespace UnityEngine.UI
 
         public ToggleEvent onValueChanged = new ToggleEvent();
 
+        private ToggleGroup m_Group;
+
         public bool isOn
         {
             get { return m_IsOn; }
             set { Set(value); }
         }
 
+        public ToggleGroup group
+        {
+            get { return m_Group; }
+            set { m_Group = value; if (value != null) value.m_Toggles.Add(this); }
+        }
+
+        /// <summary>In a group, a toggle turned on turns the others off, and the last one on stays on.</summary>
         private void Set(bool value)
         {
             if (m_IsOn == value) return;
             m_IsOn = value;
+            if (m_Group != null && (m_IsOn || !m_Group.AnyTogglesOn()))
+            {
+                m_IsOn = true;
+                m_Group.NotifyToggleOn(this);
+            }
             onValueChanged.Invoke(m_IsOn);
         }
 
@@ -120,6 +134,18 @@ namespace UnityEngine.UI
             if (!IsActive() || !IsInteractable()) return;
             isOn = !isOn;
         }
+    }
+
+    public class ToggleGroup : UIBehaviour
+    {
+        internal List<Toggle> m_Toggles = new List<Toggle>();
+
+        public void NotifyToggleOn(Toggle toggle)
+        {
+            foreach (var t in m_Toggles) if (t != toggle) t.isOn = false;
+        }
+
+        public bool AnyTogglesOn() { return m_Toggles.Exists(t => t.isOn); }
     }
 
     public class InputField : Selectable

@@ -7,6 +7,7 @@
 // a string (a widget's text; for art, the placeholder's name), an object (that component's own values), or for
 // arrays and lists a count or a list of these. Art fields (Sprite, Texture2D, AudioClip, Material) get blank
 // placeholders.
+// An engine widget's "values" take "@a/b" too, for a property of such a type (e.g. a Toggle's "group").
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -122,7 +123,7 @@ namespace UnityEngine
             {
                 if (values != null)
                     foreach (var p in values.Properties())
-                        SetEngineValue(comp, p.Name, p.Value);
+                        SetEngineValue(comp, p.Name, p.Value, depth);
                 return;
             }
             for (Type t = comp.GetType(); t != null && t.Assembly != s_Engine; t = t.BaseType)
@@ -241,10 +242,10 @@ namespace UnityEngine
         }
 
         /// <summary>"values" on an engine widget set its public properties (e.g. Text "text", Toggle "isOn").</summary>
-        private static void SetEngineValue(Component comp, string name, JToken value)
+        private static void SetEngineValue(Component comp, string name, JToken value, int depth)
         {
             var p = comp.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.Public);
-            if (p != null && p.CanWrite) { p.SetValue(comp, value.ToObject(p.PropertyType, JsonUtility.Serializer)); return; }
+            if (p != null && p.CanWrite) { p.SetValue(comp, IsObjectType(p.PropertyType) ? MakeValue(comp, p.PropertyType, name, value, depth) : value.ToObject(p.PropertyType, JsonUtility.Serializer)); return; }
             var f = comp.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public);
             if (f != null) f.SetValue(comp, value.ToObject(f.FieldType, JsonUtility.Serializer));
         }

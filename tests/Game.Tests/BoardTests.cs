@@ -338,6 +338,7 @@ public class BoardTests : IDisposable
         treat.timeSetting.cByoYomiTimes = 3;
         treat.baseSetting = new BaseSetting();
         treat.baseSetting.cWhiteOrBlack = 2;
+        treat.baseSetting.cPlaceHand = 2;
         RoomSystem.Instance.SendPlayGoTreat(treat);
         GC_PlayGoTreat offer = guest.Wait<GC_PlayGoTreat>();
         Assert.Equal(60, offer.treat.timeSetting.iBaseTime);
@@ -350,6 +351,12 @@ public class BoardTests : IDisposable
         // The host's terms screen is already open: wait until the server has the counter-offer.
         Assert.True(Pump(() => GameObject.Find("ui_discuss") != null && GameObject.Find("ui_discuss").activeInHierarchy
             && CounterArrived(guest.Id)));
+        // The base-time toggles are one group: one on at a time, and the time shown follows it.
+        UI_Discuss discuss = GameObject.Find("ui_discuss").GetComponent<UI_Discuss>();
+        Toggle[] times = Field<Toggle[]>(discuss, "m_baseTimeToggle");
+        times[2].isOn = true;
+        Assert.Single(times, t => t.isOn);
+        Assert.Equal(7, Field<Dropdown>(discuss, "m_baseTimeDropDown").value);
 
         RoomSystem.Instance.SendPlayGoTreatResponse(EPlayGoRespone.PLAYGO_RESPONE_AGREE);
         Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.CurRoomState == EPlayGoState.PLAYGO_STATE_PLAYING
@@ -358,6 +365,12 @@ public class BoardTests : IDisposable
         ChessRoomData data = RoomSystem.Instance.CurRoomData;
         Assert.Equal(PieceType.Black, data.MyColor);
         Assert.Equal(120f, data.BlackRemainTime);
+        // Two handicap stones: white moves first.
+        CG_PlayGoPlayMove first = new CG_PlayGoPlayMove();
+        first.col = first.row = 15;
+        first.iBaseTimeTick = 120000;
+        guest.Send(first);
+        Assert.True(Pump(() => data.CurStep == 1 && data.CurPlayerType == PieceType.Black));
 
         // Black's clock runs; when base time and then a byo-yomi period run out the server is told.
         Tick(20f);
@@ -368,6 +381,11 @@ public class BoardTests : IDisposable
         Tick(30f);
         Assert.Equal(2, guest.Wait<GC_PlayGoByoYomiOnceOver>().blackbyoyomitimes);
         Assert.True(Pump(() => data.BlackByoYomiTimes == 2 && data.BlackByoYomiTime == 30f));
+        Tick(30f);
+        Assert.True(Pump(() => data.BlackByoYomiTimes == 1 && data.BlackByoYomiTime == 30f));
+        Tick(30f);
+        Assert.True(Pump(() => data.CurRoomState == EPlayGoState.PLAYGO_STATE_OVER));
+        Assert.Equal(Utility.UnityLuaUtils.GetLocaleString(3212) + Utility.UnityLuaUtils.GetLocaleString(3203), RoomSystem.Instance.GetResult(data.CurRoomResult, 2, 1));  // 白超时胜
     }
 
     [Fact]
@@ -394,8 +412,13 @@ public class BoardTests : IDisposable
     public void J12_UndoAgreedTakesBothMovesBack()
     {
         Peer white = StartGame();
-        Play(3, 3);
+        Play(1, 0);
+        PeerPlay(white, 0, 0);
+        // Black 0,1 takes 0,0; the undo gives it back.
+        Play(0, 1);
         PeerPlay(white, 15, 15);
+        PlayerGoInfoBox blackInfo = Field<PlayerGoInfoBox>(RoomSystem.Instance.chessRoom, "m_blackInfo");
+        Assert.Equal(1, blackInfo.EatCount);
         Click(Field<MatchCtrMod>(RoomSystem.Instance.chessRoom, "m_matchCtrMod"), "_undo");
         GC_PlayGoUndoMoveRequest ask = white.Wait<GC_PlayGoUndoMoveRequest>();
         Assert.True(ask.cIsBlack);
@@ -404,10 +427,11 @@ public class BoardTests : IDisposable
         yes.iRequestID = ask.iRequestID;
         yes.cAgree = (byte)EPlayGoRespone.PLAYGO_RESPONE_AGREE;
         white.Send(yes);
-        Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.CurStep == 0));
+        Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.CurStep == 2));
         Assert.Equal(PieceType.Black, RoomSystem.Instance.CurRoomData.CurPlayerType);
-        Assert.Null(MainBoard.transform.Find("Black 3,3"));
-        Assert.False(MainBoard.HaveGoPiece(PieceType.Black));
+        Assert.Null(MainBoard.transform.Find("Black 0,1"));
+        Assert.NotNull(MainBoard.transform.Find("White 0,0"));
+        Assert.Equal(0, blackInfo.EatCount);
     }
 
     [Fact]
@@ -433,6 +457,12 @@ public class BoardTests : IDisposable
         PeerPlay(white, 15, 15);
         UI_ChessRoom room = RoomSystem.Instance.chessRoom;
         MatchCtrMod ctr = Field<MatchCtrMod>(room, "m_matchCtrMod");
+        // White's count request refused: black, to move, can play on.
+        white.Send(new CG_PlayGoCountMoku());
+        Assert.True(Pump(() => GameObject.Find("ui_msgboxEx") != null && GameObject.Find("ui_msgboxEx").activeInHierarchy));
+        PressMsgBox(1);
+        Assert.True(Pump(() => !Field<bool>(RoomSystem.Instance, "pauseUpdate")));
+        Assert.True(Field<CanvasGroup>(room, "m_CtrWinTouch").interactable);
         Click(ctr, "_confirmWiner");
         GC_PlayGoCountMoku ask = white.Wait<GC_PlayGoCountMoku>();
         CG_PlayGoCountMokuResponse yes = new CG_PlayGoCountMokuResponse();
@@ -466,11 +496,16 @@ public class BoardTests : IDisposable
     }
 
     [Fact]
-    public void J15_AdjournedGameShowsAsAdjournedOnReentry()
+    public void J15_AdjournedGameClosesAndShowsAsAdjournedOnReentry()
     {
         StartGame();
         RoomSystem.Instance.SendPlayGoAdjournmentRequest();
-        Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.RoomBattleState == EBattleState.PLAYGO_PROCESS_ADJOURNMENT));
+        Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.RoomBattleState == EBattleState.PLAYGO_PROCESS_ADJOURNMENT
+            && RoomSystem.Instance.chessRoom.curType == ChessType.Look));
+        // Closed: no move controls, and the clock stands.
+        float left = RoomSystem.Instance.CurRoomData.BlackRemainTime;
+        Tick(10f);
+        Assert.Equal(left, RoomSystem.Instance.CurRoomData.BlackRemainTime);
         Assert.True(Fired(SignalId.LeaveRoom, RoomSystem.Instance.SendLeaveRoom));
         RoomSystem.Instance.SendEnterRoom(Server.FirstRoomId);
         Assert.True(Pump(() => RoomSystem.Instance.chessRoom != null));
