@@ -120,10 +120,10 @@ namespace UnityEngine.UI
         {
             if (m_IsOn == value) return;
             m_IsOn = value;
-            if (m_Group != null && (m_IsOn || !m_Group.AnyTogglesOn()))
+            if (m_Group != null && (m_IsOn || !m_Group.m_Toggles.Exists(t => t.isOn)))
             {
                 m_IsOn = true;
-                m_Group.NotifyToggleOn(this);
+                foreach (var t in m_Group.m_Toggles) if (t != this) t.isOn = false;
             }
             onValueChanged.Invoke(m_IsOn);
         }
@@ -139,13 +139,6 @@ namespace UnityEngine.UI
     public class ToggleGroup : UIBehaviour
     {
         internal List<Toggle> m_Toggles = new List<Toggle>();
-
-        public void NotifyToggleOn(Toggle toggle)
-        {
-            foreach (var t in m_Toggles) if (t != toggle) t.isOn = false;
-        }
-
-        public bool AnyTogglesOn() { return m_Toggles.Exists(t => t.isOn); }
     }
 
     public class InputField : Selectable

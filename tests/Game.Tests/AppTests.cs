@@ -14,7 +14,6 @@ using Weiqi;
 using Weiqi.UI;
 using Xunit;
 
-[Collection("Engine")]
 public class AppTests
 {
     static readonly string WebProxy = "http://127.0.0.1:" + GameServer.Web.Port;
@@ -69,7 +68,7 @@ public class AppTests
     }
 
     [Fact]
-    public void EscapeOpensTheExitDialogOnlyOnceTheLoginIsReached()
+    public void EscapeOpensTheExitDialogOnlyOnceTheLoginIsReached_AndItsExitQuits()
     {
         Boot(true);
         Engine.RunFor(1f);
@@ -82,6 +81,11 @@ public class AppTests
         Engine.PressKey(KeyCode.Escape);
         Engine.RunFor(0.2f);
         Assert.True(Shown("ui_exit"));
+
+        // Its exit button quits and signs out of the SDK.
+        UIManager.Instance.transform.Find("ui_exit/m_exitBtn").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Engine.QuitRequested);
+        Assert.Contains(AndroidJavaObject.SdkCalls, c => c.Contains("dwLoginOut"));
     }
 
     [Fact]

@@ -1,17 +1,11 @@
-// The engine stand-in as the project's own code uses it: a coroutine waiting on WaitForSeconds, and a view
-// loaded with its widget fields filled and a click reaching the screen.
+// The asset bundles (J34): the game's AssetBundleManager polls on the engine's WaitForSeconds and unloads a released bundle.
 using System.IO;
 using System.IO.Compression;
-using System.Linq;
-using Belralor;
-using Core.App;
 using FrameworkRes.LoadRes;
 using FrameworkRes.Utility;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
-[Collection("Engine")]
 public class EngineTests
 {
     public EngineTests()
@@ -41,20 +35,5 @@ public class EngineTests
         Engine.RunFor(2f);
         Assert.True(ab == null);
         mgr.StopAllCoroutines();
-    }
-
-    [Fact]
-    public void ExitDialogView_HasItsButtons_AndTheExitClickQuitsAndSignsOutOfTheSdk()
-    {
-        var go = Object.Instantiate(Resources.Load<GameObject>("ui_exit"));
-        var screen = go.GetComponent<UI_ExitGame>();
-        screen.OnLoaded();
-        int before = AndroidJavaObject.SdkCalls.Count;
-
-        go.transform.FindChild("m_exitBtn").GetComponent<Button>().OnPointerClick(null);
-
-        Assert.True(Engine.QuitRequested);
-        Assert.Contains(AndroidJavaObject.SdkCalls.Skip(before), c => c.Contains("dwLoginOut"));
-        Engine.Reset();
     }
 }

@@ -5,7 +5,6 @@ using UnityEngine;
 using Weiqi.UI;
 using Xunit;
 
-[Collection("Engine")]
 public class LuaTests
 {
     static LuaManager Lua()

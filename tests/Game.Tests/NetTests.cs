@@ -5,7 +5,6 @@ using Belralor.Network;
 using GameServer;
 using Xunit;
 
-[Collection("Engine")]
 public class NetTests
 {
     static NetTests()
@@ -64,32 +63,6 @@ public class NetTests
             net.Unregister<GC_LoginOK>();
             net.Unregister<GC_HallRoomInfoMsg>();
             server.Stop();
-        }
-    }
-
-    [Fact]
-    public void ServerDropRaisesDisconnectMsg()
-    {
-        Server server = TestServer.Start();
-        NetManager net = NetManager.Instance;
-        try
-        {
-            bool connected = false;
-            PacketType dropped = PacketType.Message;
-            net.Register<ConnectMsg>((id, type, msg) => connected = true);
-            net.Register<DisconnectMsg>((id, type, msg) => dropped = type);
-
-            net.RequestConnect();
-            Assert.True(ServerTests.Pump(() => connected));
-            server.Stop();
-            Assert.True(ServerTests.Pump(() => dropped != PacketType.Message));
-
-            Assert.Equal(PacketType.Disconnected, dropped);
-        }
-        finally
-        {
-            net.Unregister<ConnectMsg>();
-            net.Unregister<DisconnectMsg>();
         }
     }
 

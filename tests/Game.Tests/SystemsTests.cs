@@ -11,7 +11,6 @@ using LuaFramework;
 using UnityEngine;
 using Xunit;
 
-[Collection("Engine")]
 public class SystemsTests : ServerTests
 {
     /// <summary>

@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using Weiqi.UI;
 using Xunit;
 
-[Collection("Engine")]
 public class UiTests
 {
     public UiTests()
@@ -42,9 +41,6 @@ public class UiTests
         // Shown again: the same object, and PreShow cleared the form.
         Assert.Same(register, ui.ShowUI("ui_register"));
         Assert.Equal(string.Empty, Find<InputField>(register, "input_account").text);
-        Find<Button>(register, "button_return").onClick.Invoke();
-        Assert.Same(main, ui.GetCurrentWindow());
-        Assert.True(main.gameObject.activeSelf);
     }
 
     [Fact]

@@ -73,7 +73,6 @@ static class WebHost
     }
 }
 
-[Collection("Engine")]
 public class WebTests
 {
     static void Scene()
