@@ -112,19 +112,17 @@ namespace UnityEngine.UI
         public ToggleGroup group
         {
             get { return m_Group; }
-            set { m_Group = value; if (value != null) value.m_Toggles.Add(this); }
+            set { m_Group = value; value.m_Toggles.Add(this); }
         }
 
         /// <summary>In a group, a toggle turned on turns the others off, and the last one on stays on.</summary>
         private void Set(bool value)
         {
             if (m_IsOn == value) return;
+            if (m_Group != null && !value && !m_Group.m_Toggles.Exists(t => t != this && t.isOn)) return;
             m_IsOn = value;
-            if (m_Group != null && (m_IsOn || !m_Group.m_Toggles.Exists(t => t.isOn)))
-            {
-                m_IsOn = true;
+            if (m_Group != null && value)
                 foreach (var t in m_Group.m_Toggles) if (t != this) t.isOn = false;
-            }
             onValueChanged.Invoke(m_IsOn);
         }
 
