@@ -14,6 +14,7 @@ using Weiqi;
 using Weiqi.UI;
 using Xunit;
 
+[Collection("Engine")]
 public class AppTests
 {
     static readonly string WebProxy = "http://127.0.0.1:" + GameServer.Web.Port;

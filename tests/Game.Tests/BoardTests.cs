@@ -16,6 +16,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
+[Collection("Engine")]
 public class BoardTests : ServerTests
 {
     private readonly List<Peer> m_peers = new List<Peer>();

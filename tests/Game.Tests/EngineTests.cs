@@ -6,6 +6,7 @@ using FrameworkRes.Utility;
 using UnityEngine;
 using Xunit;
 
+[Collection("Engine")]
 public class EngineTests
 {
     public EngineTests()

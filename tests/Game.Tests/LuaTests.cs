@@ -5,6 +5,7 @@ using UnityEngine;
 using Weiqi.UI;
 using Xunit;
 
+[Collection("Engine")]
 public class LuaTests
 {
     static LuaManager Lua()

@@ -5,6 +5,7 @@ using Belralor.Network;
 using GameServer;
 using Xunit;
 
+[Collection("Engine")]
 public class NetTests
 {
     static NetTests()

@@ -11,6 +11,7 @@ using LuaFramework;
 using UnityEngine;
 using Xunit;
 
+[Collection("Engine")]
 public class SystemsTests : ServerTests
 {
     /// <summary>
@@ -125,7 +126,8 @@ public class SystemsTests : ServerTests
         GameServer.Player frank = Other("frank");
         PlayerOnlineSystem online = PlayerOnlineSystem.Instance;
 
-        Assert.True(Fired(SignalId.PlayerState_Update, () => online.AddFriendOrBlackLis(frank.Id, (int)PlayerOnlineSystem.PlayerType.Friends)));
+        Assert.True(Fired(SignalId.PlayerState_Update, () => online.AddFriendOrBlackLis(frank.Id, (int)PlayerOnlineSystem.PlayerType.Friends),
+            p => online.GetPlayerInfoCount(PlayerOnlineSystem.PlayerType.Friends) > 0));
         // The friend list screen was Lua.
         object[] friend = LuaManager.Instance.DoString("local t = PlayerOnlineSystem.PlayerType.Friends; return PlayerOnlineSystem.Instance:GetPlayerInfoCount(t), PlayerOnlineSystem.Instance:GetPlayerInfoByIndex(0, t).PlayerName");
         Assert.Equal(new object[] { 1.0, "frank" }, friend);
@@ -199,7 +201,8 @@ public class SystemsTests : ServerTests
         Assert.Equal(money - 300, MainPlayer.Instance.PlayerInfo.Money);
 
         // The payment history screen was Lua.
-        Assert.True(Fired(SignalId.Pay_Update, () => LuaManager.Instance.DoString("MainPlayer.Instance:PayMessageGetPayinfoAll(MainPlayer.Instance.PlayerInfo.PlayerID)")));
+        Assert.True(Fired(SignalId.Pay_Update, () => LuaManager.Instance.DoString("MainPlayer.Instance:PayMessageGetPayinfoAll(MainPlayer.Instance.PlayerInfo.PlayerID)"),
+            p => MainPlayer.Instance.GetBetPayinfoCount(1) > 0));
         object[] pay = LuaManager.Instance.DoString("local p = MainPlayer.Instance:GetPayinfo(0); return MainPlayer.Instance:GetBetPayinfoCount(1), p.iMoney == 300, p.szReceiverPlayer");
         Assert.Equal(new object[] { 1.0, true, "jack" }, pay);
     }

@@ -1,6 +1,5 @@
-// Starts the stand-in game server in-process on a free port and points the client's AppConst at it; the
-// tests of the jobs against it share one set-up (the game's systems started as the login state starts
-// them) and one frame pump.
+// The stand-in game server in-process on a free port, the client's AppConst pointed at it; the job tests'
+// one set-up (the game's systems, as the login state starts them) and frame pump.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

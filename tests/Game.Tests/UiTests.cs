@@ -5,6 +5,7 @@ using UnityEngine.UI;
 using Weiqi.UI;
 using Xunit;
 
+[Collection("Engine")]
 public class UiTests
 {
     public UiTests()

@@ -73,6 +73,7 @@ static class WebHost
     }
 }
 
+[Collection("Engine")]
 public class WebTests
 {
     static void Scene()
