@@ -200,6 +200,9 @@ public static class LuaBinder
 		UnityEngine_PlayModeWrap.Register(L);
 		UnityEngine_QualitySettingsWrap.Register(L);
 		L.EndModule();
+		L.BeginModule("Utility");
+		Utility_UnityLuaUtilsWrap.Register(L);
+		L.EndModule();
 		L.BeginModule("Weiqi");
 		Weiqi_BelralorSingleton_LoginSystemWrap.Register(L);
 		Weiqi_UnitySingleton_LuaFramework_LuaManagerWrap.Register(L);

@@ -42,9 +42,9 @@ public class PlayerOnlineSystem
     public Dictionary<PlayerType, List<ulong>> MyPlayerID = new Dictionary<PlayerType, List<ulong>>();
     public Dictionary<ulong, string> MyOfflinePlayer = new Dictionary<ulong, string>();
     /// <summary>
-    /// The PlayerType (as int) of the list on screen.
+    /// The PlayerType (as int) of the list on screen; -1 while none is.
     /// </summary>
-    public int ShowState;
+    public int ShowState = -1;
 
     public PlayerOnlineSystem()
     {
@@ -85,7 +85,7 @@ public class PlayerOnlineSystem
         MyPlayers.Clear();
         MyOfflinePlayer.Clear();
         _resetLists();
-        ShowState = 0;
+        ShowState = -1;
     }
 
     #region Requests

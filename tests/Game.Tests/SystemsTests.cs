@@ -9,6 +9,8 @@ using Belralor.Network;
 using GameServer;
 using LuaFramework;
 using UnityEngine;
+using UnityEngine.UI;
+using Weiqi.UI;
 using Xunit;
 
 [Collection("Engine")]
@@ -135,7 +137,11 @@ public class SystemsTests : ServerTests
         Assert.True(Fired(SignalId.PlayerState_Update, () => online.SendSearchInfo(frank.Id)));
         Assert.Equal(Lobby.StartLevel, online.GetPlayerLevel(frank.Id));
 
-        Assert.True(Fired(SignalId.PlayerState_Update, () => online.DelFriendOrBlackLis(frank.Id, (int)PlayerOnlineSystem.PlayerType.Friends)));
+        // The list screen opened the player menu; its remove button drops the friend and closes it.
+        LuaManager.Instance.DoString("Utility.UnityLuaUtils.ShowUI('ui_player_option', PlayerOnlineSystem.Instance:GetPlayerInfo(" + frank.Id + "), nil)");
+        Transform menu = UIManager.Instance.transform.Find("ui_player_option");
+        Assert.True(Fired(SignalId.PlayerState_Update, menu.Find("m_btn_addFriend").GetComponent<Button>().onClick.Invoke));
+        Assert.False(menu.gameObject.activeSelf);
         Assert.True(Fired(SignalId.PlayerState_Update, () => online.AddFriendOrBlackLis(frank.Id, (int)PlayerOnlineSystem.PlayerType.BlackList)));
         Assert.Empty(online.GetPlayerInfoList(PlayerOnlineSystem.PlayerType.Friends));
         Assert.Equal(1, online.GetPlayerInfoCount(PlayerOnlineSystem.PlayerType.BlackList));
