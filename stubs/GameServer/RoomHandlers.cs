@@ -791,6 +791,7 @@ namespace GameServer
                 room.Info.BlackPlayer = _msg.liveInfo.szBlackPlayer ?? string.Empty;
                 room.Info.WhiteLevel = _msg.liveInfo.cWhiteGoLevel;
                 room.Info.BlackLevel = _msg.liveInfo.cBlackGoLevel;
+                room.Info.Desc = _msg.liveInfo.szLBName ?? string.Empty;
                 msg_LiveBroadcastUpdateInfo_GC update = new msg_LiveBroadcastUpdateInfo_GC();
                 update.iRoomID = room.Id;
                 update.liveInfo = _msg.liveInfo;

@@ -66,9 +66,12 @@ namespace UnityEngine.UI
             m_TargetGraphic = gameObject.GetComponent<Image>() ?? gameObject.AddComponent<Image>();
         }
 
-        /// <summary>Adds a child carrying T (the parts Unity's default widgets come with).</summary>
+        /// <summary>Adds a child carrying T (the parts Unity's default widgets come with), or takes the one a view
+        /// already gave under that name.</summary>
         internal T MakePart<T>(string childName) where T : Component
         {
+            T given = transform.Find(childName)?.GetComponent<T>();
+            if (given != null) return given;
             var go = new GameObject(childName);
             go.transform.SetParent(transform, false);
             return go.AddComponent<T>();

@@ -502,12 +502,18 @@ public class BoardTests : ServerTests
         Assert.Equal(71, LobbySystem.Instance.GetRoomInfo(id).BlackLevel);
         Assert.Equal("2026-5-3  09:05", Field<Text>(living, "GameTime").text);
 
-        Assert.True(Fired(SignalId.GameFinish, () => RoomSystem.Instance.SendLiveBroadcastOver(EWinType.WIN_TYPE_CHUBAN, EWinner.WINNER_BLACK, 0)));
-        Assert.True(Pump(() => RoomSystem.Instance.chessRoom.curType == ChessType.Look));
-        Assert.Equal(RoomSystem.Instance.GetResult(RoomSystem.Instance.CurRoomData.CurRoomResult, 1, 0), Field<Text>(living, "GameState").text);
+        // Finished from the panel: white by the 点目 count typed there and half a point; the broadcaster then leaves.
+        UI_FinishLiving finish = (UI_FinishLiving)Weiqi.UI.UIManager.Instance.ShowUI("ui_finishLiving");
+        Field<Toggle>(finish, "whiteToggle").isOn = true;
+        Field<Toggle[]>(finish, "ResultToggle")[4].isOn = true;
+        finish.transform.Find("DianMuResult/InputField").GetComponent<InputField>().text = "3";
+        Click(finish, "m_ConfirmBtn");
+        PlayGoResult result = null;
+        Assert.True(Fired(SignalId.GameFinish, () => Click(GameObject.Find("ui_msgbox").GetComponent<Weiqi.UI.UI_MessageBox>(), "m_btn_ok"), p => (result = (PlayGoResult)p[0]) != null));
+        Assert.Equal(3.5f, result.fWinMoku);
+        Assert.Equal(RoomSystem.Instance.GetResult(result, 1, 0), Field<Text>(living, "GameState").text);
 
         // The finished broadcast leaves the lobby with its last viewer.
-        Assert.True(Fired(SignalId.LeaveRoom, RoomSystem.Instance.SendLeaveRoom));
         Assert.True(Pump(() => LobbySystem.Instance.GetRoomInfo(id) == null));
     }
 
