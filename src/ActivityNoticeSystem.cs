@@ -41,10 +41,12 @@ public class ActivityNoticeSystem : BelralorSingleton<ActivityNoticeSystem>
 
             // On failure only a reminder appears; Notice is untouched and the screen never opens.
             UI_Reminder.OpenReminder(UnityLuaUtils.GetLocaleString("3307"));
+            www.Dispose();
         }
         else
         {
             registerMsg = System.Text.Encoding.GetEncoding(936).GetString(www.bytes); //936是国内gb2312
+            www.Dispose();
 
             Notice =  JsonUtility.FromJson<NoticeStr>(registerMsg);
             // Flag "1" forces the rules notice even when the server sent notices.
@@ -89,6 +91,7 @@ public class ActivityNoticeSystem : BelralorSingleton<ActivityNoticeSystem>
                     // corner.
                     Notice.GamedescriptionImage = Sprite.Create(imagewww.texture, new Rect(0, 0, imagewww.texture.width, imagewww.texture.height), new Vector2(0, 0));
                 }
+                imagewww.Dispose();
                 
             }
 

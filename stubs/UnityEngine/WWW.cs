@@ -42,7 +42,7 @@ namespace UnityEngine
         }
     }
 
-    public sealed class WWW
+    public sealed class WWW : IDisposable
     {
         private static readonly List<WWW> s_Pending = new List<WWW>();
         private static readonly HttpClient s_Http = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
@@ -95,6 +95,14 @@ namespace UnityEngine
                 }
                 return m_Texture;
             }
+        }
+
+        /// <summary>Drops the request and what it downloaded.</summary>
+        public void Dispose()
+        {
+            lock (s_Pending) s_Pending.Remove(this);
+            m_Bytes = new byte[0];
+            m_Texture = null;
         }
 
         internal static bool Pending
