@@ -13,7 +13,7 @@ namespace Belralor.Network
         public UInt64 PlayerID;
 
         public CG_GetFriendList()
-            : base(EMsgDirection.EMsgDirection_GC, EMsgType.MC_Friend, (Int16)EMsgFriend.MSG_Friend_GetFriendList)
+            : base(EMsgDirection.EMsgDirection_CG, EMsgType.MC_Friend, (Int16)EMsgFriend.MSG_Friend_GetFriendList)
         {       
         }
     }
