@@ -24,7 +24,7 @@ namespace Belralor.Network
         public float fMoku;
 
         public CG_PlayGoMarkDeadStoneEnd() :
-            base(EMsgDirection.EMsgDirection_GC, EMsgType.MC_TCPGame_PlayGo, (Int16)EMsgTCPGame_PlayGo.MSG_TCPGame_CountMoku_MarkDeadStoneEnd)
+            base(EMsgDirection.EMsgDirection_CG, EMsgType.MC_TCPGame_PlayGo, (Int16)EMsgTCPGame_PlayGo.MSG_TCPGame_CountMoku_MarkDeadStoneEnd)
         { 
         }
     }
