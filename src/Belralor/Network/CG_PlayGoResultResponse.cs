@@ -22,7 +22,7 @@ namespace Belralor.Network
         public byte cAgree;
 
         public CG_PlayGoResultResponse():
-            base(EMsgDirection.EMsgDirection_GC, EMsgType.MC_TCPGame_PlayGo, (Int16)EMsgTCPGame_PlayGo.MSG_TCPGame_CountMoku_ResultResponse)
+            base(EMsgDirection.EMsgDirection_CG, EMsgType.MC_TCPGame_PlayGo, (Int16)EMsgTCPGame_PlayGo.MSG_TCPGame_CountMoku_ResultResponse)
         { 
         }
     }
