@@ -44,7 +44,7 @@ namespace Belralor.Network
         [MessageFiled(2, MsgDefine.MAX_PLAYER_NAME_LEN)]
         public string NewUsrName;
 
-        public CG_ChangeUsername() : base(EMsgDirection.GC, EMsgType.Props, 19)
+        public CG_ChangeUsername() : base(EMsgDirection.CG, EMsgType.Props, 19)
         {
         }
     }
@@ -1215,7 +1215,7 @@ namespace Belralor.Network
         [MessageFiled(0)]
         public PlayGoTreatInfo treat;
 
-        public CG_PlayGoTreat() : base(EMsgDirection.GC, EMsgType.PlayGo, 8)
+        public CG_PlayGoTreat() : base(EMsgDirection.CG, EMsgType.PlayGo, 8)
         {
         }
     }
