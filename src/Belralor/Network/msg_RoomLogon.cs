@@ -43,7 +43,7 @@ namespace Belralor.Network
         /// above uses.
         /// </summary>
         public CG_ReplaygoAfterDisonnect()
-            : base(EMsgDirection.EMsgDirection_GtoC, EMsgType.EMsgType_Room, (UInt16)EMessageName_Room.CG_ReplaygoAfterDisonnect_CG)
+            : base(EMsgDirection.EMsgDirection_CtoG, EMsgType.EMsgType_Room, (UInt16)EMessageName_Room.CG_ReplaygoAfterDisonnect_CG)
         {
         }
     }
