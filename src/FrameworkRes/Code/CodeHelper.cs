@@ -142,8 +142,9 @@ public class CodeHelper : MonoBehaviour
                 index = mtext.IndexOf("--[[");
                 if (index != -1)
                 {
-                    isInBigNote = true;
-                    mtext = mtext.Substring(0, index);
+                    int endIndex = mtext.IndexOf("]]", index + 4);
+                    isInBigNote = endIndex == -1;
+                    mtext = mtext.Substring(0, index) + (endIndex == -1 ? string.Empty : mtext.Substring(endIndex + 2));
                     AddText(mtext);
                 }
                 else
