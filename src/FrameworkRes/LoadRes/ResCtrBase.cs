@@ -86,7 +86,7 @@ namespace FrameworkRes.LoadRes
                     continue;
                 }
                 resCtrClass.LeftTime -= Time.fixedDeltaTime;
-                if (resCtrClass.LeftTime > 0)
+                if (resCtrClass.LeftTime > 0 || !resCtrClass.isOver)
                     continue;
 
                 resCtrTMap.Remove(resCtrClass.Res);
@@ -252,6 +252,7 @@ namespace FrameworkRes.LoadRes
             }
 
             LoadResSuccess(resCtrClass, res);
+            resCtrClass.RelCount++;
 
             return res;
         }
