@@ -215,7 +215,7 @@ namespace FrameworkRes.ResUpdate
 
                 if (string.IsNullOrEmpty(_postContent))
                 {
-                    result = _webRequest.BeginGetResponse(new AsyncCallback(RespCallback), null);
+                    result = _webRequest.BeginGetResponse(new AsyncCallback(RespCallback), _webRequest);
                 }
                 else
                 {
@@ -265,12 +265,12 @@ namespace FrameworkRes.ResUpdate
                 postStream.Close();
 
                 //开始获取数据回应
-                var result = _webRequest.BeginGetResponse(new AsyncCallback(RespCallback), null);
+                var result = _webRequest.BeginGetResponse(new AsyncCallback(RespCallback), _webRequest);
 
                 //阻塞等待回调完成
                 bool success = result.AsyncWaitHandle.WaitOne((int)MAX_WAIT_TIME);
 
-                BeginGetResponseTimeout(null, !success);
+                BeginGetResponseTimeout(_webRequest, !success);
             }
             catch (Exception e)
             {
@@ -286,6 +286,14 @@ namespace FrameworkRes.ResUpdate
         //获取数据的回调
         private void RespCallback(IAsyncResult asynchronousResult)
         {
+            HttpWebRequest request = asynchronousResult.AsyncState as HttpWebRequest;
+            if (request != null && request != _webRequest)
+            {
+                try { request.EndGetResponse(asynchronousResult).Close(); }
+                catch (WebException we) { if (we.Response != null) { we.Response.Close(); } }
+                catch (Exception) { }
+                return;
+            }
             try
             {
                 //获得数据流
@@ -320,6 +328,8 @@ namespace FrameworkRes.ResUpdate
             }
             catch (Exception e)
             {
+                WebException we = e as WebException;
+                if (we != null && we.Response != null) { we.Response.Close(); }
                 FinishDownload(false);
             }
         }
@@ -365,8 +375,10 @@ namespace FrameworkRes.ResUpdate
             {
                 return;
             }
-            _webRequest.Abort();
-            IsDownloading = false;
+            HttpWebRequest request = state as HttpWebRequest;
+            if (request == null) { request = _webRequest; }
+            request.Abort();
+            if (request == _webRequest) { IsDownloading = false; }
         }
 
         private void BeginReadTimeOut(object state, bool isTimedOut)
