@@ -105,7 +105,6 @@ public class WebTests
         string dir = Path.Combine(WebHost.Folder, "Android_YYB");
         File.WriteAllText(Path.Combine(dir, "Files.txt"), Remote(0, "2"));
         Directory.CreateDirectory(Path.Combine(dir, "2"));
-        File.WriteAllText(Path.Combine(dir, "2", "extra.bytes"), "hello");
         Scene();
         bool done = false;
         UpdateManager.Instance.StartUpdate(() => done = true);
@@ -117,6 +116,10 @@ public class WebTests
         Scene();
         UpdateManager.Instance.StartUpdate(() => done = true);
         Assert.True(Engine.RunUntil(() => WebHost.Show().Contains(WebHost.L("201", UpdateManager.Instance.progress.NeedDownSize)), 10));
+        WebHost.Cmd("click UpdateTips/tipBtn1");
+        // A file the server lacks fails the update; retried once it is there, the update finishes.
+        WebHost.ShowsSoon(WebHost.L("101"));
+        File.WriteAllText(Path.Combine(dir, "2", "extra.bytes"), "hello");
         WebHost.Cmd("click UpdateTips/tipBtn1");
         Assert.True(Engine.RunUntil(() => done, 15));
         Assert.Equal("hello", File.ReadAllText(Path.Combine(FrameworkRes.Utility.ResDefine.DataPath, "extra.bytes")));

@@ -257,6 +257,7 @@ namespace FrameworkRes.ResUpdate
                 WWW wepReq = new WWW(infile);
                 yield return wepReq;
                 File.WriteAllBytes(outfile, wepReq.bytes);
+                wepReq.Dispose();
                 yield break;
             }
             File.Copy(infile, outfile, true);
@@ -313,6 +314,7 @@ namespace FrameworkRes.ResUpdate
                 JsonTemp = File.ReadAllText(tempPath);
                 File.Delete(tempPath);
             }
+            wepReq.Dispose();
         }
 
         /// <summary>
@@ -707,17 +709,23 @@ namespace FrameworkRes.ResUpdate
             var resData = downloadRequest.Param as ResData;
             if (downloadRequest.IsSuccess)
             {
-                curDownCount--;
-                resData.ResState = ResUpdateState.Normal;
+                if (resData.ResState == ResUpdateState.NeedDown)
+                {
+                    curDownCount--;
+                    resData.ResState = ResUpdateState.Normal;
+                }
+            }
+            else if (resData.ResState != ResUpdateState.NeedDown)
+            {
+                return;
             }
             else
             {
                 if (OpenDebug)
                 {
-                    Debug.LogWarningFormat("文件{0}下载失败,重新添加到下载队列！！---->>>", resData.ResName);
+                    Debug.LogWarningFormat("文件{0}下载失败！！---->>>", resData.ResName);
                 }
-                var downZipUrl = ResDefine.WebUrl + resData.ResVer + "/" + resData.ResZipName;
-                DownloadMgr.StartDownload(downZipUrl, resData.ResZipName, DownLoadCallBack, resData, string.Empty);
+                ChangeState(UpdateStateEnum.Failed);
             }
         }
 
@@ -735,10 +743,14 @@ namespace FrameworkRes.ResUpdate
                 yield break;
             }
             curDownCount = 0;
-            curDownCount = downList.Count;
             for (int i = 0; i < downList.Count; i++)
             {
                 var resData = downList[i];
+                if (resData.ResState != ResUpdateState.NeedDown)
+                {
+                    continue;
+                }
+                curDownCount++;
                 if (OpenDebug)
                 {
                     Debug.LogWarningFormat("添加文件{0}到下载队列！！---->>>", resData.ResName);
@@ -746,10 +758,14 @@ namespace FrameworkRes.ResUpdate
                 var downZipUrl = ResDefine.WebUrl + resData.ResVer + "/" + resData.ResZipName;
                 DownloadMgr.StartDownload(downZipUrl, resData.ResZipName, DownLoadCallBack, resData, string.Empty);
             }
-            while (curDownCount > 0)
+            while (curDownCount > 0 && updateState != UpdateStateEnum.Failed)
             {
                 UpdateProgress();
                 yield return waitTime;
+            }
+            if (updateState == UpdateStateEnum.Failed)
+            {
+                yield break;
             }
             SaveUpdateData();
             ChangeState(UpdateStateEnum.Success);
