@@ -216,6 +216,7 @@ using UnityEngine.Events;
 
             NetManager.Instance.Unregister<GC_EnterRoom>();
             NetManager.Instance.Unregister<GC_LeaveRoom>();
+            NetManager.Instance.Unregister<GC_PlayGoResultStatus>();
             NetManager.Instance.Unregister<GC_PlayGoRequest>();
             NetManager.Instance.Unregister<GC_PlayGoRequestFailed>();
             NetManager.Instance.Unregister<GC_PlayGoRequestOK>();
@@ -365,7 +366,7 @@ using UnityEngine.Events;
         {
             string Fraction = string.Empty;
 
-            string[] result = _value.ToString().Split(new char[] { '.' });
+            string[] result = _value.ToString(System.Globalization.CultureInfo.InvariantCulture).Split(new char[] { '.' });
             int integerResult = Convert.ToInt32(result[0]);
             if (result.Length == 1)
                 return Utility.UnityLuaUtils.GetLocaleString(_sel == 0 ? "3215" : "3214", integerResult, string.Empty);
