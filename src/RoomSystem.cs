@@ -166,6 +166,7 @@ public class ChessRoomData
         CurBetMoney = 0;
         CurRoomResult = null;
         CurPlayerType = PieceType.None;
+        CurRoomState = EPlayGoState.PLAYGO_STATE_UNKOWN;
         // Without this reset, MyColor would keep returning the colour from the previous room.
         _myColor = PieceType.None;
 
