@@ -129,6 +129,7 @@ public class TeltaTroSystem : UnitySingleton<TeltaTroSystem>
                 UnityLuaUtils.ShowSingleMsgBox(resultValue[1], UnityLuaUtils.GetLocaleString("203"), null, null);
             }
         }
+        www.Dispose();
     }
 
     /// <summary>
@@ -445,6 +446,7 @@ public class TeltaTroSystem : UnitySingleton<TeltaTroSystem>
                 }
             }
         }
+        www.Dispose();
     }
 
     //创建角色Http
@@ -476,5 +478,6 @@ public class TeltaTroSystem : UnitySingleton<TeltaTroSystem>
                 UIManager.Instance.HideUI("ui_createRole");
             }
         }
+        www.Dispose();
     }
 }
