@@ -161,10 +161,11 @@ public class UI_BetSystem
     //收到押注信息包
     private void _onPacketArrived(int _stream_id, PacketType _packet_type,msg_ImpawnView_GC _msg)
     {
-        // i counts player rows seen so far and is used to attach item rows to the right entry; j
+        // i counts player rows seen so far and lastPlayer is the entry item rows attach to; j
         // counts every row in the packet.
         int i = 0;
         int j = 0;
+        BetPlayerInfo lastPlayer = null;
         //求此房间该回合该方押注玩家列表
         for(int n = 0; n < _msg.iItemCount; n++)
         {
@@ -218,16 +219,15 @@ public class UI_BetSystem
                     this.BetInfo[_msg.cSectionID * 10 + _msg.cIsBlack] = new List<BetPlayerInfo>();
                     this.BetInfo[_msg.cSectionID * 10 + _msg.cIsBlack].Add(BetInfo);
                 }
+                lastPlayer = BetInfo;
                 i++;
             }
             else//押注道具
             {
-                // Here BetInfo is the field again, because the local of the same name exists only
-                // inside the player branch; the item is set on the entry at position i - 1 of the
-                // list.
-                if (BetInfo.ContainsKey(_msg.cSectionID * 10 + _msg.cIsBlack) && (i - 1) < BetInfo[_msg.cSectionID * 10 + _msg.cIsBlack].Count)
+                // The item is set on the player entry created for the row just before it.
+                if (lastPlayer != null)
                 {
-                    BetPlayerInfo user = BetInfo[_msg.cSectionID * 10 + _msg.cIsBlack][i - 1];
+                    BetPlayerInfo user = lastPlayer;
                     user.ItemID = item.iItemID;
                 }
                 else

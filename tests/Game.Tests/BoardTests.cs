@@ -549,6 +549,12 @@ public class BoardTests : ServerTests
         // The bet history screen was Lua.
         Assert.True(Fired(SignalId.Impawn_Update, () => LuaFramework.LuaManager.Instance.DoString("MainPlayer.Instance:BetMessageGetBetinfoAll(MainPlayer.Instance.PlayerInfo.PlayerID)")));
         Assert.Equal(true, LuaFramework.LuaManager.Instance.DoString("return MainPlayer.Instance:GetBetPayinfoCount(0) == 1 and MainPlayer.Instance:GetImpawninfo(0).u64ImpawnTotal == 500")[0]);
+
+        // A larger stake with a prop comes first in the list, and the prop goes with it.
+        Assert.True(Fired(SignalId.Bet_Update, () => UI_BetSystem.Instance.SendBetMsg(1, 1, "600", 5)));
+        Assert.True(Fired(SignalId.Bet_Update, () => UI_BetSystem.Instance.SendBetInfoMsg(Server.FirstRoomId, MainPlayer.Instance.PlayerInfo.PlayerID)));
+        Assert.Equal(new[] { 600UL, 500UL }, UI_BetSystem.Instance.GetBetInfo(11).Select(b => b.Money));
+        Assert.Equal(new[] { 5UL, 0UL }, UI_BetSystem.Instance.GetBetInfo(11).Select(b => b.ItemID));
     }
 
     [Fact]
