@@ -192,17 +192,24 @@ public class UI_CreatLive : Weiqi.UI.UI_Base
         {
             long timeint; long.TryParse(InputField_Count_down.text, out timeint);
             System.DateTime date = DateTime.MinValue;
-            date = date.AddYears((int)(timeint / 100000000) - 1);
-            date = date.AddMonths((int)(timeint / 1000000 % 100) - 1);
-            date = date.AddDays((int)(timeint / 10000 % 100) - 1);
-            date = date.AddHours((int)(timeint / 100 % 100));
-            date = date.AddMinutes((int)(timeint % 100));
+            try
+            {
+                date = date.AddYears((int)(timeint / 100000000) - 1);
+                date = date.AddMonths((int)(timeint / 1000000 % 100) - 1);
+                date = date.AddDays((int)(timeint / 10000 % 100) - 1);
+                date = date.AddHours((int)(timeint / 100 % 100));
+                date = date.AddMinutes((int)(timeint % 100));
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return;
+            }
             TimeSpan tp = date - System.DateTime.Now; 
             long tmpTimeDown = (long)tp.TotalSeconds - 60;
             if (tmpTimeDown <= 0) {
                 return;
             }
-            _lbf.uAutoBeatTime = (int)(tmpTimeDown * 1000);       //自动落子时间
+            _lbf.uAutoBeatTime = (int)Math.Min(tmpTimeDown * 1000, (long)int.MaxValue);       //自动落子时间
         }
         else
         {
