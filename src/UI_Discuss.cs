@@ -179,6 +179,12 @@ public class UI_Discuss : UI_Base
     private void setDefaultView()
     {
         //默认方式 对局
+        for (int i = 0; i < m_menus.Length; i++)
+        {
+            m_menus[i].interactable = true;
+            m_menus[i].gameObject.SetActive(true);
+        }
+        m_isBet.transform.parent.gameObject.SetActive(true);
         m_menus[1].isOn = true;
         //比分相差5级以上不能改变游戏方式
         byte myLevel = MainPlayer.Instance.PlayerInfo.Level;
@@ -333,8 +339,8 @@ public class UI_Discuss : UI_Base
         m_placeHand.value = index;
 
         //贴目
-        int intPart = Mathf.FloorToInt(baseSetting.fKomi / 2);
-        float decimalPart = baseSetting.fKomi / 2 -intPart;
+        int intPart = Mathf.FloorToInt(Mathf.Abs(baseSetting.fKomi) / 2);
+        float decimalPart = Mathf.Abs(baseSetting.fKomi) / 2 -intPart;
         m_KomiCountInt.text = intPart.ToString();
 
         index = getConfigIndex(komiCountDecimalConfig, decimalPart);
@@ -421,12 +427,13 @@ public class UI_Discuss : UI_Base
         {
             m_baseTimeToggle[2].isOn = true;
         }
+        m_baseTimeDropDown.value = index;
     }
     //改变赌搏状态
     private void changeBetSate(bool key)
     {
         m_betSet.SetActive(key);
-        if (!m_betSet)
+        if (!key)
         {
             m_betInfo.text = "0";
             Text tmpText = m_betInfo.placeholder as Text;

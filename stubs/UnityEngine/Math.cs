@@ -135,6 +135,7 @@ namespace UnityEngine
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
         public static int RoundToInt(float f) { return (int)Math.Round(f, MidpointRounding.ToEven); }
         public static int Abs(int value) { return Math.Abs(value); }
+        public static float Abs(float f) { return Math.Abs(f); }
         public static int Min(int a, int b) { return a < b ? a : b; }
 
         public static int Clamp(int value, int min, int max)

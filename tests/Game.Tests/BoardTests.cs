@@ -280,6 +280,10 @@ public class BoardTests : ServerTests
         times[2].isOn = true;
         Assert.Single(times, t => t.isOn);
         Assert.Equal(7, Field<Dropdown>(discuss, "m_baseTimeDropDown").value);
+        // A time picked in the list stays picked while its toggle follows it.
+        Field<Dropdown>(discuss, "m_baseTimeDropDown").value = 3;
+        Assert.True(times[1].isOn);
+        Assert.Equal(3, Field<Dropdown>(discuss, "m_baseTimeDropDown").value);
 
         RoomSystem.Instance.SendPlayGoTreatResponse(EPlayGoRespone.PLAYGO_RESPONE_AGREE);
         Assert.True(Pump(() => RoomSystem.Instance.CurRoomData.CurRoomState == EPlayGoState.PLAYGO_STATE_PLAYING
