@@ -109,6 +109,7 @@ public class UI_JoinGame : UI_Base
                 UI_Reminder.OpenReminder(info.msg, 3);
             }
         }
+        www.Dispose();
     }
 
     private void Hide()
