@@ -89,7 +89,12 @@ public class UI_Pay : UI_Base
         }
         // Clamping writes the bound back into the field, so the field text matches the value used
         // for display and any later custom send.
-        int value = int.Parse(_value);
+        long parsed;
+        if (!long.TryParse(_value, out parsed))
+        {
+            return;
+        }
+        int value = (int)System.Math.Max(int.MinValue, System.Math.Min(int.MaxValue, parsed));
         if (value > m_customMax)
         {
             m_customValueinputValue.text = m_customMax.ToString();
