@@ -84,6 +84,7 @@ public class UI_Register : UI_Base {
         input_confirmpassword.text = string.Empty;
         input_email.text = string.Empty;
         input_nike.text = string.Empty;
+        input_phone.text = string.Empty;
         dropdown_level.value = 0;
         return m_entrance_anim_time;
     }
