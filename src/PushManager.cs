@@ -183,6 +183,7 @@ public class PushManager : UnitySingleton<PushManager>
                     Debug.Log("推送失败："+ jsonstr[0]+"===="+jstring);
                 }
             }
+            _www.Dispose();
         }
     }
 }

@@ -204,6 +204,7 @@ public class UI_Register : UI_Base {
                 UnityLuaUtils.ShowSingleMsgBox(tempStr[1], UnityLuaUtils.GetLocaleString("203"));
             }
         }
+        reg.Dispose();
     }
 
     void Hide()
