@@ -85,7 +85,12 @@ public class UI_IOSPay : UI_Base {
             return;
         }
 
-        int value = int.Parse(_value);
+        long parsed;
+        if (!long.TryParse(_value, out parsed))
+        {
+            return;
+        }
+        int value = (int)System.Math.Max(int.MinValue, System.Math.Min(int.MaxValue, parsed));
 
         float factor = 0;
 
