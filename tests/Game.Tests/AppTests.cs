@@ -1,4 +1,4 @@
-// The start and the framework services (J1, J31, J32, J34) through the program's own classes: the scene
+// The start and the framework services through the program's own classes: the scene
 // the Player loads, run on the engine's frame loop.
 using System;
 using System.Collections.Generic;

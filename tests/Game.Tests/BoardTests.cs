@@ -131,7 +131,7 @@ public class BoardTests : ServerTests
     #endregion
 
     [Fact]
-    public void J10_MoveCapturesTriesAndRefusesAnOccupiedPoint()
+    public void MoveCapturesTriesAndRefusesAnOccupiedPoint()
     {
         Peer white = StartGame();
         Chessboard board = MainBoard;
@@ -178,7 +178,7 @@ public class BoardTests : ServerTests
     }
 
     [Fact]
-    public void J18_ReviewBoardStepsBackAndForwardAndTriesAVariation()
+    public void ReviewBoardStepsBackAndForwardAndTriesAVariation()
     {
         Peer white = StartGame();
         Play(3, 3);
@@ -220,7 +220,7 @@ public class BoardTests : ServerTests
     }
 
     [Fact]
-    public void J7_EnterAndLeaveARoom()
+    public void EnterAndLeaveARoom()
     {
         LogIn("walker");
         RoomSystem.Instance.SendEnterRoom(Server.FirstRoomId);
@@ -236,7 +236,7 @@ public class BoardTests : ServerTests
     }
 
     [Fact]
-    public void J8_J9_ChallengeTermsAndTheGameBeginsWithClocks()
+    public void ChallengeTermsAndTheGameBeginsWithClocks()
     {
         LogIn("host");
         Peer guest = NewPeer("guest");
@@ -316,7 +316,7 @@ public class BoardTests : ServerTests
     }
 
     [Fact]
-    public void J11_PassThenResignOnLeaving()
+    public void PassThenResignOnLeaving()
     {
         Peer white = StartGame();
         UI_ChessRoom room = RoomSystem.Instance.chessRoom;
@@ -336,7 +336,7 @@ public class BoardTests : ServerTests
     }
 
     [Fact]
-    public void J12_UndoAgreedTakesBothMovesBack()
+    public void UndoAgreedTakesBothMovesBack()
     {
         Peer white = StartGame();
         Play(1, 0);
@@ -362,7 +362,7 @@ public class BoardTests : ServerTests
     }
 
     [Fact]
-    public void J13_JigoAgreedEndsInADraw()
+    public void JigoAgreedEndsInADraw()
     {
         Peer white = StartGame();
         RoomSystem.Instance.SendPlayGoJigoRequest();
@@ -377,7 +377,7 @@ public class BoardTests : ServerTests
     }
 
     [Fact]
-    public void J14_CountMarkDeadStonesAndAcceptTheResult()
+    public void CountMarkDeadStonesAndAcceptTheResult()
     {
         Peer white = StartGame();
         Play(3, 3);
@@ -423,7 +423,7 @@ public class BoardTests : ServerTests
     }
 
     [Fact]
-    public void J15_AdjournedGameClosesAndShowsAsAdjournedOnReentry()
+    public void AdjournedGameClosesAndShowsAsAdjournedOnReentry()
     {
         StartGame();
         RoomSystem.Instance.SendPlayGoAdjournmentRequest();
@@ -440,7 +440,7 @@ public class BoardTests : ServerTests
     }
 
     [Fact]
-    public void J16_DisconnectedPlayerComesBackToTheGame()
+    public void DisconnectedPlayerComesBackToTheGame()
     {
         Peer white = StartGame();
         Play(3, 3);
@@ -455,7 +455,7 @@ public class BoardTests : ServerTests
     }
 
     [Fact]
-    public void J17_LiveBroadcastCreateMoveUndoReplayAndFinish()
+    public void LiveBroadcastCreateMoveUndoReplayAndFinish()
     {
         Locale.Instance.Language = LanguageName.zh_cn;
         Locale.Instance.Initialize();
@@ -533,7 +533,7 @@ public class BoardTests : ServerTests
     }
 
     [Fact]
-    public void J19_BetIsPlacedAndTheBetDataUpdated()
+    public void BetIsPlacedAndTheBetDataUpdated()
     {
         StartGame();
         ulong money = MainPlayer.Instance.PlayerInfo.Money;

@@ -1,4 +1,4 @@
-// The asset bundles (J34): the game's AssetBundleManager polls on the engine's WaitForSeconds and unloads a released bundle.
+// The asset bundles: the game's AssetBundleManager polls on the engine's WaitForSeconds and unloads a released bundle.
 using System.IO;
 using System.IO.Compression;
 using FrameworkRes.LoadRes;

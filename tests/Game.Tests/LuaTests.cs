@@ -16,7 +16,7 @@ public class LuaTests
     }
 
     [Fact]
-    public void J33_LuaLineReachesTheWrappedGameClassesAndTheirEnums()
+    public void LuaLineReachesTheWrappedGameClassesAndTheirEnums()
     {
         object[] r = Lua().DoString(
             "return ChessAnalysis.AnalysisLevel(40).LevelStr, LobbySystem.Instance:GetRoomCount(255), " +

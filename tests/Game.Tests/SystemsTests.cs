@@ -35,7 +35,7 @@ public class SystemsTests : ServerTests
     }
 
     [Fact]
-    public void J3_LogInOutAndWrongPasswordIsRefusedWithItsReason()
+    public void LogInOutAndWrongPasswordIsRefusedWithItsReason()
     {
         LogIn("alice");
         Assert.Equal(LoginStateType.Login, LoginSystem.Instance.LoginState);
@@ -52,7 +52,7 @@ public class SystemsTests : ServerTests
     }
 
     [Fact]
-    public void J6_RoomListIsCachedAndSearched()
+    public void RoomListIsCachedAndSearched()
     {
         LogIn("bob");
         int roomId;
@@ -71,7 +71,7 @@ public class SystemsTests : ServerTests
     }
 
     [Fact]
-    public void J20_RoomChatPrivateChatAndShieldWords()
+    public void RoomChatPrivateChatAndShieldWords()
     {
         LogIn("carol");
         Assert.Equal("笨蛋", ChatSystem.Instance.IsShieldWord("你这个笨蛋"));
@@ -122,7 +122,7 @@ public class SystemsTests : ServerTests
     }
 
     [Fact]
-    public void J21_FriendsBlackListAndPlayerInfo()
+    public void FriendsBlackListAndPlayerInfo()
     {
         LogIn("erin");
         GameServer.Player frank = Other("frank");
@@ -152,7 +152,7 @@ public class SystemsTests : ServerTests
     }
 
     [Fact]
-    public void J22_MailIsSentReadAndDeleted()
+    public void MailIsSentReadAndDeleted()
     {
         LogIn("gina");
         EMailSystem mail = EMailSystem.Instance;
@@ -180,7 +180,7 @@ public class SystemsTests : ServerTests
     }
 
     [Fact]
-    public void J23_PropsAreUsedAndSold()
+    public void PropsAreUsedAndSold()
     {
         LogIn("hank");
         ItemSystem items = ItemSystem.Instance;
@@ -197,7 +197,7 @@ public class SystemsTests : ServerTests
     }
 
     [Fact]
-    public void J24_TransferLowersTheBalanceAndShowsInThePaymentHistory()
+    public void TransferLowersTheBalanceAndShowsInThePaymentHistory()
     {
         LogIn("ivy");
         GameServer.Player jack = Other("jack");
@@ -214,7 +214,7 @@ public class SystemsTests : ServerTests
     }
 
     [Fact]
-    public void J28_InviteSettingIsKeptByTheServer()
+    public void InviteSettingIsKeptByTheServer()
     {
         LogIn("kate");
         // The settings screen was Lua: with all pushes off no push state is sent.
@@ -233,7 +233,7 @@ public class SystemsTests : ServerTests
     }
 
     [Fact]
-    public void J29_RacePromptOffersTheRaceRoom()
+    public void RacePromptOffersTheRaceRoom()
     {
         LogIn("liam");
         RoomSystem.Instance.SendEnterRoom(Server.FirstRoomId);

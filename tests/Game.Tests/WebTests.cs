@@ -1,4 +1,4 @@
-// The web and platform jobs (J2, J4, J5, J25, J26, J27, J30) through the game's own classes, driven with
+// The web and platform jobs through the game's own classes, driven with
 // the Player's console commands, against the web stand-in (reached as the HTTP proxy) and the SDK stand-in.
 using System;
 using System.IO;
@@ -99,7 +99,7 @@ public class WebTests
     }
 
     [Fact]
-    public void J2_NewerVersionIsOfferedThenDownloaded()
+    public void NewerVersionIsOfferedThenDownloaded()
     {
         WebHost.Fresh();
         string dir = Path.Combine(WebHost.Folder, "Android_YYB");
@@ -127,7 +127,7 @@ public class WebTests
     }
 
     [Fact]
-    public void J2_TooOldProgramOffersOnlyTheDownloadPage()
+    public void TooOldProgramOffersOnlyTheDownloadPage()
     {
         WebHost.Fresh();
         File.WriteAllText(Path.Combine(WebHost.Folder, "Android_YYB", "Files.txt"), Remote(1, "1"));
@@ -143,7 +143,7 @@ public class WebTests
     }
 
     [Fact]
-    public void J4_RegisterChecksThePasswordsAndTheServerRefusesATakenAccount()
+    public void RegisterChecksThePasswordsAndTheServerRefusesATakenAccount()
     {
         WebHost.Fresh();
         string id = Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -162,7 +162,7 @@ public class WebTests
     }
 
     [Fact]
-    public void J5_PlatformSignInWithoutRoleAsksForANameAndCreatesTheRole()
+    public void PlatformSignInWithoutRoleAsksForANameAndCreatesTheRole()
     {
         WebHost.Fresh();
         TeltaTroSystem.Instance.WeiXinLogin();
@@ -176,7 +176,7 @@ public class WebTests
     }
 
     [Fact]
-    public void J25_TopUpAlwaysEndsUnpaid()
+    public void TopUpAlwaysEndsUnpaid()
     {
         WebHost.Fresh();
         WebHost.SignIn("payer");
@@ -190,7 +190,7 @@ public class WebTests
     }
 
     [Fact]
-    public void J26_ShareGoesToTheSdkAndOnlyUrlsAreOpened()
+    public void ShareGoesToTheSdkAndOnlyUrlsAreOpened()
     {
         WebHost.Fresh();
         WebHost.Cmd("open ui_share", "click ui_share/m_btn_weixin");
@@ -202,7 +202,7 @@ public class WebTests
     }
 
     [Fact]
-    public void J27_MailPushIsPostedOnlyWhileMailPushesAreOn()
+    public void MailPushIsPostedOnlyWhileMailPushesAreOn()
     {
         WebHost.Fresh();
         WebHost.SignIn("pushed");
@@ -220,7 +220,7 @@ public class WebTests
     }
 
     [Fact]
-    public void J30_NoticeOpensOnEnteringAndSignUpNeedsAPhone()
+    public void NoticeOpensOnEnteringAndSignUpNeedsAPhone()
     {
         WebHost.Fresh();
         WebHost.SignIn("racer" + Guid.NewGuid().ToString("N").Substring(0, 6));
