@@ -227,8 +227,7 @@ public class UI_BetSystem
                 // The item is set on the player entry created for the row just before it.
                 if (lastPlayer != null)
                 {
-                    BetPlayerInfo user = lastPlayer;
-                    user.ItemID = item.iItemID;
+                    lastPlayer.ItemID = item.iItemID;
                 }
                 else
                 {
