@@ -220,32 +220,32 @@ public class ChessAnalysis
         //清理虚拟棋盘
         clearChessboard();
 
-        int che = gameSetting.cPlaceHand;
+        int handicap = gameSetting.cPlaceHand;
 
         // Any handicap outside 2 to 9, including 0 or 1, leaves both the board and placeHandList
         // empty.
-        if (che < 2 || che > 9)
+        if (handicap < 2 || handicap > 9)
         {
             return;
         }
 
         //让子设定
-        int chessIndex = che - 2;
+        int chessIndex = handicap - 2;
 
         // For example, cPlaceHand 5 gives index 3, whose entries {0,1,2,3,4} put Black on the four
         // corner points and on (9,9).
-        var tempPos = placeMap[chessIndex];
+        var handicapPoints = placeMap[chessIndex];
 
-        for (int c = 0; c < tempPos.Count; ++c)
+        for (int c = 0; c < handicapPoints.Count; ++c)
         {
-            var tempCol = placepiecePos[tempPos[c]];
+            var handicapStone = placepiecePos[handicapPoints[c]];
             //虚拟上棋子
-            tempCol.PieceType = PieceType.Black;
+            handicapStone.PieceType = PieceType.Black;
 
             //设置带虚拟棋盘
-            virtualChessboard[tempCol.Col, tempCol.Row].PieceType = PieceType.Black;
+            virtualChessboard[handicapStone.Col, handicapStone.Row].PieceType = PieceType.Black;
 
-            placeHandList.Add(tempCol);
+            placeHandList.Add(handicapStone);
         }
     }
 
@@ -301,9 +301,9 @@ public class ChessAnalysis
             else
             {
                 var lastMove = resultStack.Peek();
-                int lastBlackEat = lastMove.BlackEat + blackEat;
-                int lastWhiteEat = lastMove.WhiteEat + whiteEat;
-                ChessOneMove oneMove = new ChessOneMove(curSteps.GOCount, lastBlackEat, lastWhiteEat, curSteps, tempResult.DeadList, tempResult.IsPass);
+                int totalBlackEat = lastMove.BlackEat + blackEat;
+                int totalWhiteEat = lastMove.WhiteEat + whiteEat;
+                ChessOneMove oneMove = new ChessOneMove(curSteps.GOCount, totalBlackEat, totalWhiteEat, curSteps, tempResult.DeadList, tempResult.IsPass);
                 resultStack.Push(oneMove);
             }
         }

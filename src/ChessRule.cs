@@ -139,9 +139,9 @@ public class ChessRule
         // Off-board, other-colored and already visited points return true, meaning they give the
         // group no liberty. The walk therefore spreads only through unvisited stones of the color
         // in curEatWQ.
-        int nowPieceCol = wqMap[col, row];
+        int nowPieceColor = wqMap[col, row];
         //不是要吃的颜色就不再继续
-        if (nowPieceCol != curEatWQ)
+        if (nowPieceColor != curEatWQ)
         {
             return true;
         }
@@ -152,8 +152,8 @@ public class ChessRule
             return true;
         }
 
-        int piece = CheckWQ(col, row);
-        if (piece == 0)
+        int neighbourProduct = CheckWQ(col, row);
+        if (neighbourProduct == 0)
         {
             //四周有空位,有气
             ClearDead();
@@ -231,17 +231,17 @@ public class ChessRule
 
                 if (dead)
                 {
-                    Piece curCol = _curPieceMap[col, row];
+                    Piece deadPiece = _curPieceMap[col, row];
 
                     // The key holds position and color. A group touching the new stone from two
                     // sides is walked twice, and the key stops it from being added twice.
-                    string key = string.Format("{0},{1},{2}", col, row, curCol.PieceType);
+                    string key = string.Format("{0},{1},{2}", col, row, deadPiece.PieceType);
 
                     //如果没加过
                     if (!confirmDeadMap.ContainsKey(key))
                     {
                         //加入
-                        confirmDeadMap.Add(key, curCol);
+                        confirmDeadMap.Add(key, deadPiece);
                     }
 
                 }

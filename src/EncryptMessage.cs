@@ -49,12 +49,12 @@ public class EncryptMessage
 	public uint GetCrc32(byte[] _buffer, int _size = -1) {
 		byte[] byte_arrays = new byte[4];
 		uint pcrc32 = UInt32.MaxValue;
-		int buffer_tmp = 0;
+		int bufferIndex = 0;
 		_size = (_size < 0) ? _buffer.Length : _size;
 		uint tmp_value = pcrc32;
 		for (; _size > 0; --_size) {
-			tmp_value = (tmp_value & 255) ^ _buffer[buffer_tmp];
-			++buffer_tmp;
+			tmp_value = (tmp_value & 255) ^ _buffer[bufferIndex];
+			++bufferIndex;
 			uint index = tmp_value * 4;
 			for (int i = 0; i < 4; ++i) {
 				byte_arrays [i] = s_dwCrc32Table [index + i];
@@ -75,8 +75,8 @@ public class EncryptMessage
 	public void DESEncrypt(ref byte[] _buffer, uint _length) {
 		byte[] byte_arrays = new byte[8];
 		int temp_index = 0;
-		uint _16rounds = _length >> 3;
-		for (int i = 0; i < _16rounds; ++i) {
+		uint blockCount = _length >> 3;
+		for (int i = 0; i < blockCount; ++i) {
 			System.Array.Copy(_buffer, temp_index, byte_arrays, 0, 8);
 			des(ref byte_arrays);
 			System.Array.Copy(byte_arrays, 0, _buffer, temp_index, 8);
