@@ -182,11 +182,11 @@ public class ChessAnalysis
     /// <summary>
     /// 获取对应的+位置
     /// </summary>
-    /// <param name="posString">坐标</param>
+    /// <param name="coordLetter">坐标</param>
     /// <returns></returns>
-    private static int getPos(char posString)
+    private static int getPos(char coordLetter)
     {
-        var result = (int)posString;
+        var result = (int)coordLetter;
 
         // Subtracts the code of 'a' (97), so 'a' gives 0, 'd' gives 3 and 's' gives 18. The regex
         // lets only a to s reach here.
@@ -263,9 +263,9 @@ public class ChessAnalysis
         while (justGoQueue.Count > 0)
         {
             //虚拟落子
-            var curSteps = justGoQueue.Dequeue();
+            var curMove = justGoQueue.Dequeue();
 
-            ChessResults tempResult = ChessRule.TryMovePiece(curSteps.Col, curSteps.Row, curSteps.PieceType, virtualChessboard);
+            ChessResults tempResult = ChessRule.TryMovePiece(curMove.Col, curMove.Row, curMove.PieceType, virtualChessboard);
 
             Piece tempPiece;
 
@@ -274,7 +274,7 @@ public class ChessAnalysis
             if (!tempResult.IsPass)
             {
                 //不是pass就虚拟下棋子
-                virtualChessboard[curSteps.Col, curSteps.Row].PieceType = curSteps.PieceType;
+                virtualChessboard[curMove.Col, curMove.Row].PieceType = curMove.PieceType;
 
                 //吃掉相关棋子
                 for (int c = 0; c < tempResult.DeadList.Count; ++c)
@@ -286,8 +286,8 @@ public class ChessAnalysis
 
             // Captures are credited to the color that moved. A pass has an empty DeadList, so it
             // adds nothing.
-            int blackEat = curSteps.PieceType == PieceType.Black ? tempResult.DeadList.Count : 0;
-            int whiteEat = curSteps.PieceType == PieceType.White ? tempResult.DeadList.Count : 0;
+            int blackEat = curMove.PieceType == PieceType.Black ? tempResult.DeadList.Count : 0;
+            int whiteEat = curMove.PieceType == PieceType.White ? tempResult.DeadList.Count : 0;
 
 
             // BlackEat and WhiteEat are running totals, not per-move counts: each new record adds
@@ -295,7 +295,7 @@ public class ChessAnalysis
             // captures 2, then Black captures 1, which gives totals (0,0), (0,2) and (1,2).
             if (resultStack.Count == 0)
             {
-                ChessOneMove oneMove = new ChessOneMove(curSteps.GOCount, blackEat, whiteEat, curSteps, tempResult.DeadList, tempResult.IsPass);
+                ChessOneMove oneMove = new ChessOneMove(curMove.GOCount, blackEat, whiteEat, curMove, tempResult.DeadList, tempResult.IsPass);
                 resultStack.Push(oneMove);
             }
             else
@@ -303,7 +303,7 @@ public class ChessAnalysis
                 var lastMove = resultStack.Peek();
                 int totalBlackEat = lastMove.BlackEat + blackEat;
                 int totalWhiteEat = lastMove.WhiteEat + whiteEat;
-                ChessOneMove oneMove = new ChessOneMove(curSteps.GOCount, totalBlackEat, totalWhiteEat, curSteps, tempResult.DeadList, tempResult.IsPass);
+                ChessOneMove oneMove = new ChessOneMove(curMove.GOCount, totalBlackEat, totalWhiteEat, curMove, tempResult.DeadList, tempResult.IsPass);
                 resultStack.Push(oneMove);
             }
         }
@@ -328,8 +328,8 @@ public class ChessAnalysis
         int lastIndex = strSGF.IndexOf("])(;");
         // Both ]AN[ and ]DT[ must occur, with ]AN[ first. Otherwise IndexOf gives -1 or the length
         // goes negative, and Substring throws.
-        var senca = strSGF.Substring(anIndex, dtIndex - anIndex + 1);
-        var collections = Regex.Matches(senca, _Pattern);
+        var handicapText = strSGF.Substring(anIndex, dtIndex - anIndex + 1);
+        var collections = Regex.Matches(handicapText, _Pattern);
 
         for (int c = 0; c < collections.Count; ++c)
         {
@@ -350,18 +350,18 @@ public class ChessAnalysis
             virtualChessboard[tempPice.Col, tempPice.Row].PieceType = tempType;
         }
 
-        string senda = null;
+        string movesText = null;
         // Without a later ])(; marker, everything from ]DT[ to the end is read as moves.
         if (lastIndex > dtIndex)
         {
-            senda = strSGF.Substring(dtIndex, lastIndex - dtIndex + 1);
+            movesText = strSGF.Substring(dtIndex, lastIndex - dtIndex + 1);
         }
         else
         {
-            senda = strSGF.Substring(dtIndex);
+            movesText = strSGF.Substring(dtIndex);
         }
 
-        var tempCollections = Regex.Matches(senda, _Pattern);
+        var tempCollections = Regex.Matches(movesText, _Pattern);
         Queue<Piece> justGoQueue = new Queue<Piece>();
 
         for (int c = 0; c < tempCollections.Count; ++c)
