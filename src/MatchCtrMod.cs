@@ -64,10 +64,10 @@ public class MatchCtrMod : MonoBehaviour
 		ChessRoomData curChessRoom = RoomSystem.Instance.CurRoomData;
 
 		string title = Utility.UnityLuaUtils.GetLocaleString(209);
-		string replayPlayName = curChessRoom.MyColor == PieceType.White ? curChessRoom.RoomInfoBase.BlackPlayer : curChessRoom.RoomInfoBase.WhitePlayer;
-		string massage = Utility.UnityLuaUtils.GetLocaleString(368,replayPlayName );
+		string opponentName = curChessRoom.MyColor == PieceType.White ? curChessRoom.RoomInfoBase.BlackPlayer : curChessRoom.RoomInfoBase.WhitePlayer;
+		string message = Utility.UnityLuaUtils.GetLocaleString(368,opponentName );
 
-		UI_MsgBoxEx.OpenMsgBox (title, massage, Utility.UnityLuaUtils.GetLocaleString(203),Utility.UnityLuaUtils.GetLocaleString(204), new UnityAction(RoomSystem.Instance.SendPlayGoGiveup),new UnityAction(()=>{}));
+		UI_MsgBoxEx.OpenMsgBox (title, message, Utility.UnityLuaUtils.GetLocaleString(203),Utility.UnityLuaUtils.GetLocaleString(204), new UnityAction(RoomSystem.Instance.SendPlayGoGiveup),new UnityAction(()=>{}));
 		//中盘投降，服务器认投子的玩家输（无论是不是对方读秒阶段超时）。
 	}
 	void _makePeaceFunc(){
@@ -77,14 +77,14 @@ public class MatchCtrMod : MonoBehaviour
 	void _saveGameFunc(){
 		if (RoomSystem.Instance.CurRoomData.CurStep < 200) {
 			string title = Utility.UnityLuaUtils.GetLocaleString (209);
-			string massage = Utility.UnityLuaUtils.GetLocaleString (372);//< 200。
-			UI_MsgBoxEx.OpenMsgBox (title, massage, Utility.UnityLuaUtils.GetLocaleString (203), new UnityAction(() => {
+			string message = Utility.UnityLuaUtils.GetLocaleString (372);//< 200。
+			UI_MsgBoxEx.OpenMsgBox (title, message, Utility.UnityLuaUtils.GetLocaleString (203), new UnityAction(() => {
 			}));
 		} else {
 			string title = Utility.UnityLuaUtils.GetLocaleString (209);
-			string massage = Utility.UnityLuaUtils.GetLocaleString (371);//>= 200。
+			string message = Utility.UnityLuaUtils.GetLocaleString (371);//>= 200。
 
-			UI_MsgBoxEx.OpenMsgBox (title, massage, Utility.UnityLuaUtils.GetLocaleString (203), Utility.UnityLuaUtils.GetLocaleString (204), 
+			UI_MsgBoxEx.OpenMsgBox (title, message, Utility.UnityLuaUtils.GetLocaleString (203), Utility.UnityLuaUtils.GetLocaleString (204), 
 				new UnityAction(() => {
 					RoomSystem.Instance.SendPlayGoAdjournmentRequest();
 				}), new UnityAction(() => {

@@ -373,21 +373,21 @@ using UnityEngine.Events;
 
             float decimalResult = _value - integerResult;
 
-            int dc = result[1].Length;
-            int denominator = Convert.ToInt32(Math.Pow(10, dc));
+            int decimalDigits = result[1].Length;
+            int denominator = Convert.ToInt32(Math.Pow(10, decimalDigits));
             int numerator = Convert.ToInt32(decimalResult * denominator);
 
-            int itmp = numerator;
-            int jtmp = denominator;
-            while (itmp != jtmp)
+            int gcdA = numerator;
+            int gcdB = denominator;
+            while (gcdA != gcdB)
             {
-                if (itmp > jtmp)
-                    itmp -= jtmp;
+                if (gcdA > gcdB)
+                    gcdA -= gcdB;
                 else
-                    jtmp -= itmp;
+                    gcdB -= gcdA;
             }
-            numerator = numerator / itmp;
-            denominator = denominator / itmp;
+            numerator = numerator / gcdA;
+            denominator = denominator / gcdA;
 
             string str1 = string.Empty;
             string str2 = string.Empty;

@@ -152,42 +152,42 @@ public class UI_CreatLive : Weiqi.UI.UI_Base
     public void Button_SendCreatLiveRoom()
     {
         //发包处理
-        SRoomInfoBaseForCreate _rmef = new SRoomInfoBaseForCreate();  //房间基础配置表
-        SLiveBroadcastInfo _lbf = new SLiveBroadcastInfo();     //直播信息
-        _lbf.stLBTime = new _SYSTEMTIME();
-        _lbf.timeSetting = new TimeSetting();
-        _lbf.szBlackPlayer = InputField_blackname.text;
-        _lbf.szWhitePlayer = InputField_whitename.text;
-        if (_lbf.szBlackPlayer == string.Empty || _lbf.szWhitePlayer == string.Empty)
+        SRoomInfoBaseForCreate roomInfo = new SRoomInfoBaseForCreate();  //房间基础配置表
+        SLiveBroadcastInfo liveInfo = new SLiveBroadcastInfo();     //直播信息
+        liveInfo.stLBTime = new _SYSTEMTIME();
+        liveInfo.timeSetting = new TimeSetting();
+        liveInfo.szBlackPlayer = InputField_blackname.text;
+        liveInfo.szWhitePlayer = InputField_whitename.text;
+        if (liveInfo.szBlackPlayer == string.Empty || liveInfo.szWhitePlayer == string.Empty)
         {
             Utility.UnityLuaUtils.ShowSingleMsgBox(Utility.UnityLuaUtils.GetLocaleString(1042), Utility.UnityLuaUtils.GetLocaleString(392), 2.0f);
             return;
         }
-        _rmef.cRoomType = (byte)4;
-        ushort.TryParse(InputField_Year.text, out _lbf.stLBTime.wYear);
-        ushort.TryParse(InputField_Month.text, out _lbf.stLBTime.wMonth);
-        ushort.TryParse(InputField_Day.text, out _lbf.stLBTime.wDay);
-        ushort.TryParse(InputField_Hour.text, out _lbf.stLBTime.wHour);
-        ushort.TryParse(InputField_Minute.text, out _lbf.stLBTime.wMinute);
+        roomInfo.cRoomType = (byte)4;
+        ushort.TryParse(InputField_Year.text, out liveInfo.stLBTime.wYear);
+        ushort.TryParse(InputField_Month.text, out liveInfo.stLBTime.wMonth);
+        ushort.TryParse(InputField_Day.text, out liveInfo.stLBTime.wDay);
+        ushort.TryParse(InputField_Hour.text, out liveInfo.stLBTime.wHour);
+        ushort.TryParse(InputField_Minute.text, out liveInfo.stLBTime.wMinute);
 
 
-        _lbf.stLBTime.wDayOfWeek = (ushort)System.DateTime.Now.DayOfWeek;
-        _lbf.stLBTime.wSecond = (ushort)System.DateTime.Now.Second;
-        _lbf.stLBTime.wMilliseconds = (ushort)System.DateTime.Now.Millisecond;
+        liveInfo.stLBTime.wDayOfWeek = (ushort)System.DateTime.Now.DayOfWeek;
+        liveInfo.stLBTime.wSecond = (ushort)System.DateTime.Now.Second;
+        liveInfo.stLBTime.wMilliseconds = (ushort)System.DateTime.Now.Millisecond;
 
-        _lbf.szLBName = InputField_matchnamen.text + "        " + Utility.UnityLuaUtils.GetLocaleString(5182, new object[] { InputField_Year.text, InputField_Month.text, InputField_Day.text}) + " " + Utility.UnityLuaUtils.GetLocaleString(5191,new object[]{InputField_Hour.text,InputField_Minute.text});
-        _lbf.szExponent = MainPlayer.Instance.PlayerInfo.PlayerName;
+        liveInfo.szLBName = InputField_matchnamen.text + "        " + Utility.UnityLuaUtils.GetLocaleString(5182, new object[] { InputField_Year.text, InputField_Month.text, InputField_Day.text}) + " " + Utility.UnityLuaUtils.GetLocaleString(5191,new object[]{InputField_Hour.text,InputField_Minute.text});
+        liveInfo.szExponent = MainPlayer.Instance.PlayerInfo.PlayerName;
 
-        _lbf.cBlackGoLevel = (byte)(37 + Dropdown_blackdan.value * 2);
-        _lbf.cWhiteGoLevel = (byte)(37 + Dropdown_whitedan.value * 2);
-        _lbf.cPlaceHand = (byte)Dropdown_let.value;
-        float.TryParse(Text_compensation.text, out _lbf.fKomi);
-        _lbf.cReserveRoom = (byte)(Toggle_retainroom.isOn == true ? 1 : 0);
-        _lbf.audio = new AudioInfo();
-        _lbf.audio.BitRate = 0;
-        _lbf.audio.Codec = 0;
-        ulong.TryParse(InputField_blackbet.text, out _lbf.iBlackImpawnLimit);
-        ulong.TryParse(InputField_whitebet.text, out _lbf.iWhiteImpawnLimit);
+        liveInfo.cBlackGoLevel = (byte)(37 + Dropdown_blackdan.value * 2);
+        liveInfo.cWhiteGoLevel = (byte)(37 + Dropdown_whitedan.value * 2);
+        liveInfo.cPlaceHand = (byte)Dropdown_let.value;
+        float.TryParse(Text_compensation.text, out liveInfo.fKomi);
+        liveInfo.cReserveRoom = (byte)(Toggle_retainroom.isOn == true ? 1 : 0);
+        liveInfo.audio = new AudioInfo();
+        liveInfo.audio.BitRate = 0;
+        liveInfo.audio.Codec = 0;
+        ulong.TryParse(InputField_blackbet.text, out liveInfo.iBlackImpawnLimit);
+        ulong.TryParse(InputField_whitebet.text, out liveInfo.iWhiteImpawnLimit);
         if (InputField_Count_down.text != string.Empty)
         {
             long timeint; long.TryParse(InputField_Count_down.text, out timeint);
@@ -209,15 +209,15 @@ public class UI_CreatLive : Weiqi.UI.UI_Base
             if (tmpTimeDown <= 0) {
                 return;
             }
-            _lbf.uAutoBeatTime = (int)Math.Min(tmpTimeDown * 1000, (long)int.MaxValue);       //自动落子时间
+            liveInfo.uAutoBeatTime = (int)Math.Min(tmpTimeDown * 1000, (long)int.MaxValue);       //自动落子时间
         }
         else
         {
             uint tmp = UInt32.MaxValue;
-            _lbf.uAutoBeatTime = (int)tmp;
+            liveInfo.uAutoBeatTime = (int)tmp;
         }
         bool isInterCOm = Toggle_interservice.isOn;
-        RoomSystem.Instance.SendCreateLiveRoom(_rmef, _lbf, isInterCOm);
+        RoomSystem.Instance.SendCreateLiveRoom(roomInfo, liveInfo, isInterCOm);
 
         //隐藏当前界面
         Weiqi.UnitySingleton<Weiqi.UI.UIManager>.Instance.NavigatorBack();

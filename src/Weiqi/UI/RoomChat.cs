@@ -274,10 +274,10 @@ namespace Weiqi.UI
 				}
 			}
 
-            ResectChat();
+            ClearInput();
         }
 
-        private void ResectChat()
+        private void ClearInput()
         {
             m_edit_input.text = string.Empty;
         }
