@@ -97,7 +97,7 @@ public class EncryptMessage
 			uint right = enc_key[temp_index++] ^ h;
 			l ^= LookUp(right);
 
-			right = enc_key[temp_index++] | Convert.ToUInt32((l & 0x000000FF) << 8);
+			right = enc_key[temp_index++] | ((l & 0x000000FF) << 8);
 			right = LookUp(right ^ l);
 			h ^= BitConverter.ToUInt32(Lrotl(BitConverter.GetBytes(right), 1), 0);
 		}
@@ -135,7 +135,7 @@ public class EncryptMessage
 		uint key = m_dwKey;
 		int indexBody = 8;
 		while( dwords > 0 ) {
-			uint dw = Convert.ToUInt32 (BitConverter.ToUInt32 (body, indexBody));		//把body对应索引中填充一个dw看作unsigned
+			uint dw = BitConverter.ToUInt32 (body, indexBody);		//把body对应索引中填充一个dw看作unsigned
 			dw ^= key;
 			Array.Copy (BitConverter.GetBytes (dw), 0, body, indexBody, sizeof(UInt32)); //dw存进body
 			indexBody += sizeof(UInt32);

@@ -102,7 +102,7 @@ public class MatchCtrMod : MonoBehaviour
 		bool canUndo = RoomSystem.Instance.CurRoomData.BaseSetting.cCanUndo;
 		_undo.interactable = canUndo;
 		
-		switch ((MatchState)state) {
+		switch (state) {
 		case MatchState.NoStart:
 		case MatchState.WaitLogin:
 		case MatchState.Over:

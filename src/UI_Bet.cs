@@ -2,6 +2,7 @@ using Weiqi.UI;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
+using Belralor.Network;
 
 [CustomLuaClass]
 public class UI_Bet : UI_BaseToLua
@@ -16,7 +17,7 @@ public class UI_Bet : UI_BaseToLua
     public void UpdateSectionButton(bool CanSelect)//更新段位选择按钮
     {
         int NowSection = RoomSystem.Instance.GetNowSection()-1;
-        if (RoomSystem.Instance.GetNowRoomInfo().RoomType == 1 || RoomSystem.Instance.GetNowRoomInfo().RoomType == 8)
+        if (RoomSystem.Instance.GetNowRoomInfo().RoomType == (byte)GameMode.GAME_MODE_CAO_DAO || RoomSystem.Instance.GetNowRoomInfo().RoomType == (byte)GameMode.GAME_MODE_ARENA)
         {
             if (RoomSystem.Instance.GetNowRoomInfo().BlackLevel >= 49 && RoomSystem.Instance.GetNowRoomInfo().WhiteLevel >= 49)
             {

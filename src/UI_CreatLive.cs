@@ -163,7 +163,7 @@ public class UI_CreatLive : Weiqi.UI.UI_Base
             Utility.UnityLuaUtils.ShowSingleMsgBox(Utility.UnityLuaUtils.GetLocaleString(1042), Utility.UnityLuaUtils.GetLocaleString(392), 2.0f);
             return;
         }
-        roomInfo.cRoomType = (byte)4;
+        roomInfo.cRoomType = (byte)ErENT_ROOM_TYPE.ROOM_TYPE_LIVE_ROOM;
         ushort.TryParse(InputField_Year.text, out liveInfo.stLBTime.wYear);
         ushort.TryParse(InputField_Month.text, out liveInfo.stLBTime.wMonth);
         ushort.TryParse(InputField_Day.text, out liveInfo.stLBTime.wDay);

@@ -93,7 +93,7 @@ public class UI_LivingRoom : MonoBehaviour
         WhitePiece.text = _baseInfo.WhiteEatCount.ToString();
         BlackPiece.text = _baseInfo.BlackEatCount.ToString();
 
-        if (_baseInfo.RoomInfoBase.State == 6 && _baseInfo.CurRoomResult != null)
+        if (_baseInfo.RoomInfoBase.State == (byte)ERoomState.ROOM_STATE_OVER && _baseInfo.CurRoomResult != null)
         {
 
             GameState.text = RoomSystem.Instance.GetResult(_baseInfo.CurRoomResult, 1, 0);
@@ -144,7 +144,7 @@ public class UI_LivingRoom : MonoBehaviour
         WhitePiece.text = data.WhiteEatCount.ToString();
         BlackPiece.text = data.BlackEatCount.ToString();
 
-        if (data.RoomInfoBase.State == 6 && data.CurRoomResult != null)
+        if (data.RoomInfoBase.State == (byte)ERoomState.ROOM_STATE_OVER && data.CurRoomResult != null)
         {
             GameState.text = RoomSystem.Instance.GetResult(data.CurRoomResult, 1, 0);
         }

@@ -48,7 +48,7 @@ namespace Player
         static void SceneObject(string name, Type type)
         {
             var view = Resources.Load<GameObject>(name);
-            GameObject go = view != null ? (GameObject)UnityEngine.Object.Instantiate(view) : new GameObject(name);
+            GameObject go = view != null ? UnityEngine.Object.Instantiate(view) : new GameObject(name);
             go.name = name;
             if (go.GetComponent(type) == null) go.AddComponent(type);
         }
