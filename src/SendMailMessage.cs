@@ -12,7 +12,7 @@ public class SendMailMessage : MessageBase
 	public ulong senderId;
 	
 	//接受者的名字
-	[MessageFiled( 1, 19 )]
+	[MessageFiled( 1, MsgDefine.MAX_PLAYER_NAME_LEN )]
 	public string receiverAddress;
 	
 	//邮件的标题

@@ -15,7 +15,7 @@ public class ShortMessageBaseInfo {
 	public byte cRead;
 	
 	//发送者名字
-	[MessageFiled(3, 19)]
+	[MessageFiled(3, MsgDefine.MAX_PLAYER_NAME_LEN)]
 	public string szSender;
 	
 	//消息标题

@@ -10,7 +10,7 @@ public class msg_MessageSend_GC : MessageBase
     public ulong iMessageID;
 
     //发送者名字
-    [MessageFiled( 1, 19 )]
+    [MessageFiled( 1, MsgDefine.MAX_PLAYER_NAME_LEN )]
     public string szSender;
 
     //发送时间

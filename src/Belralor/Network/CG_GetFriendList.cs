@@ -47,7 +47,7 @@ namespace Belralor.Network
         [MessageFiled(0)]
         public UInt64 PlayerID;
 
-        [MessageFiled(1, 19)]
+        [MessageFiled(1, MsgDefine.MAX_PLAYER_NAME_LEN)]
         public string PlayerName;
     }
 }

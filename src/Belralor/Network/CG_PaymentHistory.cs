@@ -54,9 +54,9 @@ namespace Belralor.Network
         public UInt64 iSenderID;
         [MessageFiled(1)]
         public UInt64 iReceiverID;
-        [MessageFiled(2, 19)]
+        [MessageFiled(2, MsgDefine.MAX_PLAYER_NAME_LEN)]
         public string szSenderPlayer;
-        [MessageFiled(3, 19)]
+        [MessageFiled(3, MsgDefine.MAX_PLAYER_NAME_LEN)]
         public string szReceiverPlayer;
         /// <summary>
         /// Money and gold are separate unsigned amounts, each with a matching iSysGet value, so one

@@ -20,7 +20,7 @@ namespace Belralor.Network
         /// </summary>
         [MessageFiled(1)]
         public UInt64 RequestUUID;
-        [MessageFiled(2, 19)]
+        [MessageFiled(2, MsgDefine.MAX_PLAYER_NAME_LEN)]
         public string Receiver;
         [MessageFiled(3)]
         public UInt64 Money;
@@ -38,7 +38,7 @@ namespace Belralor.Network
 
     class GC_PaymentMoney : MessageBase
     {
-        [MessageFiled(0, 19)]
+        [MessageFiled(0, MsgDefine.MAX_PLAYER_NAME_LEN)]
         public string Receiver;
         [MessageFiled(1)]
         public UInt64 Money;

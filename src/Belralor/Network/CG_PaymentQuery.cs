@@ -14,7 +14,7 @@ namespace Belralor.Network
     {
         [MessageFiled(0)]
         public UInt64 iPlayerID;
-        [MessageFiled(1, 19)]
+        [MessageFiled(1, MsgDefine.MAX_PLAYER_NAME_LEN)]
         public string TargetPlayerName;
 
         public CG_PaymentQuery()
@@ -28,7 +28,7 @@ namespace Belralor.Network
 
     class GC_PaymentQuery : MessageBase
     {
-        [MessageFiled(0, 19)]
+        [MessageFiled(0, MsgDefine.MAX_PLAYER_NAME_LEN)]
         public string TargetPlayerName;
         [MessageFiled(1)]
         public UInt64 iMoney;

@@ -14,7 +14,7 @@ namespace Belralor.Network
         public ulong iPlayerID;
 
         ///玩家名称
-        [MessageFiled( 2, 19 )]
+        [MessageFiled( 2, MsgDefine.MAX_PLAYER_NAME_LEN )]
         public string szPlayerName;
 
         ///下注协议编号

@@ -44,7 +44,7 @@ namespace Belralor.Network
         public byte cImpawnNo;
 
         ///玩家名字
-        [MessageFiled( 1, 19 )]
+        [MessageFiled( 1, MsgDefine.MAX_PLAYER_NAME_LEN )]
         public string szPlayerName;
 
         ///道具ID

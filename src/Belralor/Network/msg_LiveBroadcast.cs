@@ -145,9 +145,9 @@ namespace Belralor.Network
         /// <summary>
         /// Both player-name fields share a fixed width of 19.
         /// </summary>
-        [MessageFiled(3, 19)]
+        [MessageFiled(3, MsgDefine.MAX_PLAYER_NAME_LEN)]
         public string szWhitePlayer;//白棋玩家名字
-        [MessageFiled(4, 19)]
+        [MessageFiled(4, MsgDefine.MAX_PLAYER_NAME_LEN)]
         public string szBlackPlayer;//黑棋玩家名字
         [MessageFiled(5)]
         public byte cWhiteGoLevel;   //白棋棋力

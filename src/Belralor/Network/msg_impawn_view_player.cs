@@ -61,7 +61,7 @@ namespace Belralor.Network
         /// </summary>
         [MessageFiled(3)]
         public bool bImpawnBlack;
-        [MessageFiled(4, 19)]
+        [MessageFiled(4, MsgDefine.MAX_PLAYER_NAME_LEN)]
         public string szImpawnPlayer;
         [MessageFiled(5)]
         public UInt64 u64BlackBonusTotal;
