@@ -31,12 +31,12 @@ public class RaceSystem : BelralorSingleton<RaceSystem>
         if (m_roomID != RoomSystem.Instance.CurRoomID) {
             if (UIManager.Instance.CurrentUIName == "ui_chessroom" && RoomSystem.Instance.CurRoomData != null) {
                 UI_MessageBox.Show(UnityLuaUtils.GetLocaleString("3312", roomid), "", "", () => {
+                    // Only a confirmed leave offers the race room. Unregistering before registering
+                    // keeps repeated confirms from attaching RaceTip to the signal more than once.
+                    SignalSystem.UnregisterSignal(SignalId.LeaveRoom, RaceTip);
+                    SignalSystem.RegisterSignal(SignalId.LeaveRoom, RaceTip);
                     RoomSystem.Instance.SendLeaveRoom();
                 });
-                // Unregistering before registering keeps repeated notices from attaching RaceTip
-                // to the signal more than once.
-                SignalSystem.UnregisterSignal(SignalId.LeaveRoom, RaceTip);
-                SignalSystem.RegisterSignal(SignalId.LeaveRoom, RaceTip);
             }
             else {
                 UI_MessageBox.Show(UnityLuaUtils.GetLocaleString("3311", m_roomID), "", "", () => {

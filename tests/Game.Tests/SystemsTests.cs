@@ -19,6 +19,11 @@ public class SystemsTests : ServerTests
     /// <summary>
     /// Whether the screen is open and one of its texts reads _text.
     /// </summary>
+    private static void Click(string _button)
+    {
+        GameObject.Find("ui_msgbox").GetComponentsInChildren<UnityEngine.UI.Button>(true).First(b => b.name == _button).onClick.Invoke();
+    }
+
     private static bool Shows(string _screen, string _text)
     {
         GameObject screen = GameObject.Find(_screen);
@@ -244,14 +249,24 @@ public class SystemsTests : ServerTests
             room = m_server.Rooms.Values.Last();
             SystemsHandlers.RaceStarted(m_server, room);
         }
-        // Watching another room, the player is asked to leave it; the leave offers the race room.
+        // Watching another room, the player is asked to leave it; declined, a later leave offers nothing.
         Assert.True(Pump(() => Shows("ui_msgbox", Utility.UnityLuaUtils.GetLocaleString("3312", room.Id))));
         string prompt = Utility.UnityLuaUtils.GetLocaleString("3311", room.Id);
+        Click("m_btn_close");
         Assert.True(Fired(SignalId.LeaveRoom, RoomSystem.Instance.SendLeaveRoom));
+        Assert.False(Shows("ui_msgbox", prompt));
+
+        // Confirmed, the leave offers the race room.
+        RoomSystem.Instance.SendEnterRoom(Server.FirstRoomId);
+        Assert.True(Pump(() => RoomSystem.Instance.CurRoomID == Server.FirstRoomId && UIManager.Instance.CurrentUIName == "ui_chessroom"));
+        lock (m_server.Sync)
+            SystemsHandlers.RaceStarted(m_server, room);
+        Assert.True(Pump(() => Shows("ui_msgbox", Utility.UnityLuaUtils.GetLocaleString("3312", room.Id))));
+        Assert.True(Fired(SignalId.LeaveRoom, () => Click("m_btn_ok")));
         Assert.True(Shows("ui_msgbox", prompt));
 
         // Taken once: leaving the race room later offers it no more.
-        GameObject.Find("ui_msgbox").GetComponentsInChildren<UnityEngine.UI.Button>(true).First(b => b.name == "m_btn_ok").onClick.Invoke();
+        Click("m_btn_ok");
         Assert.True(Pump(() => RoomSystem.Instance.CurRoomID == room.Id));
         Assert.True(Fired(SignalId.LeaveRoom, RoomSystem.Instance.SendLeaveRoom));
         Assert.False(Shows("ui_msgbox", prompt));
