@@ -86,8 +86,8 @@ public class Belralor_Network_msg_ImpawnTotalInfo_CGWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			Belralor.Network.msg_ImpawnTotalInfo_CG obj = (Belralor.Network.msg_ImpawnTotalInfo_CG)o;
-			char ret = obj.iPlayerID;
-			LuaDLL.lua_pushnumber(L, ret);
+			ulong ret = obj.iPlayerID;
+			LuaDLL.tolua_pushuint64(L, ret);
 			return 1;
 		}
 		catch (Exception e)
@@ -143,7 +143,7 @@ public class Belralor_Network_msg_ImpawnTotalInfo_CGWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			Belralor.Network.msg_ImpawnTotalInfo_CG obj = (Belralor.Network.msg_ImpawnTotalInfo_CG)o;
-			char arg0 = (char)(ushort)LuaDLL.luaL_checknumber(L, 2);
+			ulong arg0 = LuaDLL.tolua_checkuint64(L, 2);
 			obj.iPlayerID = arg0;
 			return 0;
 		}

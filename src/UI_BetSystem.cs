@@ -292,6 +292,11 @@ public class UI_BetSystem
             BetInfo[_msg.cSectionID * 10 + _msg.cIsBlack].Add(NewInfo);
         }
 
+        // The room has moved to a new segment: its totals start from zero, not from the old ones.
+        if (NowImpawnTotalInfo.cSectionID != RoomSystem.Instance.GetNowSection())
+        {
+            UpdateImpawnTotalInfo(0, 0);
+        }
         // cIsBlack 0 adds the stake to the white total; any other value adds it to the black
         // total.
         if (_msg.cIsBlack == 0)
@@ -530,6 +535,11 @@ public class UI_BetSystem
         // Builds the combined key from the char side value, so passing (char)1 for black in
         // segment 2 looks up 21.
         List<BetPlayerInfo> PlayerList = GetBetInfo(SectionID * 10 + IsBlack);
+        // The room has moved to a new segment: its totals start from zero, not from the old ones.
+        if (NowImpawnTotalInfo.cSectionID != RoomSystem.Instance.GetNowSection())
+        {
+            UpdateImpawnTotalInfo(0, 0);
+        }
         if (PlayerList == null)
         {
             // With no bets on this side of the current segment, that side's shared total is set to

@@ -559,6 +559,17 @@ public class BoardTests : ServerTests
         Assert.True(Fired(SignalId.Bet_Update, () => UI_BetSystem.Instance.SendBetInfoMsg(Server.FirstRoomId, MainPlayer.Instance.PlayerInfo.PlayerID)));
         Assert.Equal(new[] { 600UL, 500UL }, UI_BetSystem.Instance.GetBetInfo(11).Select(b => b.Money));
         Assert.Equal(new[] { 5UL, 0UL }, UI_BetSystem.Instance.GetBetInfo(11).Select(b => b.ItemID));
+
+        // Past move 54 the room is in segment 2, whose totals start from the first bet in it.
+        for (int step = 1; step <= 55; step++)
+            RoomSystem.Instance.CurRoomData.ChessManual.ChessGo.Push(new ChessOneMove(step, 0, 0, new Piece(0, 0), new List<Piece>(), true));
+        Assert.True(Fired(SignalId.Bet_Update, () => UI_BetSystem.Instance.SendBetMsg(1, 2, "700", 0)));
+        Assert.Equal(700UL, UI_BetSystem.Instance.NowImpawnTotalInfo.iBlackTotal);
+
+        // The totals request, built in Lua, carries the whole 64-bit player ID on the wire.
+        msg_ImpawnTotalInfo_CG request = (msg_ImpawnTotalInfo_CG)LuaFramework.LuaManager.Instance.DoString("local m = Belralor.Network.msg_ImpawnTotalInfo_CG.New(); m.iPlayerID = 4294967297; return m")[0];
+        byte[] data = MessageSerializer.Serialize(request);
+        Assert.Equal(4294967297UL, ((msg_ImpawnTotalInfo_CG)MessageSerializer.Deserialize(typeof(msg_ImpawnTotalInfo_CG), data, 0, data.Length)).iPlayerID);
     }
 
     [Fact]

@@ -15,6 +15,6 @@ namespace Belralor.Network
 
         ///玩家ID
         [MessageFiled( 2 )]
-        public char iPlayerID;
+        public ulong iPlayerID;
     }
 }
