@@ -123,6 +123,12 @@ public class WebTests
         WebHost.Cmd("click UpdateTips/tipBtn1");
         Assert.True(Engine.RunUntil(() => done, 15));
         Assert.Equal("hello", File.ReadAllText(Path.Combine(FrameworkRes.Utility.ResDefine.DataPath, "extra.bytes")));
+        // A download's completion callback may ask for the same file again.
+        int fetched = 0;
+        Action<DownloadRequest> again = null;
+        again = request => { if (++fetched == 1) DownloadManager.Instance.StartDownload(request.URL, request.LocalFilePath, again); };
+        DownloadManager.Instance.StartDownload(FrameworkRes.Utility.ResDefine.WebUrl + "2/extra.bytes", "extra.bytes", again);
+        Assert.True(Engine.RunUntil(() => fetched == 2, 10));
         File.Copy(WebHost.Packaged, Path.Combine(dir, "Files.txt"), true);
     }
 

@@ -157,14 +157,16 @@ namespace FrameworkRes.ResUpdate
                         {
                             _finishedRequest.Add(downloadRequest.LocalFilePath, downloadRequest.IsSuccess);
                             finishDownSize += downloadRequest.TotalBytes;
+                            // Out of the list before the callback, so that the callback may
+                            // request the same path again.
+                            _curDownloadingCount--;
+                            _downloadRequestList.RemoveAt(i);
                             if (downloadRequest.CallBack != null)
                             {
                                 // The callback runs before the request goes back to the pool, so
                                 // it still sees the request's path, parameters and result.
                                 downloadRequest.CallBack(downloadRequest); // 下载完成后执行委托。                            
                             }
-                            _curDownloadingCount--;
-                            _downloadRequestList.RemoveAt(i);
                             _downloadRequestPool.Release(downloadRequest);
                             if (!downloadRequest.IsSuccess)
                             {
