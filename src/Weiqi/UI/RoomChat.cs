@@ -80,6 +80,7 @@ namespace Weiqi.UI
             m_edit_input.onValueChanged.RemoveAllListeners();
             m_edit_input.onEndEdit.RemoveAllListeners();
             m_drop_tips_select.onValueChanged.RemoveAllListeners();
+            m_changepanel.onClick.RemoveAllListeners();
 
             Belralor.SignalSystem.UnregisterSignal(SignalId.Chat_ReceiveChat, _receiveRoomChat);
         }
