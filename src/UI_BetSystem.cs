@@ -292,11 +292,7 @@ public class UI_BetSystem
             BetInfo[_msg.cSectionID * 10 + _msg.cIsBlack].Add(NewInfo);
         }
 
-        // The room has moved to a new segment: its totals start from zero, not from the old ones.
-        if (NowImpawnTotalInfo.cSectionID != RoomSystem.Instance.GetNowSection())
-        {
-            UpdateImpawnTotalInfo(0, 0);
-        }
+        StartNewSectionTotals();
         // cIsBlack 0 adds the stake to the white total; any other value adds it to the black
         // total.
         if (_msg.cIsBlack == 0)
@@ -535,11 +531,7 @@ public class UI_BetSystem
         // Builds the combined key from the char side value, so passing (char)1 for black in
         // segment 2 looks up 21.
         List<BetPlayerInfo> PlayerList = GetBetInfo(SectionID * 10 + IsBlack);
-        // The room has moved to a new segment: its totals start from zero, not from the old ones.
-        if (NowImpawnTotalInfo.cSectionID != RoomSystem.Instance.GetNowSection())
-        {
-            UpdateImpawnTotalInfo(0, 0);
-        }
+        StartNewSectionTotals();
         if (PlayerList == null)
         {
             // With no bets on this side of the current segment, that side's shared total is set to
@@ -600,6 +592,18 @@ public class UI_BetSystem
     public string ThousandsSeparator(string Num)//千分号
     {
         return string.Format("{0:N0}", Convert.ToDecimal(Num));
+    }
+
+    /// <summary>
+    /// When the room has moved to a new segment, its totals start from zero, not from the old ones,
+    /// before a caller builds new totals from them.
+    /// </summary>
+    private void StartNewSectionTotals()
+    {
+        if (NowImpawnTotalInfo.cSectionID != RoomSystem.Instance.GetNowSection())
+        {
+            UpdateImpawnTotalInfo(0, 0);
+        }
     }
 
     public void UpdateImpawnTotalInfo(ulong BlackTotal,ulong WhiteTotal)//根据当前区间更新总押注数据
